@@ -23,6 +23,7 @@ namespace TelvaZa
 	{
 		private System.ComponentModel.IContainer components = null;
         private Button button1;
+        private Button button2;
         private TextBox lmtt;
         private Label label3;
         private Label label9;
@@ -1690,6 +1691,7 @@ namespace TelvaZa
         private void InitializeComponent()
         {
             this.button1 = new System.Windows.Forms.Button();
+            this.button2 = new System.Windows.Forms.Button();
             this.lmtt = new System.Windows.Forms.TextBox();
             this.label3 = new System.Windows.Forms.Label();
             this.label9 = new System.Windows.Forms.Label();
@@ -1739,6 +1741,16 @@ namespace TelvaZa
             this.button1.Text = "计算";
             this.button1.UseVisualStyleBackColor = true;
             this.button1.Click += new System.EventHandler(this.button1_Click);
+            // 
+            // button2
+            // 
+            this.button2.Location = new System.Drawing.Point(20, 598);
+            this.button2.Name = "button2";
+            this.button2.Size = new System.Drawing.Size(75, 23);
+            this.button2.TabIndex = 61;
+            this.button2.Text = "参考数据";
+            this.button2.UseVisualStyleBackColor = true;
+            this.button2.Click += new System.EventHandler(this.button2_Click);
             // 
             // lmtt
             // 
@@ -2133,6 +2145,7 @@ namespace TelvaZa
             this.panel1.Controls.Add(this.groupBox1);
             this.panel1.Controls.Add(this.t4tt);
             this.panel1.Controls.Add(this.button1);
+            this.panel1.Controls.Add(this.button2);
             this.panel1.Controls.Add(this.t3tt);
             this.panel1.Controls.Add(this.richTextBox2);
             this.panel1.Controls.Add(this.t2tt);

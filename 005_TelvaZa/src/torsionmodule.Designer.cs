@@ -15,6 +15,8 @@ namespace TelvaZa
 
         private void InitializeComponent()
         {
+            this.menuStrip1 = new System.Windows.Forms.MenuStrip();
+            this.刚性成员和两杆件ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.button1 = new System.Windows.Forms.Button();
             this.zttt = new System.Windows.Forms.TextBox();
             this.groupBox1 = new System.Windows.Forms.GroupBox();
@@ -1254,7 +1256,7 @@ namespace TelvaZa
             this.panel1.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.panel1.Controls.Add(this.groupBox2);
             this.panel1.Controls.Add(this.tabControl1);
-            this.panel1.Location = new System.Drawing.Point(0, 0);
+            this.panel1.Location = new System.Drawing.Point(0, 24);
             this.panel1.Name = "panel1";
             this.panel1.Size = new System.Drawing.Size(700, 313);
             this.panel1.TabIndex = 24;
@@ -1357,12 +1359,27 @@ namespace TelvaZa
             this.zabb.UseVisualStyleBackColor = true;
             this.zabb.CheckedChanged += new System.EventHandler(this.zabb_CheckedChanged);
             // 
+            // menuStrip1
+            // 
+            this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.刚性成员和两杆件ToolStripMenuItem});
+            this.menuStrip1.Name = "menuStrip1";
+            this.menuStrip1.TabIndex = 25;
+            // 
+            // 刚性成员和两杆件ToolStripMenuItem
+            // 
+            this.刚性成员和两杆件ToolStripMenuItem.Name = "刚性成员和两杆件ToolStripMenuItem";
+            this.刚性成员和两杆件ToolStripMenuItem.Text = "多扭矩分析";
+            this.刚性成员和两杆件ToolStripMenuItem.Click += new System.EventHandler(this.刚性成员和两杆件ToolStripMenuItem_Click);
+            // 
             // torsionmodule
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(719, 323);
+            this.ClientSize = new System.Drawing.Size(719, 347);
             this.Controls.Add(this.panel1);
+            this.Controls.Add(this.menuStrip1);
+            this.MainMenuStrip = this.menuStrip1;
             this.Name = "torsionmodule";
             this.Text = "简单扭转分析";
             this.Load += new System.EventHandler(this.torsionmodule_Load);
@@ -1499,6 +1516,8 @@ namespace TelvaZa
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.Label label21;
         internal System.Windows.Forms.Panel panel1;
+        private System.Windows.Forms.MenuStrip menuStrip1;
+        private System.Windows.Forms.ToolStripMenuItem 刚性成员和两杆件ToolStripMenuItem;
         private System.Windows.Forms.GroupBox groupBox2;
         private System.Windows.Forms.CheckBox zndbb;
         private System.Windows.Forms.CheckBox zabb;

@@ -1,0 +1,69 @@
+using System.Data;
+using System.Globalization;
+using System.Windows.Forms;
+using Microsoft.VisualBasic;
+
+namespace Interop.Office.Core
+{
+    /// <summary>
+    /// The program's string helpers: message boxes and the Simplified to Traditional Chinese
+    /// conversion of its texts.
+    /// </summary>
+    public static class StringOperate
+    {
+        public static DialogResult Alert(string msg)
+        {
+            return MessageBox.Show(msg);
+        }
+
+        public static DialogResult Alert(string msg, string caption, MessageBoxButtons buttons, MessageBoxIcon icon)
+        {
+            return MessageBox.Show(msg, caption, buttons, icon);
+        }
+
+        /// <summary>True where the program runs in a Traditional Chinese culture.</summary>
+        private static bool IsBig5
+        {
+            get
+            {
+                string name = CultureInfo.CurrentUICulture.Name;
+                return name == "zh-TW" || name == "zh-HK" || name == "zh-MO" || name.StartsWith("zh-Hant");
+            }
+        }
+
+        public static string Big5Convert(string s)
+        {
+            if (!IsBig5 || string.IsNullOrEmpty(s))
+                return s;
+            return Strings.StrConv(s, VbStrConv.TraditionalChinese, 2052);
+        }
+
+        public static DataTable Big5Convert(DataTable dt)
+        {
+            if (!IsBig5 || dt == null)
+                return dt;
+            foreach (DataColumn col in dt.Columns)
+                col.ColumnName = Big5Convert(col.ColumnName);
+            foreach (DataRow row in dt.Rows)
+                foreach (DataColumn col in dt.Columns)
+                    if (row[col] is string)
+                        row[col] = Big5Convert((string)row[col]);
+            return dt;
+        }
+
+        /// <summary>Converts the texts of a control, its items and all its child controls.</summary>
+        public static void Big5Convert(Control ctl)
+        {
+            if (!IsBig5 || ctl == null)
+                return;
+            ctl.Text = Big5Convert(ctl.Text);
+            ComboBox cmb = ctl as ComboBox;
+            if (cmb != null)
+                for (int i = 0; i < cmb.Items.Count; i++)
+                    if (cmb.Items[i] is string)
+                        cmb.Items[i] = Big5Convert((string)cmb.Items[i]);
+            foreach (Control child in ctl.Controls)
+                Big5Convert(child);
+        }
+    }
+}
