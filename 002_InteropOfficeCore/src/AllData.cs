@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 
 namespace Interop.Office.Core
@@ -10,13 +11,19 @@ namespace Interop.Office.Core
         /// <summary>The folder of the program's exe.</summary>
         public static string StartUpPath
         {
-            get { return Path.GetDirectoryName(typeof(AllData).Assembly.Location); }
+            get { return AppDomain.CurrentDomain.BaseDirectory.TrimEnd('\\', '/'); }
         }
 
         /// <summary>The folder of the program's picture data.</summary>
         public static string WYXPath
         {
             get { return StartUpPath + "\\WYX"; }
+        }
+
+        /// <summary>Opens the database of that name, the file &lt;name&gt;.db in the program's folder.</summary>
+        public static DBMethod getDBMethod(dbnames name)
+        {
+            return new SQLiteHelper("Data Source=" + Path.Combine(StartUpPath, name + ".db"));
         }
     }
 }

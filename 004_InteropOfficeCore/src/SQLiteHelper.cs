@@ -4,6 +4,7 @@ using System.Data.SQLite;
 using System.Data;
 using System.Drawing;
 using System.Collections;
+using System.Text.RegularExpressions;
 
 namespace Interop.Office.Core
 {
@@ -34,6 +35,16 @@ namespace Interop.Office.Core
             return m_arrParam;
         }
 
+        /// <summary>
+        /// The program's SQL asks for the first rows with "select top N ..."; SQLite writes that
+        /// as "select ... limit N".
+        /// </summary>
+        private static string Dialect(string sql)
+        {
+            Match m = Regex.Match(sql, @"^\s*select\s+top\s+(\d+)\s+(.*?)[\s;]*$", RegexOptions.IgnoreCase | RegexOptions.Singleline);
+            return m.Success ? "select " + m.Groups[2].Value + " limit " + m.Groups[1].Value : sql;
+        }
+
         #region DBMethod 成员
 
         public string Connstr
@@ -55,7 +66,7 @@ namespace Interop.Office.Core
         public DataTable DBTable(string SqlString, string[] arrParamName, object[] arrParamValue)
         {
             SQLiteConnection conn = new SQLiteConnection(Connstr);
-            SQLiteCommand cmd = new SQLiteCommand(SqlString, conn);
+            SQLiteCommand cmd = new SQLiteCommand(Dialect(SqlString), conn);
             if (arrParamName != null)
             {
                 SQLiteParameter[] m_arrParam = PackageParam(arrParamName, arrParamValue);
@@ -98,7 +109,7 @@ namespace Interop.Office.Core
         public int Excute(string SqlString, string[] arrParamName, object[] arrParamValue)
         {
             SQLiteConnection conn = new SQLiteConnection(Connstr);
-            SQLiteCommand cmd = new SQLiteCommand(SqlString, conn);
+            SQLiteCommand cmd = new SQLiteCommand(Dialect(SqlString), conn);
             if (arrParamName != null)
             {
                 SQLiteParameter[] m_arrParam = PackageParam(arrParamName, arrParamValue);
@@ -132,7 +143,7 @@ namespace Interop.Office.Core
         public object FirstValue(string SqlString, string[] arrParamName, object[] arrParamValue)
         {
             SQLiteConnection conn = new SQLiteConnection(Connstr);
-            SQLiteCommand cmd = new SQLiteCommand(SqlString, conn);
+            SQLiteCommand cmd = new SQLiteCommand(Dialect(SqlString), conn);
             if (arrParamName != null)
             {
                 SQLiteParameter[] m_arrParam = PackageParam(arrParamName, arrParamValue);
