@@ -8,17 +8,19 @@ namespace MechDesign
     /// </summary>
     internal static class Program
     {
-        private const string Jobs = "jobs: torsion | beam | column";
+        private const string Jobs = "jobs: torsion | beam | column | table <db> <table>";
 
         [STAThread]
         private static int Main(string[] args)
         {
             Application.EnableVisualStyles();
+            Application.ThreadException += (s, e) => Interop.Office.Core.StringOperate.Alert(e.Exception.Message);
             switch (args.Length > 0 ? args[0] : "")
             {
                 case "torsion": Application.Run(new TelvaZa.torsionmodule()); return 0;
                 case "beam": Application.Run(new TelvaZa.determinate_beam_module()); return 0;
                 case "column": Application.Run(new TelvaZa.column_buckling_module()); return 0;
+                case "table": Application.Run(new Interop.Office.Core.DisplayTable(args[2], Interop.Office.Core.AllData.getDBMethod((Interop.Office.Core.dbnames)Enum.Parse(typeof(Interop.Office.Core.dbnames), args[1])))); return 0;
                 default: Console.WriteLine(Jobs); return 1;
             }
         }

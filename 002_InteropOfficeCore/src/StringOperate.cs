@@ -1,4 +1,7 @@
+using System.Collections.Generic;
 using System.Data;
+using System.IO;
+using System.Text;
 using System.Globalization;
 using System.Windows.Forms;
 using Microsoft.VisualBasic;
@@ -9,7 +12,7 @@ namespace Interop.Office.Core
     /// The program's string helpers: message boxes and the Simplified to Traditional Chinese
     /// conversion of its texts.
     /// </summary>
-    public static class StringOperate
+    public class StringOperate
     {
         public static DialogResult Alert(string msg)
         {
@@ -64,6 +67,18 @@ namespace Interop.Office.Core
                         cmb.Items[i] = Big5Convert((string)cmb.Items[i]);
             foreach (Control child in ctl.Controls)
                 Big5Convert(child);
+        }
+
+        /// <summary>The text of a file (UTF-8 unless enc is given), as its lines or as one item.</summary>
+        public List<string> ReadTextFile(string path, Encoding enc, bool lines)
+        {
+            string text = ReadTextFile(path, enc);
+            return lines ? new List<string>(text.Replace("\r\n", "\n").Split('\n')) : new List<string> { text };
+        }
+
+        public string ReadTextFile(string path, Encoding enc)
+        {
+            return File.ReadAllText(path, enc ?? Encoding.UTF8);
         }
     }
 }

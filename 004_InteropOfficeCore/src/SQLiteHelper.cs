@@ -171,14 +171,66 @@ namespace Interop.Office.Core
         }
 
 
+        /// <summary>
+        /// Replaces the table tbName by one with dt's columns (a SQLite type name per .NET type,
+        /// so the table reads back with the same types) and rows; returns the number of rows
+        /// inserted.
+        /// </summary>
         public int CreateTable(DataTable dt, string tbName)
         {
-            throw new NotSupportedException();
+            string cols = "", names = "", values = "";
+            for (int i = 0; i < dt.Columns.Count; i++)
+            {
+                DataColumn dc = dt.Columns[i];
+                string sep = i == 0 ? "" : ",";
+                cols += sep + "[" + dc.ColumnName + "] " + SqlType(dc.DataType);
+                names += sep + "[" + dc.ColumnName + "]";
+                values += sep + "@p" + i;
+            }
+            SQLiteConnection conn = new SQLiteConnection(Connstr);
+            try
+            {
+                conn.Open();
+                SQLiteTransaction tr = conn.BeginTransaction();
+                new SQLiteCommand("drop table if exists [" + tbName + "]", conn, tr).ExecuteNonQuery();
+                new SQLiteCommand("create table [" + tbName + "](" + cols + ")", conn, tr).ExecuteNonQuery();
+                SQLiteCommand cmd = new SQLiteCommand("insert into [" + tbName + "](" + names + ") values(" + values + ")", conn, tr);
+                int count = 0;
+                foreach (DataRow dr in dt.Rows)
+                {
+                    cmd.Parameters.Clear();
+                    for (int i = 0; i < dt.Columns.Count; i++)
+                        cmd.Parameters.AddWithValue("@p" + i, dr[i]);
+                    count += cmd.ExecuteNonQuery();
+                }
+                tr.Commit();
+                return count;
+            }
+            finally
+            {
+                conn.Close();
+            }
+        }
+
+        private static string SqlType(Type t)
+        {
+            if (t == typeof(bool)) return "bit";
+            if (t == typeof(byte) || t == typeof(short)) return "smallint";
+            if (t == typeof(int)) return "int";
+            if (t == typeof(long)) return "integer";
+            if (t == typeof(float) || t == typeof(double)) return "double";
+            if (t == typeof(decimal)) return "decimal";
+            if (t == typeof(DateTime)) return "datetime";
+            if (t == typeof(byte[])) return "blob";
+            return "text";
         }
 
         public ArrayList GetAllTableNames()
         {
-            throw new NotSupportedException();
+            ArrayList al = new ArrayList();
+            foreach (DataRow dr in DBTable("select name from sqlite_master where type='table' order by name").Rows)
+                al.Add(dr[0].ToString());
+            return al;
         }
 
 
