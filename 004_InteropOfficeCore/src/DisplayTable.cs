@@ -95,6 +95,11 @@ namespace  Interop.Office.Core
         private void Refresh2()
         {
             if (tbName.Length == 0) return;
+            // Mono's grid fails to leave a current cell whose column is cleared, and writes the
+            // cell back when it leaves it; leave it first, as a load.
+            isLoading = true;
+            dgvMain.CurrentCell = null;
+            isLoading = false;
             dgvMain.Columns.Clear();
             // Strip any "[table]" suffix left by an earlier refresh before appending the current
             // one, so repeated refreshes never stack suffixes.
@@ -158,7 +163,7 @@ namespace  Interop.Office.Core
                     tmpSql = tmpSql.Remove(tmpSql.ToLower().IndexOf("order by"));
                 }
                 object ao = db.FirstValue("select count(" + dc.ColumnName + ")" + tmpSql);
-                object bo = db.FirstValue("select distinct count(" + dc.ColumnName + ") " + tmpSql);
+                object bo = db.FirstValue("select count(distinct " + dc.ColumnName + ") " + tmpSql);
                 if (ao.ToString() == bo.ToString())
                 {
                     IDColName = dc.ColumnName;
@@ -649,7 +654,7 @@ namespace  Interop.Office.Core
                     // "C:\\data\\parts.dat" gives "parts". An existing table of that name is
                     // replaced by CreateTable.
                     string tableName = fpath.Remove(fpath.LastIndexOf('.'));
-                    tableName = tableName.Substring(tableName.LastIndexOf('\\') + 1);
+                    tableName = tableName.Substring(tableName.LastIndexOfAny(new char[] { '\\', '/' }) + 1);
 
                     bool ff = false;
                     DataTable dt = bk.readDatFileToTB(fpath, ref ff);
