@@ -13,7 +13,6 @@ namespace MechDesign
         [STAThread]
         private static int Main(string[] args)
         {
-            Application.EnableVisualStyles();
             switch (args.Length > 0 ? args[0] : "")
             {
                 case "torsion": Application.Run(new TelvaZa.torsionmodule()); return 0;

@@ -1,4 +1,5 @@
 using System;
+using System.Windows.Forms;
 using TelvaZa;
 using Xunit;
 
@@ -6,6 +7,68 @@ namespace Tests
 {
     public class StrengthTests
     {
+        private static string Text(Form f, string box) { return UI.Get<Control>(f, box).Text; }
+
+        [Fact]
+        public void Torsion_hollow_shaft_gives_its_shear_stress()
+        {
+            using (var f = UI.Show(new torsionmodule()))
+            {
+                UI.Get<CheckBox>(f, "zabb").Checked = true;
+                UI.Type(f, "zatt", "0.5");
+                UI.Type(f, "zwtt", "50");
+                UI.Type(f, "zttt", "1000");
+                UI.Click(f, "button1_Click");
+                double j = Math.PI * (Math.Pow(50, 4) - Math.Pow(25, 4)) / 32;
+                Assert.Equal(Math.Round(1000 * 25 / j * 1000, 3).ToString(), Text(f, "zrrtt"));
+                Assert.Equal("25", Text(f, "zntt"));
+            }
+        }
+
+        [Fact]
+        public void Torsion_ratio_out_of_range_is_refused()
+        {
+            using (var f = UI.Show(new torsionmodule()))
+            {
+                UI.Get<CheckBox>(f, "zabb").Checked = true;
+                UI.Type(f, "zatt", "1.5");
+                Assert.Equal(new[] { "比值应在0~1之间" }, UI.Answering(() => UI.Click(f, "button1_Click")));
+            }
+        }
+
+        [Fact]
+        public void Torsion_powered_shaft_reports_power_in_kW()
+        {
+            using (var f = UI.Show(new torsionmodule()))
+            {
+                UI.Get<CheckBox>(f, "djabb").Checked = true;
+                UI.Type(f, "djatt", "0");
+                UI.Type(f, "djptt", "10");
+                UI.Type(f, "djnntt", "1000");
+                UI.Type(f, "djwtt", "50");
+                UI.Type(f, "djltt", "1000");
+                UI.Type(f, "djoott", "1");
+                UI.Click(f, "button3_Click");
+                Assert.Equal("95.5", Text(f, "djttt"));
+                Assert.Contains("电机功率P = 10kW", Text(f, "richTextBox1"));
+            }
+        }
+
+        [Fact]
+        public void Torsion_menu_opens_the_multi_torque_shaft_which_computes()
+        {
+            using (var f = UI.Show(new torsionmodule()))
+            {
+                UI.Get<MenuStrip>(f, "menuStrip1").Items[0].PerformClick();
+                Application.DoEvents();
+                var m = (torsion_module)Application.OpenForms["torsion_module"];
+                Assert.NotNull(m);
+                UI.Click(m, "button2_Click");
+                Assert.True(UI.Get<bool>(m, "first"));
+                m.Close();
+            }
+        }
+
         [Fact]
         public void Beam_point_load_gives_the_reactions()
         {
@@ -15,8 +78,80 @@ namespace Tests
                 UI.Type(f, "xjzltt", "400");
                 UI.Type(f, "jzmtt", "500");
                 UI.Click(f, "button4_Click");
-                Assert.Equal("300", UI.Get<System.Windows.Forms.TextBox>(f, "ratt").Text);
-                Assert.Equal("200", UI.Get<System.Windows.Forms.TextBox>(f, "rbtt").Text);
+                Assert.Equal("300", Text(f, "ratt"));
+                Assert.Equal("200", Text(f, "rbtt"));
+            }
+        }
+
+        [Fact]
+        public void Beam_couple_reactions_do_not_depend_on_where_it_acts()
+        {
+            using (var f = UI.Show(new determinate_beam_module()))
+            {
+                UI.Get<RadioButton>(f, "jzljbb").Checked = true;
+                UI.Type(f, "llmtt", "1000");
+                UI.Type(f, "ljmtt", "6000");
+                UI.Type(f, "xljltt", "500");
+                UI.Click(f, "button4_Click");
+                Assert.Equal("6", Text(f, "ratt"));
+                UI.Type(f, "xljltt", "0");
+                UI.Click(f, "button4_Click");
+                Assert.Equal("6", Text(f, "ratt"));
+                Assert.Equal("-6", Text(f, "rbtt"));
+            }
+        }
+
+        private static string Column(column_buckling_module f, string shape, string a, string b, string c = "", string d = "")
+        {
+            UI.Get<ComboBox>(f, "xztt").Text = shape;
+            UI.Type(f, "aatt", a);
+            UI.Type(f, "bbtt", b);
+            UI.Type(f, "cctt", c);
+            UI.Type(f, "ddtt", d);
+            UI.Click(f, "button1_Click");
+            return Text(f, "richTextBox1");
+        }
+
+        [Fact]
+        public void Column_solid_round_gives_its_Euler_load()
+        {
+            using (var f = UI.Show(new column_buckling_module()))
+            {
+                UI.Get<ComboBox>(f, "lianjiett").Text = "铰接-铰接";
+                UI.Type(f, "lmtt", "1000");
+                UI.Type(f, "ptt", "10");
+                UI.Type(f, "emtt", "196");
+                string text = Column(f, "圆", "20", "0");
+                double i = Math.PI * Math.Pow(20, 4) / 64;
+                double pc = Math.Round(Math.PI * Math.PI * 196 * i / 1000 / 1000, 4);
+                Assert.Contains("Pc = " + pc + "N", text);
+                Assert.Contains("λ = 200", text);
+            }
+        }
+
+        [Fact]
+        public void Column_section_rules()
+        {
+            using (var f = UI.Show(new column_buckling_module()))
+            {
+                UI.Type(f, "ptt", "0");
+                // trapezoid a = 4, b = 2, h = 3: i = h/(3(a+b))·√((a²+4ab+b²)/2)
+                Assert.Contains("ix = " + Math.Round(3.0 / 18 * Math.Sqrt(26), 4) + "mm", Column(f, "梯形", "4", "2", "3"));
+                // annular sector, half-angle 45°, R = 20, r = 10: Iy = (R⁴-r⁴)(2α - sin 2α)/8 > 0
+                double a = Math.PI / 4;
+                Assert.Contains("Iy = " + Math.Round(150000 * (2 * a - 1) / 8, 4) + "mm4", Column(f, "扇形圆环", "45", "20", "10"));
+                // solid half disc D = 20: W = πD³/64
+                Assert.Contains("wy = " + Math.Round(Math.PI * 8000 / 64, 4) + "mm3", Column(f, "半圆", "20", "0"));
+            }
+        }
+
+        [Fact]
+        public void Column_reference_data_button_shows_the_table()
+        {
+            using (var f = UI.Show(new column_buckling_module()))
+            {
+                var texts = UI.Answering(() => UI.Get<Button>(f, "button2").PerformClick());
+                Assert.Contains("稳定安全系数Ss", Assert.Single(texts));
             }
         }
     }

@@ -406,7 +406,7 @@ namespace TelvaZa
                 iy1 = Math.Sqrt(iy / M);
                 ing = Math.Min(blah, iy);
                 rin = Math.Min(ix, iy1);
-                wx1 = 3.141592653589793 * hao * hao * hao * (1 - Math.Pow(hao, 4) / Math.Pow(jun, 4)) / 64;
+                wx1 = 3.141592653589793 * jun * jun * jun * (1 - Math.Pow(hao, 4) / Math.Pow(jun, 4)) / 64;
                 yi = 2 * (jun * jun + jun * hao + hao * hao) / 3 / 3.141592653589793 / (jun + hao);
                 M = Math.Round(M, 4);
                 blah = Math.Round(blah, 4);
@@ -673,7 +673,7 @@ namespace TelvaZa
                 M1 = hao1 * hao1 * hao1 * (jun * jun + 4 * jun * hao + hao * hao) / 36 / (jun + hao);
                 wx2 = hao1 * hao1 * hao1 * (hao + 3 * jun) / 12;
                 ix = hao1 / 3 / (jun + hao);
-                ix = ix / Math.Sign((jun * jun + 4 * jun * hao + hao * hao) / 2);
+                ix = ix * Math.Sqrt((jun * jun + 4 * jun * hao + hao * hao) / 2);
                 ing = Math.Min(M1, wx2);
                 rin = ix;
                 ex = hao1 * (jun + 2 * hao) / 3 / (jun + hao);
@@ -846,10 +846,10 @@ namespace TelvaZa
                 // converts it back to degrees for its final division.
                 jun = jun * 3.141592653589793 / 180;
                 M = jun * (hao * hao - hao1 * hao1);
-                wx2 = (Math.Pow(hao, 4) - Math.Pow(hao1, 4)) * (jun / 2 + Math.Sin(2 * jun)) / 8;
+                wx2 = (Math.Pow(hao, 4) - Math.Pow(hao1, 4)) * (2 * jun + Math.Sin(2 * jun)) / 8;
                 wy2 = 38.197 * (hao * hao * hao - hao1 * hao1 * hao1) * Math.Sin(jun) / (hao * hao - hao1 * hao1) /(jun*180/3.141592653589793);
                 blah = wx2 - M * wy2 * wy2;
-                iy = (Math.Pow(hao, 4) - Math.Pow(hao1, 4)) * (jun / 2 - Math.Sin(2 * jun)) / 8;
+                iy = (Math.Pow(hao, 4) - Math.Pow(hao1, 4)) * (2 * jun - Math.Sin(2 * jun)) / 8;
                 ix = Math.Sqrt(blah / M);
                 iy1 = Math.Sqrt(iy / M);
                 ing = Math.Min(blah, wx2);

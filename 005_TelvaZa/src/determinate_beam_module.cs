@@ -79,7 +79,7 @@ namespace TelvaZa
                     m = g / LL; //支反力RA=-支反力RB
                     if (h == 0)
                     {
-                        rA = -k / LL;
+                        rA = k / LL;
                         rB = -rA;
                         // The shear here is the constant g/LL over the whole span, so it is drawn
                         // as a fixed 10-px band and only its sign decides which side of the axis
@@ -206,14 +206,14 @@ namespace TelvaZa
                         if (k >= 0)
                         {
 
-                            WJgraph.DrawString(Convert.ToString(Math.Round(Y0 - (-k * (1 - h / LL)) / BL_W, 4)),
+                            WJgraph.DrawString(Convert.ToString(Math.Round(-k * (1 - h / LL), 4)),
                                 drawFont, drawBrush,
                                 (float)(X0 + h * BL) - 20,
                                 (float)(Y0 - (-k * (1 - h / LL)) * BL_W) + 5);
                         }
                         else
                         {
-                            WJgraph.DrawString(Convert.ToString(Math.Round(Y0 - (-k * (1 - h / LL)) / BL_W, 4)),
+                            WJgraph.DrawString(Convert.ToString(Math.Round(-k * (1 - h / LL), 4)),
                                 drawFont, drawBrush,
                                 (float)(X0 + h * BL) - 20,
                                 (float)(Y0 - (-k * (1 - h / LL)) * BL_W) -20 );
@@ -669,7 +669,7 @@ namespace TelvaZa
                                     drawFont, drawBrush, X0 - 20, Y0 - (float)(k * LL / 4) * BL_W - 15);
                                 // n still holds the shear from the last mirrored sample, near r =
                                 // 0, so -n puts this label at the height of the right-end shear.
-                                XJgraph.DrawString(Convert.ToString(Math.Round(-k * LL * 3 / 4, 2)),
+                                XJgraph.DrawString(Convert.ToString(Math.Round(-k * LL / 4, 2)),
                                     drawFont, drawBrush, (float)(X0 + LL * BL - 30), (float)Y0 - (float)(-n) * BL_W + 5);
                                 WJgraph.DrawString(Convert.ToString(Math.Round(Mmax, 2)),
                                     drawFont, drawBrush, (float)(X0 + LL / 2 * BL - 20), (float)(Y0 - Mmax * BL_X) - 15);
@@ -678,7 +678,7 @@ namespace TelvaZa
                             {
                                 XJgraph.DrawString(Convert.ToString(Math.Round(k * LL / 4, 2)),
                                     drawFont, drawBrush, X0 - 20, Y0 - (float)(k * LL / 4) * BL_W + 5);
-                                XJgraph.DrawString(Convert.ToString(Math.Round(-k * LL * 3 / 4, 2)),
+                                XJgraph.DrawString(Convert.ToString(Math.Round(-k * LL / 4, 2)),
                                     drawFont, drawBrush, (float)(X0 + LL * BL - 30), (float)Y0 - (float)(-n) * BL_W - 15);
                                 WJgraph.DrawString(Convert.ToString(Math.Round(Mmax, 2)),
                                     drawFont, drawBrush, (float)(X0 + LL / 2 * BL - 20), (float)(Y0 - Mmax * BL_X) + 5);

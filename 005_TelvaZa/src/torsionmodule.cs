@@ -528,7 +528,7 @@ namespace TelvaZa
             }
             else { return; }
             Lon = Math.Round(Lon, 3);
-            richTextBox1.Text = "         动力轴\n" + "\n" + "电机功率P = " + p.ToString() + "W\n" + "转速n = " + n.ToString() + "rpm\n" +
+            richTextBox1.Text = "         动力轴\n" + "\n" + "电机功率P = " + p.ToString() + "kW\n" + "转速n = " + n.ToString() + "rpm\n" +
                 "扭矩M = " + mm.ToString() + "N*m\n" + "切应力τ = " + L.ToString() + "MPa\n" + "外径od = " + os.ToString() + "mm\n" +
                 "内径id = " + r.ToString() + "mm\n" + "轴长L = " + len.ToString() + "mm\n" + "扭转角φ = " + Lon.ToString() + "°\n" +
                 "切变模量E = " + eL.ToString() + "GPa\n" + "转动惯量J = " + J.ToString() + "mm4";
@@ -838,9 +838,9 @@ namespace TelvaZa
                 return;
             }
             j= Math.Round(j, 3);
-            richTextBox1.Text = "         动力轴\n" + "电机功率P = " + n.ToString() + "W\n" + "转速n = " + p.ToString() + "rpm\n" +
+            richTextBox1.Text = "         动力轴\n" + "电机功率P = " + n.ToString() + "kW\n" + "转速n = " + p.ToString() + "rpm\n" +
                 "扭矩M = " + mm.ToString() + "N*m\n" + "切应力τ = " + L.ToString() + "MPa\n" + "外径od = " + OS.ToString() + "mm\n" +
-                "内径id = " + r.ToString() + "mm\n" + "转动惯量J = " + J.ToString() + "mm4" + "\n" + "\n" + "         联动轴\n" + "输出功率P = " + k.ToString() + "W\n" +
+                "内径id = " + r.ToString() + "mm\n" + "转动惯量J = " + J.ToString() + "mm4" + "\n" + "\n" + "         联动轴\n" + "输出功率P = " + k.ToString() + "kW\n" +
                 "转速n = " + S.ToString() + "rpm\n" + "扭矩M = " + Wb.ToString() + "N*m\n" + "切应力τ = " + OS2.ToString() +
                 "MPa\n" + "外径od = " + E.ToString() + "mm\n" + "内径id = " + N.ToString() + "mm\n" + "转动惯量J = " + j.ToString() + "mm4";
             richTextBox1.Text = StringOperate.Big5Convert(richTextBox1.Text);
