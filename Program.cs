@@ -8,13 +8,14 @@ namespace MechDesign
     /// </summary>
     internal static class Program
     {
-        private const string Jobs = "jobs: torsion | beam | column";
+        private const string Jobs = "jobs: gear | torsion | beam | column";
 
         [STAThread]
         private static int Main(string[] args)
         {
             switch (args.Length > 0 ? args[0] : "")
             {
+                case "gear": Application.Run(new Interop.Office.Core.frmExpert_1()); return 0;
                 case "torsion": Application.Run(new TelvaZa.torsionmodule()); return 0;
                 case "beam": Application.Run(new TelvaZa.determinate_beam_module()); return 0;
                 case "column": Application.Run(new TelvaZa.column_buckling_module()); return 0;

@@ -20,6 +20,12 @@ namespace Interop.Office.Core
             get { return StartUpPath + "\\WYX"; }
         }
 
+        /// <summary>The running SolidWorks, the same as MD_SW_ConnectSW.ConnectSW.iSwApp.</summary>
+        public static SolidWorks.Interop.sldworks.SldWorks iSwApp
+        {
+            get { return MD_SW_ConnectSW.ConnectSW.iSwApp; }
+        }
+
         /// <summary>Opens the database of that name, the file &lt;name&gt;.db in the program's folder.</summary>
         public static DBMethod getDBMethod(dbnames name)
         {

@@ -57,7 +57,7 @@ namespace Interop.Office.Core
 
 			try {
 				// The row is the first prime-mover option below 3, the third above 5, and the
-				// second for 3 to 5. The column is iFlag % 3. Example: 4 gives the second row and
+				// second for 3 to 5. The column is sKaFlag % 3. Example: 4 gives the second row and
 				// the second column.
 				iFlag = sKaFlag;
 				// Setting Checked on a button that was not already checked raises CheckedChanged.
@@ -72,10 +72,10 @@ namespace Interop.Office.Core
 				else {
 					_Option1_1.Checked = true;
 				}
-				if (iFlag%3 == 0) {
+				if (sKaFlag%3 == 0) {
 					_Option2_0.Checked = true;
 				}
-				else if (iFlag%3 == 1) {
+				else if (sKaFlag%3 == 1) {
 					_Option2_1.Checked = true;
 				}
 				else {

@@ -328,7 +328,7 @@ namespace Interop.Office.Core
                     double Tk = 0;
                     // Tk is always 0, so only the line-of-action term remains. The larger of the
                     // two diameters is taken.
-                    double tmpDa_2 = 2d * Aw / 1000 * Math.Sin((Atw * Math.PI / 180d)) + 2 * Tk;
+                    double tmpDa_2 = 2d * Aw / 1000 * Math.Sin(Atw) + 2 * Tk;
                     return Math.Max(Math.Sqrt(G2.Db * G2.Db + tmpDa_2 * tmpDa_2), (G2.Dn - 2d * Ha2 / 1000d));
                 }
             }
@@ -482,9 +482,8 @@ namespace Interop.Office.Core
                     }
                     else //'外啮合
                     {
-                        // Because of operator precedence, this evaluates as (2·Aw·cosβ/25)·(i - 1)
-                        // and not as a division by 25·(i - 1).
-                        M = aDefine.GetArr(aGmodGear.Mw, 2d * Aw * Math.Cos(G1.beta) / 25d * (i - 1d)); //根据中心距取模数
+                        // The estimate aims at about 25 teeth on the pinion: Z1 = 2·Aw/(M·(i + 1)) below.
+                        M = aDefine.GetArr(aGmodGear.Mw, 2d * Aw * Math.Cos(G1.beta) / (25d * (i + 1d))); //根据中心距取模数
                     }
                     if (Type == true)
                     {

@@ -35,7 +35,36 @@ namespace Interop.Office.Core
         internal short QualityGradeThree = 7;
         private string sJmin = "L";
         private string sJmax = "F";
-       
+
+        // The short names Transmission, aDeFine and CPnl15 use for the members below.
+        internal float z { get { return ToothCount; } set { ToothCount = value; } }
+        internal double m { get { return ModuleValue; } set { ModuleValue = value; } }
+        internal double x { get { return ProfileShiftCoefficient; } set { ProfileShiftCoefficient = value; } }
+        internal double hax { get { return AddendumCoefficient; } set { AddendumCoefficient = value; } }
+        internal double cx { get { return TipClearanceCoefficient; } set { TipClearanceCoefficient = value; } }
+        internal double pfp { get { return PitchFormPosition; } set { PitchFormPosition = value; } }
+        internal double alf { get { return PressureAngle; } set { PressureAngle = value; } }
+        internal double alf_t { get { return TransverseProfileAngle; } }
+        internal double Dn { get { return NormalPitchDiameter; } }
+        internal double Db { get { return BaseDiameter; } }
+        internal double Da { get { return TipDiameter; } set { TipDiameter = value; } }
+        internal double Df { get { return RootDiameter; } set { RootDiameter = value; } }
+        internal double Ha { get { return AddendumHeight; } set { AddendumHeight = value; } }
+        internal double Hf { get { return DedendumHeight; } set { DedendumHeight = value; } }
+        internal double H { get { return WholeDepth; } }
+        internal double Mt { get { return TransverseModule; } }
+        internal double P { get { return TransversePitch; } }
+        internal double Sw { get { return ArcToothThickness; } }
+        internal double Aat { get { return TipPressureAngle; } }
+        internal double Bb { get { return HelixBaseAngle; } }
+        internal double Zv { get { return VirtualToothCount; } }
+        internal short T1 { get { return QualityGradeOne; } set { QualityGradeOne = value; } }
+        internal short T2 { get { return QualityGradeTwo; } set { QualityGradeTwo = value; } }
+        internal short T3 { get { return QualityGradeThree; } set { QualityGradeThree = value; } }
+        internal string sFpt { get { return PitchToleranceText; } }
+        internal double Dy; // tip reduction coefficient, set by Transmission.CalT
+        internal double Er; // total contact ratio, set by Transmission.CalT
+
         private aDeFine aDefine
         {
             get

@@ -1,0 +1,200 @@
+using System;
+using System.Windows.Forms;
+using Interop.Office.Core;
+using Xunit;
+
+namespace Tests
+{
+    public class GearTests
+    {
+        /// <summary>Shows the gear form with z1 = 20, z2 = 40, m = 2, α = 20°, β = 0, 10 kW at 1000 r/min.</summary>
+        private static frmExpert_1 Pair()
+        {
+            frmExpert_1 f = UI.Show(new frmExpert_1());
+            UI.Get<NumericUpDown>(f, "numZ1").Value = 20;
+            UI.Get<NumericUpDown>(f, "numZ2").Value = 40;
+            UI.Type(f, "cmbM", "2");
+            UI.Type(f, "cmbA", "20");
+            UI.Type(f, "cmbB", "0");
+            UI.Type(f, "txtP1", "10");
+            UI.Type(f, "txtN1", "1000");
+            return f;
+        }
+
+        private static void Calculate(frmExpert_1 f)
+        {
+            Assert.Empty(UI.Answering(() => UI.Click(f, "btnCalculate_Click")));
+        }
+
+        /// <summary>Clicks a button that opens dialog T modally; the dialog is set by choose and closed with OK.</summary>
+        private static void Choose<T>(frmExpert_1 f, string handler, Action<T> choose) where T : Form
+        {
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form d in Application.OpenForms)
+                    if (d is T && d.Visible)
+                    {
+                        timer.Stop();
+                        choose((T)d);
+                        d.DialogResult = DialogResult.OK;
+                        return;
+                    }
+            };
+            timer.Start();
+            try { UI.Click(f, handler); }
+            finally { timer.Stop(); timer.Dispose(); }
+        }
+
+        [Fact]
+        public void Calculate_shows_both_gears_forces_and_safety_factors()
+        {
+            using (frmExpert_1 f = Pair())
+            {
+                Calculate(f);
+                Transmission t = f.Trans;
+                Assert.Equal(40, t.G1.Dn * 1000, 6);
+                Assert.Equal(80, t.G2.Dn * 1000, 6);
+                Assert.Equal(44, t.G1.Da * 1000, 6);
+                Assert.Equal(35, t.G1.Df * 1000, 6);
+                Assert.Equal(84, t.G2.Da * 1000, 6);
+                Assert.Equal(60, t.Aw, 6);
+                Assert.Equal(2 * 95.493 / 0.04, t.Ft, 1);
+                Assert.True(t.Sh1 > 0 && t.Sf1 > 0 && t.Sh2 > 0 && t.Sf2 > 0);
+                string text = UI.Get<TextBox>(f, "txtResult").Text;
+                Assert.Contains("分度圆直径 d (mm)\t40\t80", text);
+                Assert.Contains("齿顶圆直径 da (mm)\t44\t84", text);
+                Assert.Contains("接触强度安全系数 SH\t" + Math.Round(t.Sh1, 4), text);
+            }
+        }
+
+        [Fact]
+        public void Helix_angle_enlarges_the_diameters_and_adds_an_axial_force()
+        {
+            using (frmExpert_1 f = Pair())
+            {
+                Calculate(f);
+                double sh = f.Trans.Sh1;
+                UI.Type(f, "cmbB", "15");
+                Calculate(f);
+                Transmission t = f.Trans;
+                double cos = Math.Cos(15 * Math.PI / 180);
+                Assert.Equal(40 / cos, t.G1.Dn * 1000, 6);
+                Assert.Equal(40 / cos + 4, t.G1.Da * 1000, 3);
+                Assert.Equal(t.Ft * Math.Tan(15 * Math.PI / 180), t.Fx, 1);
+                Assert.True(t.Eb > 0);
+                Assert.NotEqual(sh, t.Sh1);
+            }
+        }
+
+        [Fact]
+        public void Service_factor_dialog_keeps_the_stored_choice_and_its_KA_enters_the_next_result()
+        {
+            using (frmExpert_1 f = Pair())
+            {
+                Calculate(f);
+                double sh = f.Trans.Sh1;
+                f.Trans.KaFlag = 4;
+                f.Trans.KaValue = 8;
+                short shown = -1;
+                Choose<ServiceFactorDialog>(f, "btnKa_Click", d => shown = d.iFlag);
+                Assert.Equal(4, shown);
+                Assert.Equal(1.7, f.Trans.Ka, 6);
+                Calculate(f);
+                Assert.True(f.Trans.Sh1 < sh);
+            }
+        }
+
+        [Fact]
+        public void Root_stress_dialog_shows_its_picture_and_its_notch_values_change_YSg1()
+        {
+            using (frmExpert_1 f = Pair())
+            {
+                Calculate(f);
+                double ysg = f.Trans.Ysg1;
+                Choose<RootStressFactorDialog>(f, "btnYsg_Click", d =>
+                {
+                    Assert.NotNull(UI.Get<PictureBox>(d, "PictureBox1").Image);
+                    d.txtTg.Text = "0.1";
+                });
+                Calculate(f);
+                Assert.Equal(0.1, f.Trans.Ysg1Tg, 6);
+                Assert.Equal(1.3 * f.Trans.Ys1 / (1.3 - 0.6 * Math.Sqrt(0.1 / 0.4)), f.Trans.Ysg1, 4);
+                Assert.True(f.Trans.Ysg1 > ysg);
+            }
+        }
+
+        [Fact]
+        public void Non_numeric_input_is_refused_with_a_message()
+        {
+            using (frmExpert_1 f = Pair())
+            {
+                UI.Type(f, "txtP1", "abc");
+                Assert.Single(UI.Answering(() => UI.Click(f, "btnCalculate_Click")));
+                Assert.Equal(1, f.Trans.P1);
+                Assert.Equal("", UI.Get<TextBox>(f, "txtResult").Text);
+            }
+        }
+
+        [Fact]
+        public void Internal_gear_tip_clears_the_involute_limit_circle()
+        {
+            using (frmExpert_1 f = Pair())
+            {
+                UI.Get<ComboBox>(f, "cmbType").SelectedIndex = 1;
+                Calculate(f);
+                Transmission t = f.Trans;
+                Assert.Equal(20, t.Aw, 6);
+                double limit = Math.Sqrt(Math.Pow(t.G2.Db * 1000, 2) + Math.Pow(2 * t.Aw * Math.Sin(t.Atw), 2));
+                Assert.Equal(limit, t.G2.Da * 1000, 3);
+                Assert.True(t.G2.Da * 1000 > 76.3);
+                Assert.Equal(85, t.G2.Df * 1000, 6);
+            }
+        }
+
+        [Fact]
+        public void Module_chosen_from_the_centre_distance_gives_the_pinion_about_25_teeth()
+        {
+            using (frmExpert_1 f = Pair())
+            {
+                UI.Get<ComboBox>(f, "cmbCalType").SelectedIndex = 0;
+                UI.Type(f, "txtAw", "63");
+                UI.Type(f, "txtI", "2");
+                Calculate(f);
+                Assert.Equal(1.75, f.Trans.M);
+                Assert.Equal(24, f.Trans.Z1);
+                Assert.Equal(48, f.Trans.Z2);
+                Assert.Equal(63, f.Trans.Aw, 6);
+            }
+        }
+
+        [Fact]
+        public void Pitch_tolerance_follows_the_diameter_module_and_grade_bands()
+        {
+            // d = 60 mm (50–125), m = 3 (2–3.5): 12 µm in grade 7, 8.5 µm in grade 6; d = 30 mm (20–50): 7.5 µm.
+            gear g = new gear { z = 20, m = 3, T2 = 7 };
+            Assert.Equal("±0.012", g.sFpt);
+            g.T2 = 6;
+            Assert.Equal("±0.0085", g.sFpt);
+            g.z = 10;
+            Assert.Equal("±0.0075", g.sFpt);
+        }
+
+        [Fact]
+        public void Strength_check_fails_when_the_contact_limit_drops()
+        {
+            using (frmExpert_1 f = Pair())
+            {
+                UI.Type(f, "txtP1", "1");
+                Calculate(f);
+                double sh = f.Trans.Sh1;
+                Assert.True(f.Trans.Pass);
+                UI.Type(f, "txtHlim1", "200");
+                Calculate(f);
+                Assert.Equal(sh / 4, f.Trans.Sh1, 6);
+                Assert.False(f.Trans.Pass);
+                Assert.Contains("强度校核\t不通过", UI.Get<TextBox>(f, "txtResult").Text);
+            }
+        }
+    }
+}
