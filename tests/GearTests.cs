@@ -26,6 +26,14 @@ namespace Tests
             Assert.Empty(UI.Answering(() => UI.Click(f, "btnCalculate_Click")));
         }
 
+        /// <summary>The text of a result row in column 1 (gear 1) or 2 (gear 2).</summary>
+        private static string Cell(frmExpert_1 f, string row, int col)
+        {
+            foreach (ListViewItem it in UI.Get<ListView>(f, "lvResult").Items)
+                if (it.Text == row) return it.SubItems[col].Text;
+            return null;
+        }
+
         /// <summary>Clicks a button that opens dialog T modally; the dialog is set by choose and closed with OK.</summary>
         private static void Choose<T>(frmExpert_1 f, string handler, Action<T> choose) where T : Form
         {
@@ -61,10 +69,10 @@ namespace Tests
                 Assert.Equal(60, t.Aw, 6);
                 Assert.Equal(2 * 95.493 / 0.04, t.Ft, 1);
                 Assert.True(t.Sh1 > 0 && t.Sf1 > 0 && t.Sh2 > 0 && t.Sf2 > 0);
-                string text = UI.Get<TextBox>(f, "txtResult").Text;
-                Assert.Contains("分度圆直径 d (mm)\t40\t80", text);
-                Assert.Contains("齿顶圆直径 da (mm)\t44\t84", text);
-                Assert.Contains("接触强度安全系数 SH\t" + Math.Round(t.Sh1, 4), text);
+                Assert.Equal("40", Cell(f, "分度圆直径 d (mm)", 1));
+                Assert.Equal("80", Cell(f, "分度圆直径 d (mm)", 2));
+                Assert.Equal("84", Cell(f, "齿顶圆直径 da (mm)", 2));
+                Assert.Equal(Math.Round(t.Sh1, 4).ToString(), Cell(f, "接触强度安全系数 SH", 1));
             }
         }
 
@@ -132,7 +140,7 @@ namespace Tests
                 UI.Type(f, "txtP1", "abc");
                 Assert.Single(UI.Answering(() => UI.Click(f, "btnCalculate_Click")));
                 Assert.Equal(1, f.Trans.P1);
-                Assert.Equal("", UI.Get<TextBox>(f, "txtResult").Text);
+                Assert.Empty(UI.Get<ListView>(f, "lvResult").Items);
             }
         }
 
@@ -193,7 +201,7 @@ namespace Tests
                 Calculate(f);
                 Assert.Equal(sh / 4, f.Trans.Sh1, 6);
                 Assert.False(f.Trans.Pass);
-                Assert.Contains("强度校核\t不通过", UI.Get<TextBox>(f, "txtResult").Text);
+                Assert.Equal("不通过", Cell(f, "强度校核", 1));
             }
         }
     }

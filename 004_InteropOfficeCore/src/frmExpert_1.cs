@@ -1,5 +1,4 @@
 using System;
-using System.Text;
 using System.Windows.Forms;
 
 namespace Interop.Office.Core
@@ -82,44 +81,54 @@ namespace Interop.Office.Core
         private void ShowResult()
         {
             gear g1 = Trans.G1, g2 = Trans.G2;
-            StringBuilder sb = new StringBuilder();
-            sb.AppendLine("项目\t齿轮1\t齿轮2");
-            Row(sb, "齿数 z", g1.z, g2.z);
-            Row(sb, "模数 m (mm)", g1.m, g2.m);
-            Row(sb, "变位系数 x", g1.x, g2.x);
-            Row(sb, "分度圆直径 d (mm)", g1.Dn * 1000, g2.Dn * 1000);
-            Row(sb, "齿顶圆直径 da (mm)", g1.Da * 1000, g2.Da * 1000);
-            Row(sb, "齿根圆直径 df (mm)", g1.Df * 1000, g2.Df * 1000);
-            Row(sb, "基圆直径 db (mm)", g1.Db * 1000, g2.Db * 1000);
-            Row(sb, "齿顶高 ha (mm)", g1.Ha * 1000, g2.Ha * 1000);
-            Row(sb, "齿根高 hf (mm)", g1.Hf * 1000, g2.Hf * 1000);
-            Row(sb, "当量齿数 zv", g1.Zv, g2.Zv);
-            Row(sb, "跨齿数 k", g1.SpanToothCount, g2.SpanToothCount);
-            Row(sb, "公法线长度 W (mm)", g1.SpanMeasurement, g2.SpanMeasurement);
-            Row(sb, "单个齿距偏差 fpt (mm)", g1.PitchToleranceText, g2.PitchToleranceText);
-            Row(sb, "齿距累积偏差 Fpk (mm)", g1.PitchToleranceSpanText, g2.PitchToleranceSpanText);
-            Row(sb, "齿距累积总偏差 Fp (mm)", g1.ProfileToleranceText, g2.ProfileToleranceText);
-            Row(sb, "齿廓总偏差 Fα (mm)", g1.ProfileFormToleranceText, g2.ProfileFormToleranceText);
-            Row(sb, "螺旋线总偏差 Fβ (mm)", g1.HelixToleranceText, g2.HelixToleranceText);
-            Row(sb, "径向跳动 Fr (mm)", g1.RunoutToleranceText, g2.RunoutToleranceText);
-            Row(sb, "中心距 a (mm)", Trans.Aw, "");
-            Row(sb, "端面/纵向/总重合度", Trans.Ea, Trans.Eb + "\t" + Math.Round(Trans.Er, 4));
-            Row(sb, "扭矩 T (N·m)", Trans.Mk1, Trans.Mk2);
-            Row(sb, "转速 n (r/min)", Trans.N1, Trans.N2);
-            Row(sb, "圆周力/径向力 Ft/Fr (N)", Trans.Ft, Trans.Fr);
-            Row(sb, "轴向力/法向力 Fx/Fn (N)", Trans.Fx, Trans.Fn);
-            Row(sb, "KA/Kv/KHα/KHβ", Trans.Ka, Trans.Kv + "\t" + Math.Round(Trans.Kha, 4) + "\t" + Math.Round(Trans.Khb, 4));
-            Row(sb, "ZH/Zε/Zβ/ZR", Trans.Zh, Math.Round(Trans.Zeps, 4) + "\t" + Math.Round(Trans.Zbt, 4) + "\t" + Trans.Zr);
-            Row(sb, "应力修正系数 YSg", Trans.Ysg1, Trans.Ysg2);
-            Row(sb, "接触强度安全系数 SH", Trans.Sh1, Trans.Sh2);
-            Row(sb, "弯曲强度安全系数 SF", Trans.Sf1, Trans.Sf2);
-            sb.AppendLine("强度校核\t" + (Trans.Pass ? "通过" : "不通过"));
-            txtResult.Text = sb.ToString();
+            lvResult.BeginUpdate();
+            lvResult.Items.Clear();
+            Row("齿数 z", g1.z, g2.z);
+            Row("模数 m (mm)", g1.m, g2.m);
+            Row("变位系数 x", g1.x, g2.x);
+            Row("分度圆直径 d (mm)", g1.Dn * 1000, g2.Dn * 1000);
+            Row("齿顶圆直径 da (mm)", g1.Da * 1000, g2.Da * 1000);
+            Row("齿根圆直径 df (mm)", g1.Df * 1000, g2.Df * 1000);
+            Row("基圆直径 db (mm)", g1.Db * 1000, g2.Db * 1000);
+            Row("齿顶高 ha (mm)", g1.Ha * 1000, g2.Ha * 1000);
+            Row("齿根高 hf (mm)", g1.Hf * 1000, g2.Hf * 1000);
+            Row("当量齿数 zv", g1.Zv, g2.Zv);
+            Row("跨齿数 k", g1.SpanToothCount, g2.SpanToothCount);
+            Row("公法线长度 W (mm)", g1.SpanMeasurement, g2.SpanMeasurement);
+            Row("单个齿距偏差 fpt (mm)", g1.PitchToleranceText, g2.PitchToleranceText);
+            Row("齿距累积偏差 Fpk (mm)", g1.PitchToleranceSpanText, g2.PitchToleranceSpanText);
+            Row("齿距累积总偏差 Fp (mm)", g1.ProfileToleranceText, g2.ProfileToleranceText);
+            Row("齿廓总偏差 Fα (mm)", g1.ProfileFormToleranceText, g2.ProfileFormToleranceText);
+            Row("螺旋线总偏差 Fβ (mm)", g1.HelixToleranceText, g2.HelixToleranceText);
+            Row("径向跳动 Fr (mm)", g1.RunoutToleranceText, g2.RunoutToleranceText);
+            Row("中心距 a (mm)", Trans.Aw, "");
+            Row("端面重合度 εα", Trans.Ea, "");
+            Row("纵向重合度 εβ", Trans.Eb, "");
+            Row("总重合度 εγ", Trans.Er, "");
+            Row("扭矩 T (N·m)", Trans.Mk1, Trans.Mk2);
+            Row("转速 n (r/min)", Trans.N1, Trans.N2);
+            Row("圆周力 Ft (N)", Trans.Ft, "");
+            Row("径向力 Fr (N)", Trans.Fr, "");
+            Row("轴向力 Fx (N)", Trans.Fx, "");
+            Row("法向力 Fn (N)", Trans.Fn, "");
+            Row("使用系数 KA", Trans.Ka, "");
+            Row("动载系数 Kv", Trans.Kv, "");
+            Row("齿间载荷分配系数 KHα", Trans.Kha, "");
+            Row("齿向载荷分布系数 KHβ", Trans.Khb, "");
+            Row("节点区域系数 ZH", Trans.Zh, "");
+            Row("重合度系数 Zε", Trans.Zeps, "");
+            Row("螺旋角系数 Zβ", Trans.Zbt, "");
+            Row("粗糙度系数 ZR", Trans.Zr, "");
+            Row("应力修正系数 YSg", Trans.Ysg1, Trans.Ysg2);
+            Row("接触强度安全系数 SH", Trans.Sh1, Trans.Sh2);
+            Row("弯曲强度安全系数 SF", Trans.Sf1, Trans.Sf2);
+            Row("强度校核", Trans.Pass ? "通过" : "不通过", "");
+            lvResult.EndUpdate();
         }
 
-        private static void Row(StringBuilder sb, string name, object v1, object v2)
+        private void Row(string name, object v1, object v2)
         {
-            sb.AppendLine(name + "\t" + Fmt(v1) + "\t" + Fmt(v2));
+            lvResult.Items.Add(new ListViewItem(new string[] { name, Fmt(v1), Fmt(v2) }));
         }
 
         private static string Fmt(object v)
