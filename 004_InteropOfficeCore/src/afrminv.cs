@@ -185,14 +185,17 @@ namespace Interop.Office.Core
 			this.txtInv.Name = "txtInv";
 			this.txtInv.Size = new Size(94, 21);
 			this.txtInv.TabIndex = 14;
+			this.txtInv.GotFocus += new EventHandler(this.txtInv_GotFocus);
 			this.txtRadian.Location = new Point(194, 55);
 			this.txtRadian.Name = "txtRadian";
 			this.txtRadian.Size = new Size(93, 21);
 			this.txtRadian.TabIndex = 13;
+			this.txtRadian.GotFocus += new EventHandler(this.txtRadian_GotFocus);
 			this.txtAngle.Location = new Point(194, 17);
 			this.txtAngle.Name = "txtAngle";
 			this.txtAngle.Size = new Size(94, 21);
 			this.txtAngle.TabIndex = 12;
+			this.txtAngle.GotFocus += new EventHandler(this.txtAngle_GotFocus);
 			this.radioInv.Location = new Point(22, 96);
 			this.radioInv.Name = "radioInv";
 			this.radioInv.Size = new Size(144, 27);
@@ -205,6 +208,7 @@ namespace Interop.Office.Core
 			this.radioRadian.TabIndex = 10;
 			this.radioRadian.Text = "弧度           α=";
 			this.radioRadian.CheckedChanged += new EventHandler(this.radioRadian_CheckedChanged);
+			this.radioAngle.Checked = true;
 			this.radioAngle.Location = new Point(22, 14);
 			this.radioAngle.Name = "radioAngle";
 			this.radioAngle.Size = new Size(147, 27);
