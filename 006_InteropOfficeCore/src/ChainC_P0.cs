@@ -23,8 +23,8 @@ namespace Interop.Office.Core
 
         private void Chain_B_DX_Load(object sender, EventArgs e)
         {
-            StringOperate.smethod_1(this.FindForm());
-            this.pictureBox1.Image = Image.FromFile(AllData.StartUpPath + "\\WYX\\chain\\IMG\\ChainC_P0.png");
+            StringOperate.Big5Convert(this.FindForm());
+            this.pictureBox1.Image = Image.FromFile((AllData.StartUpPath + "\\WYX\\chain\\IMG\\ChainC_P0.png").Replace('\\', System.IO.Path.DirectorySeparatorChar));
             // Each pitch string selects the RGB colour of its curve on the chart; an unlisted
             // pitch leaves 0,0,0, so the search matches near-black pixels.
             bool flag = this.strP == "38.1";

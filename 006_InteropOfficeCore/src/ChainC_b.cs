@@ -26,14 +26,14 @@ namespace Interop.Office.Core
         /// <summary>
         /// Opens the chain database on first use and reuses that handle afterwards.
         /// </summary>
-        private IDBMethod db
+        private DBMethod db
         {
             get
             {
                 bool flag = this.mydb == null;
                 if (flag)
                 {
-                    this.mydb = AllData.smethod_0(dbnames.chain);
+                    this.mydb = AllData.getDBMethod(dbnames.chain);
                 }
                 return this.mydb;
             }
@@ -84,7 +84,7 @@ namespace Interop.Office.Core
             catch
             {
             }
-            StringOperate.smethod_1(this.FindForm());
+            StringOperate.Big5Convert(this.FindForm());
         }
 
         /// <summary>
@@ -268,7 +268,7 @@ namespace Interop.Office.Core
             base.PerformLayout();
         }
 
-        private IDBMethod mydb;
+        private DBMethod mydb;
 
         internal string strType;
 

@@ -27,7 +27,7 @@ namespace Interop.Office.Core
 
         private void Chain_5_desc_Load(object sender, EventArgs e)
         {
-            StringOperate.smethod_1(this.FindForm());
+            StringOperate.Big5Convert(this.FindForm());
         }
 
         protected override void Dispose(bool disposing)

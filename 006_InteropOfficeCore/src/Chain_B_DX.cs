@@ -68,7 +68,7 @@ namespace Interop.Office.Core
       {
          // The chart file is named by iType, for example "1.gif" for type 1. FromFile throws when
          // the file is missing, so the null check below never skips anything.
-         System.Drawing.Image image = System.Drawing.Image.FromFile(this.beltStartPath + "IMG\\" + this.iType.ToString() + ".gif");
+         System.Drawing.Image image = System.Drawing.Image.FromFile((this.beltStartPath + "IMG\\" + this.iType.ToString() + ".gif").Replace('\\', System.IO.Path.DirectorySeparatorChar));
          if (image != null)
          {
             this.pictureBox1.Width = image.Width;
@@ -87,7 +87,7 @@ namespace Interop.Office.Core
             this.Text = "请点击 链条速度为:" + this.s_Pd + "  链号为: " + this.s_V1 + " 的点!";
             this.label1.Text = "您选择的润滑方式:";
          }
-         StringOperate.smethod_1(this.FindForm());
+         StringOperate.Big5Convert(this.FindForm());
       }
 
       /// <summary>

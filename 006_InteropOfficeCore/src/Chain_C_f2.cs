@@ -40,7 +40,7 @@ namespace Interop.Office.Core
         }
         private void Chain_B_DX_Load(object sender, EventArgs e)
         {
-            System.Drawing.Image image = System.Drawing.Image.FromFile(this.beltStartPath + "IMG\\" + this.iType.ToString() + ".jpg");
+            System.Drawing.Image image = System.Drawing.Image.FromFile((this.beltStartPath + "IMG\\" + this.iType.ToString() + ".jpg").Replace('\\', System.IO.Path.DirectorySeparatorChar));
             if (image != null)
             {
                 this.pictureBox1.Width = image.Width;
@@ -50,7 +50,7 @@ namespace Interop.Office.Core
                 this.pictureBox1.Image = image;
             }
             this.Text = "根据齿轮的齿数: " + this.i_Z1.ToString() + "选择相应的值!";
-            StringOperate.smethod_1(this.FindForm());
+            StringOperate.Big5Convert(this.FindForm());
         }
         /// <summary>
         /// Only shows the coordinates and RGB of a point. It sets no result. The designer does not

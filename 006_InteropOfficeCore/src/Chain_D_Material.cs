@@ -8,19 +8,19 @@ namespace Interop.Office.Core
 {
 	internal class Chain_D_Material : Form
 	{
-		private IDBMethod mydb;
+		private DBMethod mydb;
 
 		/// <summary>
 		/// Created on first access and then reused, so the chain database helper is obtained only
 		/// when Load first queries it.
 		/// </summary>
-		private IDBMethod db
+		private DBMethod db
 		{
 			get
 			{
 				if (this.mydb == null)
 				{
-					this.mydb = AllData.smethod_0(dbnames.chain);
+					this.mydb = AllData.getDBMethod(dbnames.chain);
 				}
 				return this.mydb;
 			}
@@ -48,7 +48,7 @@ namespace Interop.Office.Core
 				this.dataGridView1.Columns[2].Width = 80;
 				this.dataGridView1.Columns[3].Width = 352;
 			}
-			StringOperate.smethod_1(base.FindForm());
+			StringOperate.Big5Convert(base.FindForm());
 		}
 
 		/// <summary>
@@ -77,7 +77,7 @@ namespace Interop.Office.Core
 		{
 			this.button1 = new Button();
 			this.dataGridView1 = new DataGridView();
-			this.dataGridView1.BeginInit();
+			((ISupportInitialize)this.dataGridView1).BeginInit();
 			base.SuspendLayout();
 			this.button1.Location = new Point(651, 213);
 			this.button1.Name = "button1";
@@ -110,7 +110,7 @@ namespace Interop.Office.Core
 			this.StartPosition = FormStartPosition.CenterParent;
 			this.Text = "链轮材料说明";
 			this.Load += this.Chain_D_Material_Load;
-			this.dataGridView1.EndInit();
+			((ISupportInitialize)this.dataGridView1).EndInit();
 			base.ResumeLayout(false);
 		}
 

@@ -89,9 +89,10 @@ namespace Interop.Office.Core
 				10.4f,
 				11.4f,
 				12.4f,
+				12.4f,
 				14.4f,
 				15.4f,
-				17.5f,
+				17.4f,
 				19.5f
 			};
 			float[] array4 = new float[2];

@@ -5,7 +5,7 @@
 //   property    <name> <value>                                   (file custom property)
 //   config      <name>                                           (configurations, the first is active)
 //   cproperty   <configuration> <name> <value>                   (configuration custom property)
-//   layer       <name> <colour>                                  (drawings)
+//   layer       <name> <colour> [...]                            (drawings; Drawing.cs)
 //   feature     <name> <type> <values passed>                    (features in creation order)
 //   entity      <sketch name> <kind> <values passed>             (sketch entities)
 // Every document starts with the default planes 前视基准面, 上视基准面, 右视基准面 and 原点.
@@ -178,7 +178,7 @@ namespace SolidWorks.Interop.sldworks
                     case "property": doc.FileProps.Add2(f[1], 30, f[2]); break;
                     case "config": doc.Configs.Add(f[1]); break;
                     case "cproperty": doc.PropsOf(f[1]).Add2(f[2], 30, f[3]); break;
-                    case "layer": doc.Layers.Add(new[] { f[1], f[2] }); break;
+                    case "layer": doc.Layers.Add(f.Skip(1).ToArray()); break;
                     case "feature": doc.Features.Add(new SwFeature { Doc = doc, Name = f[1], Type = f[2], Values = f.Length > 3 ? f[3] : "" }); break;
                     case "entity": doc.Features.Find(x => x.Name == f[1]).Entities.Add(f[2] + "\t" + f[3]); break;
                 }
@@ -197,7 +197,7 @@ namespace SolidWorks.Interop.sldworks
             foreach (string c in Configs) sb.Append("config\t" + c + "\n");
             foreach (var cp in ConfigProps)
                 foreach (var p in cp.Value.Items) sb.Append("cproperty\t" + cp.Key + "\t" + p.Key + "\t" + p.Value + "\n");
-            foreach (string[] l in Layers) sb.Append("layer\t" + l[0] + "\t" + l[1] + "\n");
+            foreach (string[] l in Layers) sb.Append("layer\t" + string.Join("\t", l) + "\n");
             foreach (SwFeature f in Features) sb.Append("feature\t" + f.Name + "\t" + f.Type + "\t" + f.Values + "\n");
             foreach (SwFeature f in Features)
                 foreach (string e in f.Entities) sb.Append("entity\t" + f.Name + "\t" + e + "\n");

@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Drawing;
 using SolidWorks.Interop.sldworks;
+using SolidWorks.Interop.swconst;
 using System.IO;
 
 namespace DrawingColorTool
@@ -149,7 +150,7 @@ namespace DrawingColorTool
                     {
                         // Faces and edges picked in the assembly are traced back to their owning
                         // component; any other selection is ignored.
-                        if (objSel.GetType() == (int)swSelectType_e.swSelFACES || objSel.GetType() == (int)swSelectType_e.swSelEDGES)
+                        if (selMgr.GetSelectedObjectType3(i, -1) == (int)swSelectType_e.swSelFACES || selMgr.GetSelectedObjectType3(i, -1) == (int)swSelectType_e.swSelEDGES)
                         {
                             Entity en = objSel as Entity;
                             com = en.IGetComponent2();
