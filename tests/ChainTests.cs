@@ -32,14 +32,16 @@ namespace Tests
             UI.Call(f, "pictureBox1_MouseMove", f, new MouseEventArgs(MouseButtons.None, 0, 5, 5, 0));
         }
 
-        [Fact]
-        public void Chain_p0_reads_the_power_off_the_curve_of_the_pitch()
+        [Theory]
+        [InlineData("25.4", 255, 0, 0)]
+        [InlineData("15.875", 128, 0, 255)]
+        public void Chain_p0_reads_the_power_off_the_curve_of_the_pitch(string pitch, int r, int g, int b)
         {
-            using (var f = UI.Show(new ChainC_P0("300", "25.4")))
+            using (var f = UI.Show(new ChainC_P0("300", pitch)))
             {
-                // Speed 300 maps to column 166; the 19.05 curve lies above the 25.4 one there.
-                Bitmap b = Chart(f, Color.FromArgb(0, 128, 255), 160, 100, 172, 101);
-                using (var g = Graphics.FromImage(b)) g.FillRectangle(Brushes.Red, 164, 150, 5, 2);
+                // Speed 300 maps to column 166; the 19.05 curve lies above the pitch's curve there.
+                Bitmap chart = Chart(f, Color.FromArgb(0, 128, 255), 160, 100, 172, 101);
+                using (var gr = Graphics.FromImage(chart)) gr.FillRectangle(new SolidBrush(Color.FromArgb(r, g, b)), 164, 150, 5, 2);
                 MouseMove(f);
                 Assert.Equal("0.29", f.txt_P0.Text);
             }

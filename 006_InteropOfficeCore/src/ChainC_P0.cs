@@ -63,7 +63,7 @@ namespace Interop.Office.Core
                         }
                         else
                         {
-                            bool flag5 = this.strP == "15.857";
+                            bool flag5 = this.strP == "15.875";
                             if (flag5)
                             {
                                 this.RRR = 128;
