@@ -86,10 +86,15 @@ namespace Tests
         }
 
         [Fact]
-        public void Chain_desc_and_material_show_their_text_and_table()
+        public void Chain_desc_shows_the_help_on_the_centre_distance()
         {
             using (var f = UI.Show(new Chain_5_desc()))
                 Assert.Contains("a0max=80p", UI.Get<Label>(f, "label1").Text);
+        }
+
+        [Fact]
+        public void Chain_material_lists_the_sprocket_materials()
+        {
             using (var f = UI.Show(new Chain_D_Material()))
             {
                 DataGridView grid = UI.Get<DataGridView>(f, "dataGridView1");
