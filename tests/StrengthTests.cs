@@ -104,6 +104,7 @@ namespace Tests
         private static string Column(column_buckling_module f, string shape, string a, string b, string c = "", string d = "")
         {
             UI.Get<ComboBox>(f, "xztt").Text = shape;
+            UI.Settle();
             UI.Type(f, "aatt", a);
             UI.Type(f, "bbtt", b);
             UI.Type(f, "cctt", c);
@@ -118,6 +119,7 @@ namespace Tests
             using (var f = UI.Show(new column_buckling_module()))
             {
                 UI.Get<ComboBox>(f, "lianjiett").Text = "铰接-铰接";
+                UI.Settle();
                 UI.Type(f, "lmtt", "1000");
                 UI.Type(f, "ptt", "10");
                 UI.Type(f, "emtt", "196");

@@ -19,6 +19,13 @@ namespace Tests
             return form;
         }
 
+        /// <summary>Lets the form finish what it does in the background (picture loads) for a while.</summary>
+        public static void Settle(int ms = 200)
+        {
+            for (var t = DateTime.Now; (DateTime.Now - t).TotalMilliseconds < ms; System.Threading.Thread.Sleep(10))
+                Application.DoEvents();
+        }
+
         public static T Get<T>(object owner, string field)
         {
             Type t = owner.GetType();
