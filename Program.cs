@@ -8,7 +8,7 @@ namespace MechDesign
     /// </summary>
     internal static class Program
     {
-        private const string Jobs = "jobs: torsion | beam | column";
+        private const string Jobs = "jobs: torsion | beam | column | bevel";
 
         [STAThread]
         private static int Main(string[] args)
@@ -19,6 +19,7 @@ namespace MechDesign
                 case "torsion": Application.Run(new TelvaZa.torsionmodule()); return 0;
                 case "beam": Application.Run(new TelvaZa.determinate_beam_module()); return 0;
                 case "column": Application.Run(new TelvaZa.column_buckling_module()); return 0;
+                case "bevel": Application.Run(new Interop.Office.Core.frmExpert_Belel()); return 0;
                 default: Console.WriteLine(Jobs); return 1;
             }
         }

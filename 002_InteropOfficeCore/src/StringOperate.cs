@@ -1,7 +1,9 @@
+using System.Collections.Generic;
 using System.Data;
 using System.Globalization;
 using System.Windows.Forms;
 using Microsoft.VisualBasic;
+using MD_SW_ConnectSW;
 
 namespace Interop.Office.Core
 {
@@ -19,6 +21,27 @@ namespace Interop.Office.Core
         public static DialogResult Alert(string msg, string caption, MessageBoxButtons buttons, MessageBoxIcon icon)
         {
             return MessageBox.Show(msg, caption, buttons, icon);
+        }
+
+        /// <summary>English names of SolidWorks' default Chinese names (a trailing number is kept).</summary>
+        private static readonly Dictionary<string, string> English = new Dictionary<string, string>
+        {
+            { "前视基准面", "Front Plane" }, { "上视基准面", "Top Plane" }, { "右视基准面", "Right Plane" },
+            { "基准轴", "Axis" }, { "草图", "Sketch" }, { "螺旋线/涡状线", "Helix/Spiral" }, { "扫描", "Sweep" },
+            { "工作表", "Worksheet" }, { "*正视于", "*Normal To" }, { "*等轴测", "*Isometric" },
+            { "*上视图", "*Top" }, { "*右视图", "*Right" }, { "*右视", "*Right" }
+        };
+
+        /// <summary>
+        /// A default name of the Chinese SolidWorks ("前视基准面", "*正视于", "基准轴1" …) in the
+        /// language of the running SolidWorks: unchanged for Chinese, else the English name.
+        /// </summary>
+        public static string CEN(string name)
+        {
+            if (ConnectSW.iSwApp == null || ConnectSW.iSwApp.GetCurrentLanguage().StartsWith("chinese"))
+                return name;
+            string stem = name.TrimEnd('0', '1', '2', '3', '4', '5', '6', '7', '8', '9'), en;
+            return English.TryGetValue(stem, out en) ? en + name.Substring(stem.Length) : name;
         }
 
         /// <summary>True where the program runs in a Traditional Chinese culture.</summary>

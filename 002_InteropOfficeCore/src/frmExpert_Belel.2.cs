@@ -884,7 +884,7 @@ namespace Interop.Office.Core
 			}
 			else if (selectedIndex == 4 && GearBelel_31.Image == null)
 			{
-				GearBelel_31.Image = Image.FromFile(AllData.StartUpPath + "\\RENLADOR\\Belt\\IMG\\GearBelel_31.Image.jpg");
+				GearBelel_31.Image = Image.FromFile((AllData.StartUpPath + "\\RENLADOR\\Belt\\IMG\\GearBelel_31.Image.jpg").Replace('\\', System.IO.Path.DirectorySeparatorChar));
 			}
 		}
 

@@ -1,6 +1,6 @@
 using System;
 using System.Windows.Forms;
-using CheckEnvironment;
+
 using Microsoft.Office.Interop.Excel;
 using SolidWorks.Interop.sldworks;
 using Interop.Office.Core;
@@ -100,7 +100,7 @@ namespace Interop.Office.Core
 			if (bIsGear1)
 				dd = sMt * ZGear / 1000.0;
 			else
-				dd = sMt * ZPivot / 1000.0;
+				dd = sMt * ZGear / 1000.0;
 
             swPart.Extension.SelectByID2("右视基准面", "PLANE", 0, 0, 0, false, 0, null, 0);
 			swPart.InsertSketch();
@@ -418,7 +418,7 @@ namespace Interop.Office.Core
             double daa = dd + 2 * shan * sMt;
 
             //求基圆坐标i
-            double rj = dd * Math.Sin(Math.PI / (2 * zj) + 2 * sx2n * Math.Tan(san) / zj);
+            double rj = dd * Math.Sin(Math.PI / (2 * zj) + 2 * (bIsGear1 ? sx1n : sx2n) * Math.Tan(san) / zj);
             double at1 = (Math.PI * sMt - rj) / dd - Inv(sat);
             // The sign of at1 sets which side of the tooth centre line the involute falls on; it
             // is taken back to its absolute value once the points are built.
@@ -755,7 +755,7 @@ namespace Interop.Office.Core
 
 		internal double Xb2
 		{
-			get { return Convert.ToSingle(m_ha0 - (this.szv1 * Math.Pow(Math.Sin(Convert.ToDouble(this.sat)), 2)) / 2); }
+			get { return Convert.ToSingle(m_ha0 - (this.szv2 * Math.Pow(Math.Sin(Convert.ToDouble(this.sat)), 2)) / 2); }
 		}
 
 		internal double Xc1
@@ -765,7 +765,7 @@ namespace Interop.Office.Core
 
 		internal double Xc2
 		{
-			get { return ((5 * m_ha0 / 6) - (szv1 * Math.Pow(Math.Sin(sat), 2)) / 2); }
+			get { return ((5 * m_ha0 / 6) - (szv2 * Math.Pow(Math.Sin(sat), 2)) / 2); }
 		}
 
 

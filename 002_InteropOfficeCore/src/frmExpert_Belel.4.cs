@@ -1,13 +1,13 @@
 using System;
 using System.Windows.Forms;
-using MyTools;
+
 using SolidWorks.Interop.sldworks;
 using Microsoft.Office.Interop.Excel;
 using System.Data.OleDb;
 
-using MyClass;
-using MyControl;
-using CrossInterface;
+
+
+
 namespace Interop.Office.Core
 {
     partial class frmExpert_Belel : Form

@@ -9,7 +9,7 @@ using SolidWorks.Interop.swconst;
 using Excel = Microsoft.Office.Interop.Excel;
 using Microsoft.Office.Interop;
 using Md.Plugin;
-using Model;
+
 
 namespace Interop.Office.Core
 {
@@ -374,7 +374,7 @@ namespace Interop.Office.Core
         {
             #region 说明书
             StringBuilder s = new StringBuilder();
-            s.AppendLine("渐开线圆柱齿轮传动设计报告");
+            s.AppendLine("锥齿轮传动设计报告");
             s.AppendLine("");
             s.AppendLine("  一、设计参数");
 

@@ -27,6 +27,19 @@ namespace Interop.Office.Core
         {
             return "";
         }
+
+        /// <summary>
+        /// Makes sure SolidWorks is connected; false (and, when asked, a message over the form)
+        /// when it is not.
+        /// </summary>
+        internal static bool hasconn(bool bAlert, System.Windows.Forms.Form owner)
+        {
+            if (ConnectSW.iSwApp != null)
+                return true;
+            if (bAlert)
+                System.Windows.Forms.MessageBox.Show(owner, "没有连接到SolidWorks！");
+            return false;
+        }
     
 	}
 }
