@@ -3,7 +3,7 @@ using SolidWorks.Interop.sldworks;
 namespace MD_SW_ConnectSW
 {
     /// <summary>
-    /// The program's connection to SolidWorks: one application instance for all parts.
+    /// The program's one connection to SolidWorks.
     /// </summary>
     public static class ConnectSW
     {
