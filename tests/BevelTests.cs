@@ -154,27 +154,33 @@ namespace Tests
             }
         }
 
-        [Fact]
-        public void Creating_gear_1_leaves_a_part_with_its_properties_and_an_Excel_table()
+        [Theory]
+        [InlineData(true, "20", "60", "40", "0.03", 5.362)]
+        [InlineData(false, "40", "120", "20", "0.06", 4.057)]
+        public void Creating_a_gear_leaves_a_part_with_its_properties_and_an_Excel_table(bool gear1, string z, string d, string mate, string pitchRadius, double halfChord)
         {
             using (var f = Pair("20", "40", "3"))
             {
-                var boxes = UI.Answering(() => UI.Click(f, "btnOK1_Click"));
-                Assert.Equal("齿轮1创建完成", boxes.Last());
+                UI.Type(f, "txtX1", "0.3");
+                UI.Type(f, "txtX2", "-0.3");
+                var boxes = UI.Answering(() => UI.Click(f, gear1 ? "btnOK1_Click" : "btnOK2_Click"));
+                Assert.Equal(gear1 ? "齿轮1创建完成" : "齿轮2创建完成", boxes.Last());
                 ModelDoc2 part = AllData.iSwApp.ActiveDoc;
-                Assert.StartsWith("圆锥齿轮20×3", part.GetTitle());
+                Assert.StartsWith("圆锥齿轮" + z + "×3", part.GetTitle());
                 CustomPropertyManager props = part.Extension.get_CustomPropertyManager("");
                 Assert.Equal("3", props.Get("模数"));
-                Assert.Equal("20", props.Get("齿数"));
-                Assert.Equal("60", props.Get("分度圆直径"));
-                Assert.Equal("40", part.Extension.get_CustomPropertyManager("默认").Get("配对齿轮齿数"));
+                Assert.Equal(z, props.Get("齿数"));
+                Assert.Equal(d, props.Get("分度圆直径"));
+                // the tooth profile of the first section, drawn with this gear's own shift
+                Assert.Equal(halfChord, double.Parse(props.Get("G_Sw_0")), 3);
+                Assert.Equal(mate, part.Extension.get_CustomPropertyManager("默认").Get("配对齿轮齿数"));
                 string saved = Path.GetTempFileName();
                 ((dynamic)part).SaveAs(saved);
                 string[] lines = File.ReadAllLines(saved);
-                Assert.Contains(lines, l => l.StartsWith("entity\t装配参考分度圆\tcircle\t0,0,0,0.03"));
-                Assert.Contains(lines, l => l.StartsWith("feature\t阵列(圆周)1\tCirPattern\t20,"));
+                Assert.Contains(lines, l => l.StartsWith("entity\t装配参考分度圆\tcircle\t0,0,0," + pitchRadius));
+                Assert.Contains(lines, l => l.StartsWith("feature\t阵列(圆周)1\tCirPattern\t" + z + ","));
                 string table = lines.Single(l => l.StartsWith("feature\tOLE对象1\t")).Split('\t')[3].Split(',')[0];
-                Assert.Contains("模数\tmn\t3", File.ReadAllText(table));
+                Assert.Contains("齿数\tz\t" + z, File.ReadAllText(table));
             }
         }
     }
