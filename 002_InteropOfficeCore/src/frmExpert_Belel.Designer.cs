@@ -7,7 +7,8 @@ namespace Interop.Office.Core
 	{
 		/// <summary>
 		/// Creates the controls the form's code uses, in the tabs of tabGear: 0 inputs and shift
-		/// coefficients, 1 tooth type and system, 2 dimensions, 3 tolerances, 4 forces.
+		/// coefficients, 1 tooth type and system, 2 dimensions, 3 tolerances (grades and backlash,
+		/// gear 1, gear 2, the pair), 4 forces.
 		/// </summary>
 		private void InitializeComponent()
 		{
@@ -71,7 +72,7 @@ namespace Interop.Office.Core
 			this.CX_GBT = new RadioButton { Text = "GB", Checked = true };
 			this.CX_GLS = new RadioButton { Text = "格里森" };
 			this.CX_ANMS = new RadioButton { Text = "埃尼姆斯" };
-			this.CX_LKS = new RadioButton { Text = "洛克斯" };
+			this.CX_LKS = new RadioButton { Text = "LKS" };
 			this.CX_ALK = new RadioButton { Text = "奥利康" };
 			this.CX_KLG = new RadioButton { Text = "克林根贝格" };
 			this.groupBox14 = new GroupBox { Text = "齿形", Bounds = new Rectangle(10, 10, 180, 180) };
@@ -149,26 +150,19 @@ namespace Interop.Office.Core
 			this.txtJ_PtichH2 = new TextBox { ReadOnly = true };
 			Grid(this.tabTolerances, 2, this.txtJ_F1i2, this.txtJ_F2iE2, this.txtJ_Fp2, this.txtJ_Fr2, this.txtJ_fi2, this.txtJ_2f2iE2,
 				this.txtJ_fzk2, this.txtJ_fpt2, this.txtJ_fc2, this.txtJ_PtichH2);
-			this.tabControl1 = new TabControl { Bounds = new Rectangle(460, 10, 160, 180) };
-			this.tabPage1 = new TabPage("Ⅰ");
-			this.tabPage2 = new TabPage("Ⅱ");
-			this.tabPage3 = new TabPage("Ⅲ");
-			this.tabControl1.TabPages.AddRange(new TabPage[] { this.tabPage1, this.tabPage2, this.tabPage3 });
 			this.txtJ_Fic = new TextBox { ReadOnly = true };
 			this.txtJ_F2ic = new TextBox { ReadOnly = true };
 			this.txtJ_Fvj = new TextBox { ReadOnly = true };
-			Grid(this.tabPage1, 0, this.txtJ_Fic, this.txtJ_F2ic, this.txtJ_Fvj);
 			this.txtJ_f1ic = new TextBox { ReadOnly = true };
 			this.txtJ_fiEc = new TextBox { ReadOnly = true };
 			this.txtJ_fzkc = new TextBox { ReadOnly = true };
 			this.txtJ_fzzc = new TextBox { ReadOnly = true };
 			this.txtJ_fam = new TextBox { ReadOnly = true };
-			Grid(this.tabPage2, 0, this.txtJ_f1ic, this.txtJ_fiEc, this.txtJ_fzkc, this.txtJ_fzzc, this.txtJ_fam);
 			this.txtJ_PtichH = new TextBox { ReadOnly = true };
 			this.txtJ_PtichL = new TextBox { ReadOnly = true };
 			this.txtJ_fa = new TextBox { ReadOnly = true };
-			Grid(this.tabPage3, 0, this.txtJ_PtichH, this.txtJ_PtichL, this.txtJ_fa);
-			this.tabTolerances.Controls.Add(this.tabControl1);
+			Grid(this.tabTolerances, 3, this.txtJ_Fic, this.txtJ_F2ic, this.txtJ_Fvj, this.txtJ_f1ic, this.txtJ_fiEc, this.txtJ_fzkc,
+				this.txtJ_fzzc, this.txtJ_fam, this.txtJ_PtichH, this.txtJ_PtichL, this.txtJ_fa);
 
 			// tab 4: power, speed, efficiency, torques, forces and the picture
 			this.txtP1 = new TextBox();
@@ -191,7 +185,7 @@ namespace Interop.Office.Core
 			this.Controls.Add(this.tabGear);
 			this.Controls.Add(this.menuStrip1);
 			this.MainMenuStrip = this.menuStrip1;
-			this.ClientSize = new Size(640, 500);
+			this.ClientSize = new Size(620, 500);
 			this.Text = "锥齿轮设计计算程序";
 
 			// the handlers, wired once all texts are in place
