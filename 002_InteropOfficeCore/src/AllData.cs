@@ -31,5 +31,20 @@ namespace Interop.Office.Core
         {
             return new SQLiteHelper("Data Source=" + Path.Combine(StartUpPath, name + ".db"));
         }
+
+        /// <summary>The major revision of the running SolidWorks ("26.0.0" gives 26).</summary>
+        public static int iSWVersion
+        {
+            get { return System.Convert.ToInt32(iSwApp.RevisionNumber().Split('.')[0]); }
+        }
+
+        /// <summary>A new document from a template; the flags make SolidWorks visible and activate the document.</summary>
+        public static object NewDoc(bool bVisible, bool bActivate, string template)
+        {
+            object doc = iSwApp.NewDocument(template, 0, 0, 0);
+            if (bVisible) iSwApp.Visible = true;
+            if (bActivate) iSwApp.ActivateDoc(((SolidWorks.Interop.sldworks.ModelDoc2)doc).GetTitle());
+            return doc;
+        }
     }
 }

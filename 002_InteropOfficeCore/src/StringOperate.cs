@@ -21,6 +21,30 @@ namespace Interop.Office.Core
             return MessageBox.Show(msg, caption, buttons, icon);
         }
 
+        /// <summary>The English names of the SolidWorks items the program names in Chinese.</summary>
+        private static readonly string[,] EnNames =
+        {
+            { "前视基准面", "Front Plane" }, { "上视基准面", "Top Plane" }, { "右视基准面", "Right Plane" },
+            { "基准轴", "Axis" }, { "草图", "Sketch" }, { "扫描", "Sweep" }, { "螺旋线/涡状线", "Helix/Spiral" },
+            { "工作表", "Worksheet" }, { "*正视于", "*Normal To" }, { "*等轴测", "*Isometric" },
+            { "*右视图", "*Right" }, { "*上视图", "*Top" }, { "*右视", "*Right" },
+        };
+
+        /// <summary>
+        /// A SolidWorks item name given in Chinese ("基准轴1", "*等轴测") in the language of the running
+        /// SolidWorks: unchanged on a Chinese one, else the English name with the same number.
+        /// </summary>
+        public static string CEN(string name)
+        {
+            if (AllData.iSwApp.GetCurrentLanguage().StartsWith("chinese"))
+                return name;
+            string baseName = name.TrimEnd('0', '1', '2', '3', '4', '5', '6', '7', '8', '9');
+            for (int i = 0; i < EnNames.GetLength(0); i++)
+                if (EnNames[i, 0] == baseName)
+                    return EnNames[i, 1] + name.Substring(baseName.Length);
+            return name;
+        }
+
         /// <summary>True where the program runs in a Traditional Chinese culture.</summary>
         private static bool IsBig5
         {

@@ -287,7 +287,7 @@ namespace SolidWorks.Interop.sldworks
         {
             string name = (Name ?? "").Split('@')[0];
             SwFeature feat = Features.Find(f => f.Name == name);
-            if (feat == null) return false;
+            if (feat == null) return SelectEntity(name, Append);
             Select(feat, Append);
             return true;
         }

@@ -2,7 +2,6 @@ using System.Data;
 using MD_SW_ConnectSW;
 using System.Windows.Forms;
 using SolidWorks.Interop.sldworks;
-using Md.Plugin.MData;
 using System.Data.SQLite;
 
 namespace Interop.Office.Core.S
