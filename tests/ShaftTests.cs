@@ -136,5 +136,78 @@ namespace Tests
                 Assert.Empty(UI.Get<ListBox>(f, "lstSeg").Items);
             }
         }
+
+        /// <summary>An argument array: diameter, length 60, the two end treatments (type, size, angle), side "left".</summary>
+        private static string[] Args(double d, int left, double leftSize, double leftAngle, int right, double rightSize, double rightAngle)
+        {
+            string[] a = Enumerable.Repeat("0", 20).ToArray();
+            a[0] = d.ToString(); a[1] = "60"; a[10] = "left";
+            a[3] = left.ToString(); a[4] = leftSize.ToString(); a[5] = leftAngle.ToString();
+            a[6] = right.ToString(); a[7] = rightSize.ToString(); a[8] = rightAngle.ToString();
+            return a;
+        }
+
+        private static bool DrawsRed(CPnl c)
+        {
+            Bitmap bmp = Paint(g => c.DrawIMG(g, 10, 50, 1, false), 100, 100);
+            return ColumnsOf(bmp, Color.Red).Length > 0;
+        }
+
+        [Fact]
+        public void End_heights_follow_the_end_treatment_and_a_mismatched_neighbour_turns_the_transition_red()
+        {
+            // Φ20, size 2 at 30°: chamfer in/out 20 ∓ 2·tan30°·2, fillet in/out 20 ∓ 2·2.
+            Assert.Equal(new[] { 18, 22, 16, 24 }, new[] { 1, 2, 3, 4 }.Select(i => new CPnl0(Args(20, i, 2, 30, 0, 0, 0)).GetLeftHeight));
+            Assert.Equal(new[] { 18, 22, 16, 24 }, new[] { 1, 2, 3, 4 }.Select(i => new CPnl0(Args(20, 0, 0, 0, i, 2, 30)).GetRightHeight));
+            Assert.Equal(26, new CPnl0(Args(20, 2, 3, 45, 0, 0, 0)).GetIMGHeight);
+            // An outward right end needs a following segment at least as tall; an inward one only
+            // turns red against a taller one.
+            CPnl0 outward = new CPnl0(Args(40, 0, 0, 0, 2, 2, 45));
+            Assert.True(DrawsRed(outward));
+            outward.NextCPnl = new CPnl0(Args(50, 0, 0, 0, 0, 0, 0));
+            Assert.False(DrawsRed(outward));
+            CPnl0 inward = new CPnl0(Args(40, 0, 0, 0, 1, 2, 45));
+            Assert.False(DrawsRed(inward));
+            inward.NextCPnl = outward.NextCPnl;
+            Assert.True(DrawsRed(inward));
+        }
+
+        [Fact]
+        public void Outward_ends_are_built_against_a_larger_neighbour_and_a_right_one_after_the_next_segment()
+        {
+            using (Stalk f = UI.Show(new Stalk()))
+            {
+                Add(f, 0, "0=40", "6=2", "7=2");
+                Add(f, 0, "0=30", "3=4", "4=1", "6=3", "7=1.5");
+                Add(f, 0, "0=50", "3=2", "4=3", "6=0");
+                string[] text = Build(f);
+                Assert.Equal(new[] { "草图1", "凸台-拉伸1", "草图2", "凸台-拉伸2", "圆角1", "圆角2", "倒角1", "草图3", "凸台-拉伸3" }, Features(text).Skip(5));
+                Assert.Contains("feature\t圆角1\tFillet\t0.001", text);
+                Assert.Contains("feature\t圆角2\tFillet\t0.0015", text);
+                Assert.Contains("feature\t倒角1\tChamfer\t0.002,0.785398163397448", text);
+            }
+        }
+
+        [Fact]
+        public void A_taper_to_a_fractional_diameter_builds_with_its_draft()
+        {
+            using (Stalk f = UI.Show(new Stalk()))
+            {
+                Add(f, 4, "11=30.5");
+                // Φ40 to Φ30.5 over 60: atan(4.75/60) inward.
+                Assert.Contains("feature\t凸台-拉伸1\tExtrusion\t草图1,0.06,draft,0.079001897130403,inward", Build(f));
+            }
+        }
+
+        [Fact]
+        public void A_second_helical_gear_part_sweeps_along_its_own_helix()
+        {
+            for (int i = 0; i < 2; i++)
+                using (Stalk f = UI.Show(new Stalk()))
+                {
+                    Add(f, 15, "14=15");
+                    Assert.Contains("feature\t扫描1\tSweepCut\t螺旋线/涡状线1", Build(f));
+                }
+        }
     }
 }

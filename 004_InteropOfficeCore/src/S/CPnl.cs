@@ -445,9 +445,7 @@ namespace Interop.Office.Core.S
         public override void Create(IModelDoc2 Part,double x, bool bCreate)
         {
             Part.CreateCircleDB(0, 0, 0, R * 0.5 / 1000);
-            // D is parsed as a 16-bit integer, so a fractional value such as "30.5" throws
-            // FormatException.
-            int D = Convert.ToInt16(strArrArgs[11]);
+            double D = Convert.ToDouble(strArrArgs[11]);
             if (D < R)
             {
                 // The draft angle comes from the radius change over the length. For example, R=40,
