@@ -3,20 +3,10 @@ using SolidWorks.Interop.sldworks;
 namespace MD_SW_ConnectSW
 {
     /// <summary>
-    /// The program's connection to SolidWorks: one application for the whole program, started on first use.
+    /// The program's one connection to SolidWorks.
     /// </summary>
     public static class ConnectSW
     {
-        private static SldWorks zziSwApp = null;
-
-        public static SldWorks iSwApp
-        {
-            get
-            {
-                if (zziSwApp == null)
-                    zziSwApp = new SldWorks();
-                return zziSwApp;
-            }
-        }
+        public static SldWorks iSwApp = new SldWorks();
     }
 }
