@@ -177,8 +177,8 @@ namespace Tests
                 string saved = Path.GetTempFileName();
                 ((dynamic)part).SaveAs(saved);
                 string[] lines = File.ReadAllLines(saved);
-                Assert.Contains(lines, l => l.StartsWith("entity\t装配参考分度圆\tcircle\t0,0,0," + pitchRadius));
-                Assert.Contains(lines, l => l.StartsWith("feature\t阵列(圆周)1\tCirPattern\t" + z + ","));
+                Assert.Contains(lines, l => l.StartsWith("entity\t装配参考分度圆\tArc\t0,0,0," + pitchRadius));
+                Assert.Contains(lines, l => l.StartsWith("feature\t阵列(圆周)1\tCirPattern\t切除-放样1 基准轴1," + z + ","));
                 string table = lines.Single(l => l.StartsWith("feature\tOLE对象1\t")).Split('\t')[3].Split(',')[0];
                 Assert.Contains("齿数\tz\t" + z, File.ReadAllText(table));
             }

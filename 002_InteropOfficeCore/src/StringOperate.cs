@@ -1,9 +1,7 @@
-using System.Collections.Generic;
 using System.Data;
 using System.Globalization;
 using System.Windows.Forms;
 using Microsoft.VisualBasic;
-using MD_SW_ConnectSW;
 
 namespace Interop.Office.Core
 {
@@ -23,25 +21,28 @@ namespace Interop.Office.Core
             return MessageBox.Show(msg, caption, buttons, icon);
         }
 
-        /// <summary>English names of SolidWorks' default Chinese names (a trailing number is kept).</summary>
-        private static readonly Dictionary<string, string> English = new Dictionary<string, string>
+        /// <summary>The English names of the SolidWorks items the program names in Chinese.</summary>
+        private static readonly string[,] EnNames =
         {
             { "前视基准面", "Front Plane" }, { "上视基准面", "Top Plane" }, { "右视基准面", "Right Plane" },
-            { "基准轴", "Axis" }, { "草图", "Sketch" }, { "螺旋线/涡状线", "Helix/Spiral" }, { "扫描", "Sweep" },
+            { "基准轴", "Axis" }, { "草图", "Sketch" }, { "扫描", "Sweep" }, { "螺旋线/涡状线", "Helix/Spiral" },
             { "工作表", "Worksheet" }, { "*正视于", "*Normal To" }, { "*等轴测", "*Isometric" },
-            { "*上视图", "*Top" }, { "*右视图", "*Right" }, { "*右视", "*Right" }
+            { "*右视图", "*Right" }, { "*上视图", "*Top" }, { "*右视", "*Right" },
         };
 
         /// <summary>
-        /// A default name of the Chinese SolidWorks ("前视基准面", "*正视于", "基准轴1" …) in the
-        /// language of the running SolidWorks: unchanged for Chinese, else the English name.
+        /// A SolidWorks item name given in Chinese ("基准轴1", "*等轴测") in the language of the running
+        /// SolidWorks: unchanged on a Chinese one, else the English name with the same number.
         /// </summary>
         public static string CEN(string name)
         {
-            if (ConnectSW.iSwApp == null || ConnectSW.iSwApp.GetCurrentLanguage().StartsWith("chinese"))
+            if (AllData.iSwApp.GetCurrentLanguage().StartsWith("chinese"))
                 return name;
-            string stem = name.TrimEnd('0', '1', '2', '3', '4', '5', '6', '7', '8', '9'), en;
-            return English.TryGetValue(stem, out en) ? en + name.Substring(stem.Length) : name;
+            string baseName = name.TrimEnd('0', '1', '2', '3', '4', '5', '6', '7', '8', '9');
+            for (int i = 0; i < EnNames.GetLength(0); i++)
+                if (EnNames[i, 0] == baseName)
+                    return EnNames[i, 1] + name.Substring(baseName.Length);
+            return name;
         }
 
         /// <summary>True where the program runs in a Traditional Chinese culture.</summary>
