@@ -40,6 +40,8 @@ namespace Tests
                 Assert.Equal("26.57", Text(f, "txtAt"));
                 Assert.Equal("1000", Text(f, "txtN1"));
                 Assert.Equal("0.97", Text(f, "txtP2"));
+                UI.Get<TabControl>(f, "tabGear").SelectedIndex = 4;
+                Assert.NotNull(UI.Get<PictureBox>(f, "GearBelel_31").Image);
             }
         }
 
