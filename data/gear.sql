@@ -2,7 +2,7 @@
 -- Values in µm, as in the standard; each key column holds the upper limit of its band, in the
 -- unit the form's query compares it with (mm; J_0_Ts.Fr, the radial runout band, is in mm too,
 -- as the form passes Fr in mm). Bands carried: diameters up to 800 mm, modules up to 10 mm.
--- Tables marked "not carried" hold one row of NULLs: the form then shows no value.
+-- Tables marked "not carried" hold one row of NULLs for every key (1e9): the form then shows no value.
 
 -- Cumulative pitch tolerance Fp by the arc length L (mm), grades 5-12.
 CREATE TABLE J_1_Fp (ID INTEGER PRIMARY KEY, L REAL, [5] REAL, [6] REAL, [7] REAL, [8] REAL, [9] REAL, [10] REAL, [11] REAL, [12] REAL);
@@ -85,19 +85,19 @@ INSERT INTO J_0_Ess_i VALUES (6, 'A', 5, 5, 5, 5.5, 6, 6.6, 7, 7, 7);
 
 -- Periodic error tolerance f'zk, modules up to 6.3: not carried (values of the standard not at hand).
 CREATE TABLE J_2_fzk_M_small (ID INTEGER PRIMARY KEY, dm REAL, rounds REAL, [5] REAL, [6] REAL, [7] REAL, [8] REAL);
-INSERT INTO J_2_fzk_M_small VALUES (1, 1600, 1e+09, NULL, NULL, NULL, NULL);
+INSERT INTO J_2_fzk_M_small VALUES (1, 1e+09, 1e+09, NULL, NULL, NULL, NULL);
 
 -- Periodic error tolerance f'zk, modules above 6.3: not carried (values of the standard not at hand).
 CREATE TABLE J_2_fzk_M_big (ID INTEGER PRIMARY KEY, dm REAL, rounds REAL, [5] REAL, [6] REAL, [7] REAL, [8] REAL);
-INSERT INTO J_2_fzk_M_big VALUES (1, 1600, 1e+09, NULL, NULL, NULL, NULL);
+INSERT INTO J_2_fzk_M_big VALUES (1, 1e+09, 1e+09, NULL, NULL, NULL, NULL);
 
 -- Relative tooth profile tolerance fc: not carried (values of the standard not at hand).
 CREATE TABLE J_2_fc (ID INTEGER PRIMARY KEY, dm REAL, Mm REAL, [5] REAL, [6] REAL, [7] REAL, [8] REAL);
-INSERT INTO J_2_fc VALUES (1, 1600, 25, NULL, NULL, NULL, NULL);
+INSERT INTO J_2_fc VALUES (1, 1e+09, 1e+09, NULL, NULL, NULL, NULL);
 
 -- Pair total shaft angle composite tolerance F''iΣc: not carried (values of the standard not at hand).
 CREATE TABLE JF_1_Fic (ID INTEGER PRIMARY KEY, dm REAL, Mm REAL, [7] REAL, [8] REAL, [9] REAL, [10] REAL, [11] REAL, [12] REAL);
-INSERT INTO JF_1_Fic VALUES (1, 1600, 25, NULL, NULL, NULL, NULL, NULL, NULL);
+INSERT INTO JF_1_Fic VALUES (1, 1e+09, 1e+09, NULL, NULL, NULL, NULL, NULL, NULL);
 
 -- Backlash variation tolerance Fvj: not carried (values of the standard not at hand).
 CREATE TABLE JF_1_Fvj (ID INTEGER PRIMARY KEY, dm REAL, Mm REAL, [9] REAL, [10] REAL, [11] REAL);
@@ -105,23 +105,23 @@ INSERT INTO JF_1_Fvj VALUES (1, 1e+09, 1e+09, NULL, NULL, NULL);
 
 -- Pair one-tooth shaft angle composite tolerance f''iΣc: not carried (values of the standard not at hand).
 CREATE TABLE JF_2_iEc (ID INTEGER PRIMARY KEY, dm REAL, Mm REAL, [7] REAL, [8] REAL, [9] REAL, [10] REAL, [11] REAL, [12] REAL);
-INSERT INTO JF_2_iEc VALUES (1, 1e+09, 16, NULL, NULL, NULL, NULL, NULL, NULL);
+INSERT INTO JF_2_iEc VALUES (1, 1e+09, 1e+09, NULL, NULL, NULL, NULL, NULL, NULL);
 
 -- Pair tooth-frequency periodic error tolerance f'zzc: not carried (values of the standard not at hand).
 CREATE TABLE JF_2_fzzc (ID INTEGER PRIMARY KEY, zmax REAL, Mm REAL, [5] REAL, [6] REAL, [7] REAL, [8] REAL);
-INSERT INTO JF_2_fzzc VALUES (1, 1e+09, 16, NULL, NULL, NULL, NULL);
+INSERT INTO JF_2_fzzc VALUES (1, 1e+09, 1e+09, NULL, NULL, NULL, NULL);
 
 -- Axial displacement limits of the ring ±fAM, pitch cone angle up to 20°: not carried (values of the standard not at hand).
 CREATE TABLE JF_2_fam20 (ID INTEGER PRIMARY KEY, Rm REAL, Mm REAL, [5] REAL, [6] REAL, [7] REAL, [8] REAL, [9] REAL, [10] REAL, [11] REAL, [12] REAL);
-INSERT INTO JF_2_fam20 VALUES (1, 1e+09, 25, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL);
+INSERT INTO JF_2_fam20 VALUES (1, 1e+09, 1e+09, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL);
 
 -- Axial displacement limits of the ring ±fAM, 20° to 45°: not carried (values of the standard not at hand).
 CREATE TABLE JF_2_fam45 (ID INTEGER PRIMARY KEY, Rm REAL, Mm REAL, [5] REAL, [6] REAL, [7] REAL, [8] REAL, [9] REAL, [10] REAL, [11] REAL, [12] REAL);
-INSERT INTO JF_2_fam45 VALUES (1, 1e+09, 25, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL);
+INSERT INTO JF_2_fam45 VALUES (1, 1e+09, 1e+09, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL);
 
 -- Axial displacement limits of the ring ±fAM, above 45°: not carried (values of the standard not at hand).
 CREATE TABLE JF_2_fam999 (ID INTEGER PRIMARY KEY, Rm REAL, Mm REAL, [5] REAL, [6] REAL, [7] REAL, [8] REAL, [9] REAL, [10] REAL, [11] REAL, [12] REAL);
-INSERT INTO JF_2_fam999 VALUES (1, 1e+09, 25, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL);
+INSERT INTO JF_2_fam999 VALUES (1, 1e+09, 1e+09, NULL, NULL, NULL, NULL, NULL, NULL, NULL, NULL);
 
 -- Shaft offset limits ±fa: not carried (values of the standard not at hand).
 CREATE TABLE JF_3_fa (ID INTEGER PRIMARY KEY, Rm REAL, [5] REAL, [6] REAL, [7] REAL, [8] REAL, [9] REAL, [10] REAL, [11] REAL, [12] REAL);
