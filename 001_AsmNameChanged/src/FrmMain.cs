@@ -38,6 +38,7 @@ namespace AsmNameChanged
         private NodeCollection _collection;
         private List<Node> _allNodes = new List<Node>();
         private ComponentInfo[] _component = null;
+        private ComData _cd;
         private string _propText = string.Empty;
         private string _exePath = string.Empty;//程序运行路径
         private readonly Image _dwgImage;
@@ -308,7 +309,10 @@ namespace AsmNameChanged
                 }
                 // A null result leaves the tree and controls as they were.
                 if (_component == null)
+                {
+                    this.BeginInvoke(new Action(End));
                     return;
+                }
 
                 MyInvoke invoke = OpenAssem;
                 // An empty sReslut makes OpenAssem rebuild the tree. A non-empty one only shows
@@ -1087,6 +1091,7 @@ namespace AsmNameChanged
                 else
                 {
                     MessageBox.Show("选中文件夹不存在装配体零件文件!");
+                    this.BeginInvoke(new Action(End));
                     return;
                 }
 
@@ -1097,7 +1102,7 @@ namespace AsmNameChanged
             {
                 sReslut = "请选择需要打开的装配体";
             }
-            if (_component.Length != 0)
+            if (_component != null && _component.Length != 0)
             {
                 MyInvoke invoke = OpenAssem;
                 this.BeginInvoke(invoke, new object[] { sReslut });
@@ -1105,6 +1110,7 @@ namespace AsmNameChanged
             }
             else
             {
+                this.BeginInvoke(new Action(End));
                 return;
             }
             }
