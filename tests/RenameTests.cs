@@ -210,6 +210,22 @@ namespace Tests
             }
         }
 
+        [Fact]
+        public void Choosing_a_file_after_a_load_opens_the_dialog()
+        {
+            using (FrmMain f = Load())
+            {
+                var timer = new System.Windows.Forms.Timer { Interval = 100 };
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form d in Application.OpenForms.Cast<Form>().Where(x => x != f).ToList()) d.Close();
+                };
+                timer.Start();
+                try { UI.Click(f, "btnBrowser_Click"); }
+                finally { timer.Stop(); }
+            }
+        }
+
         private ComponentInfo[] Package(string path, bool protection)
         {
             return new ComData().PackageDataComp(path, protection);

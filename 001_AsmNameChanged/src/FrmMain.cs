@@ -213,7 +213,7 @@ namespace AsmNameChanged
             string smsg = string.Empty;
             if (this._selectFile != string.Empty)
             {
-                smsg = SubLastString(this._selectFile, "\\",false);
+                smsg = SubLastString(this._selectFile, Path.DirectorySeparatorChar.ToString(), false);
             }
             OpenFileDialog openDlg = new OpenFileDialog
             {

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using SolidWorks.Interop.sldworks;
 
 namespace Interop.Office.Core
 {
@@ -18,6 +19,12 @@ namespace Interop.Office.Core
         public static string WYXPath
         {
             get { return StartUpPath + "\\WYX"; }
+        }
+
+        /// <summary>The running SolidWorks, the one instance of MD_SW_ConnectSW.ConnectSW.</summary>
+        public static SldWorks iSwApp
+        {
+            get { return MD_SW_ConnectSW.ConnectSW.iSwApp; }
         }
 
         /// <summary>Opens the database of that name, the file &lt;name&gt;.db in the program's folder.</summary>
