@@ -194,7 +194,7 @@ namespace Tests
         }
 
         [Fact]
-        public void A_folder_without_models_leaves_the_menu_usable()
+        public void An_empty_load_leaves_the_menu_usable()
         {
             using (FrmMain f = UI.Show(new FrmMain()))
             {
@@ -203,9 +203,17 @@ namespace Tests
                 {
                     UI.Call(f, "Wait");
                     UI.Call(f, "ReadAssemblyDataList", empty);
-                    Pump(() => false);
+                    Pump(() => UI.Get<ToolStripMenuItem>(f, "AddFile").Enabled);
                 });
                 Assert.Contains("选中文件夹不存在装配体零件文件!", texts);
+                Assert.True(UI.Get<ToolStripMenuItem>(f, "AddFile").Enabled);
+                // An assembly that no longer loads.
+                UI.Answering(() =>
+                {
+                    UI.Call(f, "Wait");
+                    UI.Call(f, "ReadAssemblyData", P("gone.SLDASM"));
+                    Pump(() => UI.Get<ToolStripMenuItem>(f, "AddFile").Enabled);
+                });
                 Assert.True(UI.Get<ToolStripMenuItem>(f, "AddFile").Enabled);
             }
         }
@@ -223,6 +231,19 @@ namespace Tests
                 timer.Start();
                 try { UI.Click(f, "btnBrowser_Click"); }
                 finally { timer.Stop(); }
+            }
+        }
+
+        [Fact]
+        public void Editing_a_new_name_in_the_tree_renames_the_file()
+        {
+            using (FrmMain f = Load())
+            {
+                Node part = UI.Get<TreeListView>(f, "tvAsmTree").Nodes.Single().Nodes.ElementAt(1);
+                part[2] = "B2";
+                UI.Call(f, "tvAsmTree_OnNodeContextAfterChanged", part, 2, "B2");
+                Pump(() => f.Controls.Find("lblHit", true)[0].Text != "");
+                Assert.Equal(new[] { "AX_01.SLDPRT", "B2.SLDPRT", "SUB_03.SLDASM" }, Refs("TOP.SLDASM"));
             }
         }
 

@@ -134,7 +134,7 @@ namespace AssemTreeData.Interface
             Dictionary<string, string> failed = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
             foreach (ComponentInfo c in comps.Where(x => x.psStaus == partStatus.Rename))
             {
-                if (moved.ContainsKey(c.ComPath) || failed.ContainsKey(c.ComPath)) continue;
+                if (c.NewName == c.OldName || moved.ContainsKey(c.ComPath) || failed.ContainsKey(c.ComPath)) continue;
                 ModifyInfo info = new ModifyInfo { ModifyName = c.OldName };
                 result.Add(info);
                 string error = c.IsModify ? NameError(c.NewName) : "文件受保护";
