@@ -279,6 +279,30 @@ namespace Tests
             Assert.Equal(modifyStatus.Faild, new ComData().ModifyAssembly(open).Single().MStatus);
         }
 
+        [Fact]
+        public void Adding_the_current_file_needs_an_open_assembly()
+        {
+            using (FrmMain f = UI.Show(new FrmMain()))
+            {
+                ConnectSW.iSwApp.CloseAllDocuments(true);
+                Assert.Equal(new[] { "没有打开的装配体" }, UI.Answering(() => UI.Click(f, "添加当前文件ToolStripMenuItem_Click")));
+                int e = 0, w = 0;
+                ConnectSW.iSwApp.OpenDoc6(P("AX_01.SLDPRT"), 1, 1, "", ref e, ref w);
+                Assert.Equal(new[] { "当前文档不是装配体" }, UI.Answering(() => UI.Click(f, "添加当前文件ToolStripMenuItem_Click")));
+            }
+        }
+
+        [Fact]
+        public void Properties_come_from_the_file_or_the_active_configuration()
+        {
+            ComponentInfo a = Package(P("TOP.SLDASM"), true)[1];
+            var cd = new ComData();
+            var names = new List<string> { "代号", "名称" };
+            Assert.Equal(new[] { "GB01", "轴" }, cd.GetPropertyValue(a, names, PropertyType.Defined).Values);
+            Assert.Equal(new[] { "代号=C7" }, cd.GetPropertyValue(a, names, PropertyType.SpecificConfiuration).Select(p => p.Key + "=" + p.Value));
+            Assert.Equal(new[] { a.ComPath, a.ComPath }, cd.FileQueue);
+        }
+
         private static void Rename(ComponentInfo[] c, string oldName, string newName)
         {
             foreach (ComponentInfo x in c.Where(x => x.OldName == oldName)) { x.NewName = newName; x.psStaus = partStatus.Rename; }
