@@ -13,7 +13,7 @@ namespace MechDesign
     /// </summary>
     internal static class Program
     {
-        private const string Jobs = "jobs: rename | torsion | beam | column | chain-p0 <n1> <P> | chain-b <type> <B0> <inner|outer>"
+        private const string Jobs = "jobs: rename | gear | shaft | torsion | beam | column | chain-p0 <n1> <P> | chain-b <type> <B0> <inner|outer>"
             + " | chain-dx <itype> <pd> <v1> | chain-f2 <z1> | chain-desc | chain-material | color <drawing>";
 
         [STAThread]
@@ -22,6 +22,8 @@ namespace MechDesign
             switch (args.Length > 0 ? args[0] : "")
             {
                 case "rename": Application.Run(new AsmNameChanged.FrmMain()); return 0;
+                case "gear": Application.Run(new Interop.Office.Core.frmExpert_1()); return 0;
+                case "shaft": { var plugin = new AxisDesign.Bearing(); plugin.Load(); plugin.Run(); plugin.UnLoad(); return 0; }
                 case "torsion": Application.Run(new TelvaZa.torsionmodule()); return 0;
                 case "beam": Application.Run(new TelvaZa.determinate_beam_module()); return 0;
                 case "column": Application.Run(new TelvaZa.column_buckling_module()); return 0;

@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using SolidWorks.Interop.sldworks;
 
 namespace Interop.Office.Core
 {
@@ -21,8 +20,8 @@ namespace Interop.Office.Core
             get { return StartUpPath + "\\WYX"; }
         }
 
-        /// <summary>The running SolidWorks, the one instance of MD_SW_ConnectSW.ConnectSW.</summary>
-        public static SldWorks iSwApp
+        /// <summary>The running SolidWorks, the same as MD_SW_ConnectSW.ConnectSW.iSwApp.</summary>
+        public static SolidWorks.Interop.sldworks.SldWorks iSwApp
         {
             get { return MD_SW_ConnectSW.ConnectSW.iSwApp; }
         }
@@ -31,6 +30,21 @@ namespace Interop.Office.Core
         public static DBMethod getDBMethod(dbnames name)
         {
             return new SQLiteHelper("Data Source=" + Path.Combine(StartUpPath, name + ".db"));
+        }
+
+        /// <summary>The major revision of the running SolidWorks ("26.0.0" gives 26).</summary>
+        public static int iSWVersion
+        {
+            get { return System.Convert.ToInt32(iSwApp.RevisionNumber().Split('.')[0]); }
+        }
+
+        /// <summary>A new document from a template; the flags make SolidWorks visible and activate the document.</summary>
+        public static object NewDoc(bool bVisible, bool bActivate, string template)
+        {
+            object doc = iSwApp.NewDocument(template, 0, 0, 0);
+            if (bVisible) iSwApp.Visible = true;
+            if (bActivate) iSwApp.ActivateDoc(((SolidWorks.Interop.sldworks.ModelDoc2)doc).GetTitle());
+            return doc;
         }
     }
 }
