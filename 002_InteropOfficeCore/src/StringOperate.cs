@@ -59,7 +59,15 @@ namespace Interop.Office.Core
         {
             if (!IsBig5 || string.IsNullOrEmpty(s))
                 return s;
-            return Strings.StrConv(s, VbStrConv.TraditionalChinese, 2052);
+            try
+            {
+                return Strings.StrConv(s, VbStrConv.TraditionalChinese, 2052);
+            }
+            catch (System.PlatformNotSupportedException)
+            {
+                // Mono has no Simplified to Traditional mapping: the text stays as it is.
+                return s;
+            }
         }
 
         public static DataTable Big5Convert(DataTable dt)
