@@ -13,7 +13,7 @@ namespace MechDesign
     /// </summary>
     internal static class Program
     {
-        private const string Jobs = "jobs: bevel | gear | shaft | torsion | beam | column | chain-p0 <n1> <P> | chain-b <type> <B0> <inner|outer>"
+        private const string Jobs = "jobs: rename | bevel | gear | shaft | torsion | beam | column | chain-p0 <n1> <P> | chain-b <type> <B0> <inner|outer>"
             + " | chain-dx <itype> <pd> <v1> | chain-f2 <z1> | chain-desc | chain-material | color <drawing>";
 
         [STAThread]
@@ -21,6 +21,8 @@ namespace MechDesign
         {
             switch (args.Length > 0 ? args[0] : "")
             {
+                case "rename": Application.Run(new AsmNameChanged.FrmMain()); return 0;
+                case "bevel": Application.Run(new Interop.Office.Core.frmExpert_Belel()); return 0;
                 case "gear": Application.Run(new Interop.Office.Core.frmExpert_1()); return 0;
                 case "shaft": { var plugin = new AxisDesign.Bearing(); plugin.Load(); plugin.Run(); plugin.UnLoad(); return 0; }
                 case "torsion": Application.Run(new TelvaZa.torsionmodule()); return 0;
@@ -33,7 +35,6 @@ namespace MechDesign
                 case "chain-desc": return Dialog(new Chain_5_desc(), f => "");
                 case "chain-material": return Dialog(new Chain_D_Material(), f => "");
                 case "color": return Color(args[1]);
-                case "bevel": Application.Run(new Interop.Office.Core.frmExpert_Belel()); return 0;
                 default: Console.WriteLine(Jobs); return 1;
             }
         }
