@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using Microsoft.Office.Interop.Excel;
-using Md.Plugin.MData.Excel;
 
 namespace Interop.Office.Core
 {
