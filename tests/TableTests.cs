@@ -158,6 +158,7 @@ namespace Tests
         private static List<string> Answer(Action action, string file)
         {
             var texts = new List<string>();
+            var answered = new HashSet<Form>();
             var timer = new Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
@@ -169,7 +170,7 @@ namespace Tests
                         f.DialogResult = yesNo ? DialogResult.Yes : DialogResult.OK;
                         f.Close();
                     }
-                    else if (f.GetType().Name == "DialogForm" && f.Visible)
+                    else if (f.GetType().Name == "DialogForm" && f.Visible && answered.Add(f))
                     {
                         object dialog = UI.Get<object>(f, "owner");
                         typeof(FileDialog).GetMethod("SetFileAndDirectory", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dialog, new object[] { file });

@@ -7,18 +7,25 @@ using System.Text;
 namespace Interop.Office.Core
 {
     /// <summary>
-    /// Text files, and tables backed up as .dat text: line 1 the column names, line 2 their .NET
-    /// types, then one line per row; fields are separated by tabs, a null value is \N, and
-    /// backslash, tab, CR and LF inside a value are written \\, \t, \r and \n.
+    /// File helpers of the program.
     /// </summary>
-    class backMethod
+    internal class backMethod
     {
-        public void WriteTextFileCreate(string path, string text, Encoding enc)
+        /// <summary>Creates or overwrites a text file (and its folder) with the text.</summary>
+        internal void WriteTextFileCreate(string path, string text, Encoding encoding)
         {
-            File.WriteAllText(path, text, enc);
+            string dir = Path.GetDirectoryName(path);
+            if (dir != "")
+                Directory.CreateDirectory(dir);
+            File.WriteAllText(path, text, encoding);
         }
 
-        public string ChangeTBToString(DataTable dt)
+        /// <summary>
+        /// A table as .dat text: line 1 the column names, line 2 their .NET types, then one line
+        /// per row; fields are separated by tabs, a null value is \N, and backslash, tab, CR and LF
+        /// inside a value are written \\, \t, \r and \n.
+        /// </summary>
+        internal string ChangeTBToString(DataTable dt)
         {
             StringBuilder sb = new StringBuilder();
             string[] names = new string[dt.Columns.Count], types = new string[dt.Columns.Count];
@@ -47,7 +54,7 @@ namespace Interop.Office.Core
         }
 
         /// <summary>Reads a table written by ChangeTBToString; ok tells whether the file held the two header lines.</summary>
-        public DataTable readDatFileToTB(string path, ref bool ok)
+        internal DataTable readDatFileToTB(string path, ref bool ok)
         {
             string[] lines = File.ReadAllText(path).Split('\n');
             DataTable dt = new DataTable();
