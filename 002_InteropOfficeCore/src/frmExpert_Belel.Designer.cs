@@ -60,6 +60,29 @@ namespace Interop.Office.Core
 				this.cmbHa, this.cmbHc, this.cmbFillet, this.txtB1_2, this.txtfd1_2, this.button1, this.txtEa_2);
 			Grid(this.tabGeomerty, 2, this.txtX1, this.txtX2, this.txtX, this.txtXa1, this.txtXa2, this.txtXf1, this.txtXf2,
 				this.txtXFA1, this.txtXFA2, this.btnOK1, this.btnOK2);
+			this.Label1 = Caption("齿数 z1", this.numZ1);
+			this.Label3 = Caption("齿数 z2", this.numZ2);
+			this.label2 = Caption("传动比 i", this.cmbGearRadio2);
+			this.Label15 = Caption("轴交角 Σ (°)", this.seitt);
+			this.Label4 = Caption("大端模数 m (mm)", this.cmbM);
+			this.Label5 = Caption("压力角 α (°)", this.cmbA);
+			this.Label6 = Caption("螺旋角 β (°)", this.cmbB);
+			this.Label16 = Caption("旋向", this.cmbDir);
+			this.Label14 = Caption("齿顶高系数 ha*", this.cmbHa);
+			this.Label17 = Caption("顶隙系数 c*", this.cmbHc);
+			this.Label18 = Caption("齿根圆角半径系数 ρf*", this.cmbFillet);
+			this.Label19 = Caption("齿宽 b (mm)", this.txtB1_2);
+			this.Label20 = Caption("齿宽系数 ΦR", this.txtfd1_2);
+			this.Label21 = Caption("重合度 ε", this.txtEa_2);
+			this.Label23 = Caption("变位系数 x1", this.txtX1);
+			this.Label24 = Caption("变位系数 x2", this.txtX2);
+			this.Label25 = Caption("总变位系数 x", this.txtX);
+			this.Label26 = Caption("变位系数界限 Xa1", this.txtXa1);
+			this.Label28 = Caption("变位系数界限 Xa2", this.txtXa2);
+			this.Label22 = Caption("不根切最小变位 Xb1", this.txtXf1);
+			this.Label47 = Caption("不根切最小变位 Xb2", this.txtXf2);
+			this.Label48 = Caption("微根切最小变位 Xc1", this.txtXFA1);
+			this.Label49 = Caption("微根切最小变位 Xc2", this.txtXFA2);
 
 			// tab 1: tooth type, tooth depth form and system
 			this.T_ZhiXian = new RadioButton { Text = "直齿", Checked = true };
@@ -112,6 +135,25 @@ namespace Interop.Office.Core
 			Grid(this.tabDimension, 1, this.btnGear2, this.txtAt, this.txtAtw, this.txtBb, this.txtPtb, this.txtAwt, this.txtAg, this.txtMt,
 				this.txtP, this.txtPt);
 			Grid(this.tabDimension, 2, this.PicExternalD, this.picInternalD);
+			this.Label30 = Caption("节圆直径 dw (mm)", this.txtDw);
+			this.Label31 = Caption("齿顶圆直径 da (mm)", this.txtDa);
+			this.Label32 = Caption("齿根圆直径 df (mm)", this.txtDf);
+			this.Label33 = Caption("基圆直径 db (mm)", this.txtDb);
+			this.Label34 = Caption("分度圆直径 d (mm)", this.txtDn);
+			this.Label35 = Caption("当量齿数 zv", this.txtZv);
+			this.Label36 = Caption("分度圆齿厚 s (mm)", this.txtS);
+			this.Label37 = Caption("分度圆弦齿厚 sh (mm)", this.txtSc);
+			this.Label38 = Caption("分度圆弦齿高 hh (mm)", this.txtHcn);
+			this.Label39 = Caption("公法线 W (mm) // 跨齿数 k", this.txtSw);
+			this.Label40 = Caption("分锥角 δ (°)", this.txtAt);
+			this.Label41 = Caption("齿顶角 θa (°)", this.txtAtw);
+			this.Label42 = Caption("齿根角 θf (°)", this.txtBb);
+			this.Label43 = Caption("当量分度圆直径 dv (mm)", this.txtPtb);
+			this.Label44 = Caption("锥距 R (mm)", this.txtAwt);
+			this.Label45 = Caption("中点锥距 Rm (mm)", this.txtAg);
+			this.Label46 = Caption("中点模数 mm (mm)", this.txtMt);
+			this.Label53 = Caption("齿距 p (mm)", this.txtP);
+			this.Label52 = Caption("中点螺旋角 βm (°)", this.txtPt);
 
 			// tab 3: grades, backlash and the tolerances of the three groups, of the gears and of the pair
 			this.cmbGear1T1 = new ComboBox();
@@ -163,6 +205,47 @@ namespace Interop.Office.Core
 			this.txtJ_fa = new TextBox { ReadOnly = true };
 			Grid(this.tabTolerances, 3, this.txtJ_Fic, this.txtJ_F2ic, this.txtJ_Fvj, this.txtJ_f1ic, this.txtJ_fiEc, this.txtJ_fzkc,
 				this.txtJ_fzzc, this.txtJ_fam, this.txtJ_PtichH, this.txtJ_PtichL, this.txtJ_fa);
+			this.Label107 = Caption("第Ⅰ公差组精度", this.cmbGear1T1);
+			this.Label108 = Caption("第Ⅱ公差组精度", this.cmbGear1T2);
+			this.Label109 = Caption("第Ⅲ公差组精度", this.cmbGear1T3);
+			this.label8 = Caption("最小法向侧隙种类", this.cmbJmin);
+			this.label9 = Caption("法向侧隙公差种类", this.cmbJmax);
+			this.Label102 = Caption("齿厚上偏差 Ess (mm)", this.txtJ_Ess);
+			this.Label103 = Caption("齿厚公差 Ts (mm)", this.txtJ_Ts);
+			this.Label112 = Caption("切向综合公差 F'i (mm)", this.txtJ_F1i1);
+			this.Label113 = Caption("轴交角综合公差 F''iΣ (mm)", this.txtJ_F2iE1);
+			this.Label99 = Caption("齿距累积公差 Fp (mm)", this.txtJ_Fp1);
+			this.Label63 = Caption("齿圈跳动公差 Fr (mm)", this.txtJ_Fr1);
+			this.Label62 = Caption("一齿切向综合公差 f'i (mm)", this.txtJ_fi1);
+			this.Label55 = Caption("一齿轴交角综合公差 f''iΣ (mm)", this.txtJ_2f2iE1);
+			this.label12 = Caption("周期误差的公差 f'zk (mm)", this.txtJ_fzk1);
+			this.label117 = Caption("齿距极限偏差 ±fpt (mm)", this.txtJ_fpt1);
+			this.label119 = Caption("齿形相对误差的公差 fc (mm)", this.txtJ_fc1);
+			this.label116 = Caption("接触斑点沿齿长 (%)", this.txtJ_PtichL2);
+			this.Label56 = Caption("切向综合公差 F'i (mm)", this.txtJ_F1i2);
+			this.Label64 = Caption("轴交角综合公差 F''iΣ (mm)", this.txtJ_F2iE2);
+			this.Label74 = Caption("齿距累积公差 Fp (mm)", this.txtJ_Fp2);
+			this.Label75 = Caption("齿圈跳动公差 Fr (mm)", this.txtJ_Fr2);
+			this.Label76 = Caption("一齿切向综合公差 f'i (mm)", this.txtJ_fi2);
+			this.Label77 = Caption("一齿轴交角综合公差 f''iΣ (mm)", this.txtJ_2f2iE2);
+			this.Label78 = Caption("周期误差的公差 f'zk (mm)", this.txtJ_fzk2);
+			this.Label79 = Caption("齿距极限偏差 ±fpt (mm)", this.txtJ_fpt2);
+			this.Label86 = Caption("齿形相对误差的公差 fc (mm)", this.txtJ_fc2);
+			this.Label87 = Caption("接触斑点沿齿高 (%)", this.txtJ_PtichH2);
+			this.label120 = Caption("切向综合公差 F'ic (mm)", this.txtJ_Fic);
+			this.label121 = Caption("轴交角综合公差 F''iΣc (mm)", this.txtJ_F2ic);
+			this.label122 = Caption("侧隙变动公差 Fvj (mm)", this.txtJ_Fvj);
+			this.label123 = Caption("一齿切向综合公差 f'ic (mm)", this.txtJ_f1ic);
+			this.label124 = Caption("一齿轴交角综合公差 f''iΣc (mm)", this.txtJ_fiEc);
+			this.label125 = Caption("周期误差的公差 f'zkc (mm)", this.txtJ_fzkc);
+			this.label126 = Caption("齿频周期误差的公差 f'zzc (mm)", this.txtJ_fzzc);
+			this.label127 = Caption("齿圈轴向位移极限偏差 fAM (mm)", this.txtJ_fam);
+			this.label10 = Caption("接触斑点沿齿高 (%)", this.txtJ_PtichH);
+			this.label128 = Caption("接触斑点沿齿长 (%)", this.txtJ_PtichL);
+			this.label129 = Caption("轴间距极限偏差 fa (mm)", this.txtJ_fa);
+			this.Label88 = Heading("齿轮1", this.txtJ_F1i1);
+			this.Label90 = Heading("齿轮2", this.txtJ_F1i2);
+			this.Label92 = Heading("齿轮副", this.txtJ_Fic);
 
 			// tab 4: power, speed, efficiency, torques, forces and the picture
 			this.txtP1 = new TextBox();
@@ -179,13 +262,24 @@ namespace Interop.Office.Core
 			this.GearBelel_31 = new PictureBox { SizeMode = PictureBoxSizeMode.Zoom };
 			Grid(this.tabLoad, 0, this.txtP1, this.txtN1, this.txtE, this.txtP2, this.txtN2, this.txtMk1, this.txtMk2, this.txtFt, this.txtFa,
 				this.txtFr, this.txtV);
-			this.GearBelel_31.Bounds = new Rectangle(170, 10, 440, 300);
+			this.Label67 = Caption("功率 P1 (kW)", this.txtP1);
+			this.Label68 = Caption("转速 n1 (r/min)", this.txtN1);
+			this.Label69 = Caption("传动效率 η", this.txtE);
+			this.Label70 = Caption("输出功率 P2 (kW)", this.txtP2);
+			this.Label71 = Caption("转速 n2 (r/min)", this.txtN2);
+			this.Label72 = Caption("转矩 T1 (N·m)", this.txtMk1);
+			this.Label73 = Caption("转矩 T2 (N·m)", this.txtMk2);
+			this.Label80 = Caption("圆周力 Ft (N)", this.txtFt);
+			this.Label81 = Caption("轴向力 Fa1 (N)", this.txtFa);
+			this.Label82 = Caption("径向力 Fr1 (N)", this.txtFr);
+			this.Label84 = Caption("圆周速度 v (m/s)", this.txtV);
+			this.GearBelel_31.Bounds = new Rectangle(260, 10, 440, 300);
 			this.tabLoad.Controls.Add(this.GearBelel_31);
 
 			this.Controls.Add(this.tabGear);
 			this.Controls.Add(this.menuStrip1);
 			this.MainMenuStrip = this.menuStrip1;
-			this.ClientSize = new Size(620, 500);
+			this.ClientSize = new Size(1010, 500);
 			this.Text = "锥齿轮设计计算程序";
 
 			// the handlers, wired once all texts are in place
@@ -227,14 +321,31 @@ namespace Interop.Office.Core
 			this.txtN1.TextChanged += this.txtN1_TextChanged;
 		}
 
-		/// <summary>Puts the controls one under another in a column (150 px wide) of the parent.</summary>
+		/// <summary>Puts the controls one under another in a column (250 px wide) of the parent.</summary>
 		private static void Grid(Control parent, int column, params Control[] controls)
 		{
 			for (int i = 0; i < controls.Length; i++)
 			{
-				controls[i].SetBounds(10 + 150 * column, 20 + 28 * i, 140, 23);
+				controls[i].SetBounds(10 + 250 * column, 20 + 28 * i, 140, 23);
 				parent.Controls.Add(controls[i]);
 			}
+		}
+
+		/// <summary>A label with the caption in the left part of the box's place; the box moves right of it.</summary>
+		private static Label Caption(string text, Control box)
+		{
+			var label = new Label { Text = text, TextAlign = ContentAlignment.MiddleLeft, Bounds = new Rectangle(box.Left, box.Top, 170, 23) };
+			box.SetBounds(box.Left + 170, box.Top, 70, 23);
+			box.Parent.Controls.Add(label);
+			return label;
+		}
+
+		/// <summary>A label with the column's heading above the box.</summary>
+		private static Label Heading(string text, Control box)
+		{
+			var label = new Label { Text = text, Bounds = new Rectangle(box.Left, box.Top - 18, 70, 16) };
+			box.Parent.Controls.Add(label);
+			return label;
 		}
 	}
 }
