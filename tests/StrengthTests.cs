@@ -106,7 +106,9 @@ namespace Tests
             UI.Get<ComboBox>(f, "xztt").Text = shape;
             UI.Settle();
             UI.Type(f, "aatt", a);
+            UI.Settle();
             UI.Type(f, "bbtt", b);
+            UI.Settle();
             UI.Type(f, "cctt", c);
             UI.Type(f, "ddtt", d);
             UI.Click(f, "button1_Click");
