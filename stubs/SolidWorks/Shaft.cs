@@ -12,15 +12,10 @@ namespace SolidWorks.Interop.sldworks
     {
         ISelectionMgr ISelectionManager { get; }
         void ClearSelection();
-        bool ShowNamedView2(string VName, int ViewId);
-        void ViewZoomin();
         void ViewZoomTo2(double x1, double y1, double z1, double x2, double y2, double z2);
-        void ViewZoomtofit2();
         bool InsertSketch2(bool UpdateEditRebuild);
         bool CreateCircleDB(double cx, double cy, double cz, double radius);
-        SketchSegment CreateCircleByRadius2(double xc, double yc, double zc, double radius);
         dynamic CreateCircle(double xc, double yc, double zc, double xp, double yp, double zp);
-        dynamic CreateLine2(double x1, double y1, double z1, double x2, double y2, double z2);
         dynamic CreateArc2(double xc, double yc, double zc, double xp1, double yp1, double zp1, double xp2, double yp2, double zp2, short direction);
         bool CreateArcVB(double xc, double yc, double zc, double xp1, double yp1, double zp1, double xp2, double yp2, double zp2, short direction);
         bool Create3PointArc(double x1, double y1, double z1, double x2, double y2, double z2, double x3, double y3, double z3);
@@ -30,7 +25,6 @@ namespace SolidWorks.Interop.sldworks
         dynamic CreatePlaneAtOffset3(double val, bool flipDir, bool along);
         dynamic CreatePlaneAtAngle3(double val, bool flipDir, bool along);
         dynamic AddDimension2(double x, double y, double z);
-        bool SketchSpline(int morePts, double x, double y, double z);
         void SketchRectangle(double val1, double val2, double z1, double val3, double val4, double z2, bool val3Virtual);
         void SketchPolygon(double xCenter, double yCenter, double xEdge, double yEdge, int nSides, bool bInscribed);
         bool SketchFillet2(double rad, short constrainedCorners);
@@ -41,10 +35,7 @@ namespace SolidWorks.Interop.sldworks
         dynamic FeatureByPositionReverse(int num);
         bool InsertAxis2(bool autoSize);
         int FeatureFillet5(int options, double r1, int ftyp, int overflowType, object radii, object setBackDistances, object pointRadiusArray);
-        bool InsertHelix(bool reversed, bool clockwised, bool tapered, bool outward, int helixdef, double height, double pitch, double revolution, double taperangle, double startangle);
-        bool SelectedFeatureProperties(int color, double ambient, double diffuse, double specular, double transparency, double shininess, double emission, bool usePartProps, bool suppressed, string featName);
         void ActivateSelectedFeature();
-        bool SetUserPreferenceToggle(int userPreferenceToggle, bool onFlag);
     }
 
     public partial interface FeatureManager
