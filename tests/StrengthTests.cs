@@ -104,11 +104,8 @@ namespace Tests
         private static string Column(column_buckling_module f, string shape, string a, string b, string c = "", string d = "")
         {
             UI.Get<ComboBox>(f, "xztt").Text = shape;
-            UI.Settle();
             UI.Type(f, "aatt", a);
-            UI.Settle();
             UI.Type(f, "bbtt", b);
-            UI.Settle();
             UI.Type(f, "cctt", c);
             UI.Type(f, "ddtt", d);
             UI.Click(f, "button1_Click");
@@ -121,7 +118,6 @@ namespace Tests
             using (var f = UI.Show(new column_buckling_module()))
             {
                 UI.Get<ComboBox>(f, "lianjiett").Text = "铰接-铰接";
-                UI.Settle();
                 UI.Type(f, "lmtt", "1000");
                 UI.Type(f, "ptt", "10");
                 UI.Type(f, "emtt", "196");
@@ -146,6 +142,20 @@ namespace Tests
                 Assert.Contains("Iy = " + Math.Round(150000 * (2 * a - 1) / 8, 4) + "mm4", Column(f, "扇形圆环", "45", "20", "10"));
                 // solid half disc D = 20: W = πD³/64
                 Assert.Contains("wy = " + Math.Round(Math.PI * 8000 / 64, 4) + "mm3", Column(f, "半圆", "20", "0"));
+            }
+        }
+
+        [Fact]
+        public void Column_start_and_view_buttons_load_their_pictures()
+        {
+            using (var f = UI.Show(new column_buckling_module()))
+            {
+                Assert.Contains("稳定安全系数Ss", Text(f, "richTextBox2"));
+                UI.Click(f, "t2tt_Click");
+                UI.Click(f, "t3tt_Click");
+                PictureBox box = UI.Get<PictureBox>(f, "pictureBox1");
+                Assert.NotNull(box.Image);
+                Assert.NotSame(box.ErrorImage, box.Image);
             }
         }
 

@@ -8,21 +8,6 @@ namespace Tests
     /// <summary>Drives the program's forms the way a user would: shows them, types, clicks.</summary>
     internal static class UI
     {
-        /// <summary>
-        /// Mono's picture box refuses a new picture while the last one is still loading, and the
-        /// error ends in a message box that nobody closes: it is closed here.
-        /// </summary>
-        private static readonly System.Threading.Timer Watchdog = new System.Threading.Timer(_ =>
-        {
-            try
-            {
-                foreach (Form f in new List<Form>(Application.OpenForms.Cast()))
-                    if (f.GetType().Name == "MessageBoxForm" && (MessageText(f) ?? "").Contains("WebClient"))
-                        f.BeginInvoke((Action)f.Close);
-            }
-            catch (InvalidOperationException) { }
-        }, null, 1000, 1000);
-
         static UI()
         {
             Application.ThreadException += (s, e) => Console.Error.WriteLine(e.Exception);
@@ -32,18 +17,8 @@ namespace Tests
         public static T Show<T>(T form) where T : Form
         {
             form.Show();
-            Settle();
+            Application.DoEvents();
             return form;
-        }
-
-        /// <summary>
-        /// Lets the form finish what it does in the background for a while: Mono's picture box
-        /// refuses a new picture while the last one is still loading.
-        /// </summary>
-        public static void Settle(int ms = 150)
-        {
-            for (var t = DateTime.Now; (DateTime.Now - t).TotalMilliseconds < ms; System.Threading.Thread.Sleep(10))
-                Application.DoEvents();
         }
 
         public static T Get<T>(object owner, string field)

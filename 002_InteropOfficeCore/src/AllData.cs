@@ -14,10 +14,13 @@ namespace Interop.Office.Core
             get { return AppDomain.CurrentDomain.BaseDirectory.TrimEnd('\\', '/'); }
         }
 
-        /// <summary>The folder of the program's picture data.</summary>
+        /// <summary>
+        /// The folder of the program's picture data, as a file URI: a picture box with WaitOnLoad
+        /// loads it at once (Mono too, where a plain path with backslashes is not found).
+        /// </summary>
         public static string WYXPath
         {
-            get { return StartUpPath + "\\WYX"; }
+            get { return new Uri(StartUpPath).AbsoluteUri + "\\WYX"; }
         }
 
         /// <summary>The running SolidWorks, the same as MD_SW_ConnectSW.ConnectSW.iSwApp.</summary>

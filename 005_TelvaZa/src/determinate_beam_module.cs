@@ -2088,6 +2088,7 @@ namespace TelvaZa
             this.pictureBox1.Size = new System.Drawing.Size(290, 250);
             this.pictureBox1.TabIndex = 29;
             this.pictureBox1.TabStop = false;
+            this.pictureBox1.WaitOnLoad = true;
             // 
             // label9
             // 

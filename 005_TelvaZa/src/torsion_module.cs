@@ -2207,6 +2207,7 @@ namespace TelvaZa
 			this.pictureBox1.Size = new Size(540, 127);
 			this.pictureBox1.TabIndex = 25;
 			this.pictureBox1.TabStop = false;
+			this.pictureBox1.WaitOnLoad = true;
 			this.pictureBox2.BorderStyle = BorderStyle.Fixed3D;
 			this.pictureBox2.Location = new Point(3, 337);
 			this.pictureBox2.Name = "pictureBox2";
