@@ -118,14 +118,14 @@ namespace Tests
             using (var f = UI.Show(new column_buckling_module()))
             {
                 UI.Get<ComboBox>(f, "lianjiett").Text = "铰接-铰接";
+                UI.Get<ComboBox>(f, "comboBox1").Text = "合金钢";
                 UI.Type(f, "lmtt", "1000");
                 UI.Type(f, "ptt", "10");
-                UI.Type(f, "emtt", "196");
                 string text = Column(f, "圆", "20", "0");
-                double i = Math.PI * Math.Pow(20, 4) / 64;
-                double pc = Math.Round(Math.PI * Math.PI * 196 * i / 1000 / 1000, 4);
-                Assert.Contains("Pc = " + pc + "N", text);
+                // E = 206000 N/mm2, I = π·20⁴/64 mm4, L = 1000 mm: Pc = π²EI/L², σc = π²E/λ²
+                Assert.Contains("Pc = 15968.2325N", text);
                 Assert.Contains("λ = 200", text);
+                Assert.Contains("σc = 50.8285N/mm2", text);
             }
         }
 

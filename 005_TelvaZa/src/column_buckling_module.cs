@@ -996,8 +996,8 @@ namespace TelvaZa
             E = Convert.ToDouble(emtt.Text);
             // Euler critical load Pc = π²·E·I / (μ·L)², with 9.869604401089358 as π², bie as μ and
             // liu as L. It uses the unrounded ing, because ing was copied before the branch
-            // rounded blah. Example: E = 196, I = 1666.6667, μ = 0.5, L = 1000 gives 1934.44 ×
-            // 1666.6667 / 0.25 / 1e6 ≈ 12.896.
+            // rounded blah. Example: E = 196000, I = 1666.6667, μ = 0.5, L = 1000 gives 1934442 ×
+            // 1666.6667 / 0.25 / 1e6 ≈ 12896.
             JC = 9.869604401089358 * E * ing / bie / bie / liu / liu;
             JC = Math.Round(JC, 4);
             richTextBox1.Text += "\n临界载荷\nPc = " + JC + "N";
@@ -1007,12 +1007,12 @@ namespace TelvaZa
             K = bie * liu / rin;
             K = Math.Round(K, 4);
             richTextBox1.Text += "\n柔度\nλ = " + K;
-            // Critical stress σc = π²·E / λ². Example: 1934.44 / 173.0104² ≈ 0.0646. A zero λ
+            // Critical stress σc = π²·E / λ². Example: 1934442 / 173.0104² ≈ 64.63. A zero λ
             // makes this division give Infinity rather than throw, because the operands are
             // double.
             iy2 = 9.869604401089358 * E / K / K;
             iy2 = Math.Round(iy2, 4);
-            richTextBox1.Text += "\n临界应力\nσc = " + iy2 + "N/cm2";
+            richTextBox1.Text += "\n临界应力\nσc = " + iy2 + "N/mm2";
             // Safety factor S = Pc / P. The rounded Pc is used here, so S carries the rounding of
             // both values. wx2 is reused for S and no longer holds the shape value shown above.
             wx2 = JC / P;
@@ -1559,7 +1559,8 @@ namespace TelvaZa
         private void comboBox1_SelectedIndexChanged(object sender, EventArgs e)
         {
             // Selecting a material writes its modulus as text into emtt, where the user can still
-            // edit it. Every listed item has a case, so a text not listed leaves emtt unchanged.
+            // edit it. Every listed item has a case; the moduli are listed in GPa and written in
+            // the N/mm2 of emtt's label.
             string boli = comboBox1.Text;
             switch (boli)
             {
@@ -1675,6 +1676,7 @@ namespace TelvaZa
                     emtt.Text = "1.14";
                     break;
             }
+            emtt.Text = (Convert.ToDouble(emtt.Text) * 1000).ToString();
         }
 
         protected override void Dispose(bool disposing)
