@@ -1762,7 +1762,7 @@ namespace TelvaZa
             this.label24.Name = "label24";
             this.label24.Size = new System.Drawing.Size(23, 12);
             this.label24.TabIndex = 38;
-            this.label24.Text = "N/m";
+            this.label24.Text = "N/mm";
             // 
             // label23
             // 
