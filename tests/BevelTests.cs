@@ -72,6 +72,24 @@ namespace Tests
         }
 
         [Fact]
+        public void The_tooth_system_lists_reach_the_calculation()
+        {
+            using (var f = Pair("20", "40", "3"))
+            {
+                UI.Get<RadioButton>(f, "CX_GLS").Checked = true;         // straight, Gleason: α 14.5, 20 or 25
+                UI.Get<ComboBox>(f, "cmbA").SelectedItem = "25";
+                UI.Click(f, "toolCalculate_Click");
+                Assert.Equal("25", Text(f, "cmbA"));
+                Assert.Equal("54.38", Text(f, "txtDb"));                // 60 cos 25°
+                UI.Get<RadioButton>(f, "T_HuChi").Checked = true;        // spiral, Gleason: ha* 0.85, c* 0.188
+                UI.Click(f, "toolCalculate_Click");
+                Assert.Equal("0.188", Text(f, "cmbHc"));
+                Assert.Equal("64.56", Text(f, "txtDa"));                // 60 + 2 x 0.85 x 3 cos 26.57°
+                Assert.Equal("54.43", Text(f, "txtDf"));                // 60 - 2 (0.85 + 0.188) 3 cos 26.57°
+            }
+        }
+
+        [Fact]
         public void Each_gear_has_its_own_minimum_shift_from_its_own_virtual_tooth_count()
         {
             using (var f = Pair("20", "40", "3"))

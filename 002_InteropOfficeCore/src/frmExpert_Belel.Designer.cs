@@ -298,6 +298,11 @@ namespace Interop.Office.Core
 			this.cmbB.TextChanged += this.cmbB_TextChanged;
 			this.cmbHa.TextChanged += this.cmbHa_TextChanged;
 			this.cmbHc.TextChanged += this.cmbHc_TextChanged;
+			// also on a change of selection: under Mono a DropDownList (the tooth-system presets) raises no TextChanged
+			this.cmbA.SelectedIndexChanged += this.cmbA_TextChanged;
+			this.cmbB.SelectedIndexChanged += this.cmbB_TextChanged;
+			this.cmbHa.SelectedIndexChanged += this.cmbHa_TextChanged;
+			this.cmbHc.SelectedIndexChanged += this.cmbHc_TextChanged;
 			this.cmbFillet.TextChanged += this.cmbFillet_TextChanged;
 			this.txtB1_2.TextChanged += this.txtB1_2_TextChanged;
 			this.txtfd1_2.TextChanged += this.txtfd1_2_TextChanged;
