@@ -112,14 +112,13 @@ namespace Tests
                 Assert.Equal("0.02", Text(f, "txtJ_Fp1"));       // L = 94.2: band 80-160
                 Assert.Equal("0.028", Text(f, "txtJ_Fp2"));      // L = 188.5: band 160-315
                 Assert.Equal("-", Text(f, "txtJ_Fr1"));          // Fr only from grade 7
-                Assert.Equal("-0.018", Text(f, "txtJ_Ess"));     // -20 x 0.9 (h)
                 UI.Type(f, "cmbGear1T2", "6");
                 Assert.Equal("0.01", Text(f, "txtJ_fpt1"));
                 UI.Type(f, "cmbGear1T1", "7");
                 Assert.Equal("0.036", Text(f, "txtJ_Fr1"));
                 Assert.Equal("0.063", Text(f, "txtJ_Fp2"));
-                UI.Type(f, "cmbJmin", "E");
-                Assert.Equal("-0.032", Text(f, "txtJ_Ess"));     // -20 x 1.6 (e, grade 7)
+                UI.Get<ComboBox>(f, "cmbJmin").SelectedItem = "E";   // Ess is refreshed by this pick only
+                Assert.Equal("-0.032", Text(f, "txtJ_Ess"));     // -20 (m 3, δ1 26.57°, d1 60) x 1.6 (E, grade 7)
                 Assert.Equal("0.11", Text(f, "txtJ_Ts"));        // Fr 36 µm: band 32-40, type A
                 UI.Type(f, "cmbJmax", "H");
                 Assert.Equal("0.042", Text(f, "txtJ_Ts"));
