@@ -97,10 +97,7 @@ namespace Interop.Office.Core
 			double dd = 0.0;
 			// sMt is in millimetres; dividing by 1000 gives metres for the API. Example: 4 mm with
 			// 20 teeth gives a pitch circle of 0.08 m.
-			if (bIsGear1)
-				dd = sMt * ZGear / 1000.0;
-			else
-				dd = sMt * ZGear / 1000.0;
+			dd = sMt * ZGear / 1000.0;
 
             swPart.Extension.SelectByID2("右视基准面", "PLANE", 0, 0, 0, false, 0, null, 0);
 			swPart.InsertSketch();
