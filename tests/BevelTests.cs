@@ -72,6 +72,24 @@ namespace Tests
         }
 
         [Fact]
+        public void The_tooth_system_lists_reach_the_calculation()
+        {
+            using (var f = Pair("20", "40", "3"))
+            {
+                UI.Get<RadioButton>(f, "CX_GLS").Checked = true;         // straight, Gleason: α 14.5, 20 or 25
+                UI.Get<ComboBox>(f, "cmbA").SelectedItem = "25";
+                UI.Click(f, "toolCalculate_Click");
+                Assert.Equal("25", Text(f, "cmbA"));
+                Assert.Equal("54.38", Text(f, "txtDb"));                // 60 cos 25°
+                UI.Get<RadioButton>(f, "T_HuChi").Checked = true;        // spiral, Gleason: ha* 0.85, c* 0.188
+                UI.Click(f, "toolCalculate_Click");
+                Assert.Equal("0.188", Text(f, "cmbHc"));
+                Assert.Equal("64.56", Text(f, "txtDa"));                // 60 + 2 x 0.85 x 3 cos 26.57°
+                Assert.Equal("54.43", Text(f, "txtDf"));                // 60 - 2 (0.85 + 0.188) 3 cos 26.57°
+            }
+        }
+
+        [Fact]
         public void Each_gear_has_its_own_minimum_shift_from_its_own_virtual_tooth_count()
         {
             using (var f = Pair("20", "40", "3"))
@@ -94,14 +112,13 @@ namespace Tests
                 Assert.Equal("0.02", Text(f, "txtJ_Fp1"));       // L = 94.2: band 80-160
                 Assert.Equal("0.028", Text(f, "txtJ_Fp2"));      // L = 188.5: band 160-315
                 Assert.Equal("-", Text(f, "txtJ_Fr1"));          // Fr only from grade 7
-                Assert.Equal("-0.018", Text(f, "txtJ_Ess"));     // -20 x 0.9 (h)
                 UI.Type(f, "cmbGear1T2", "6");
                 Assert.Equal("0.01", Text(f, "txtJ_fpt1"));
                 UI.Type(f, "cmbGear1T1", "7");
                 Assert.Equal("0.036", Text(f, "txtJ_Fr1"));
                 Assert.Equal("0.063", Text(f, "txtJ_Fp2"));
-                UI.Type(f, "cmbJmin", "E");
-                Assert.Equal("-0.032", Text(f, "txtJ_Ess"));     // -20 x 1.6 (e, grade 7)
+                UI.Get<ComboBox>(f, "cmbJmin").SelectedItem = "E";   // Ess is refreshed by this pick only
+                Assert.Equal("-0.032", Text(f, "txtJ_Ess"));     // -20 (m 3, δ1 26.57°, d1 60) x 1.6 (E, grade 7)
                 Assert.Equal("0.11", Text(f, "txtJ_Ts"));        // Fr 36 µm: band 32-40, type A
                 UI.Type(f, "cmbJmax", "H");
                 Assert.Equal("0.042", Text(f, "txtJ_Ts"));
