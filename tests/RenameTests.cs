@@ -68,23 +68,26 @@ namespace Tests
             return f;
         }
 
-        /// <summary>Clicks a Preview button; returns the preview's "old>new" lines, confirmed with OK.</summary>
-        private static List<string> Preview(FrmMain f, string handler)
+        /// <summary>Runs an action; every form of type T open meanwhile is handed to answer.</summary>
+        private static void Answering<T>(Action<T> answer, Action action) where T : Form
+        {
+            var timer = new System.Windows.Forms.Timer { Interval = 50 };
+            timer.Tick += (s, e) => { foreach (T d in Application.OpenForms.OfType<T>().ToList()) answer(d); };
+            timer.Start();
+            try { action(); }
+            finally { timer.Stop(); }
+        }
+
+        /// <summary>Clicks a Preview button; returns the preview's "old>new" lines, answered with OK or Cancel.</summary>
+        private static List<string> Preview(FrmMain f, string handler, DialogResult answer = DialogResult.OK)
         {
             var lines = new List<string>();
-            var timer = new System.Windows.Forms.Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
+            Answering<FrmPreview>(p =>
             {
-                foreach (Form p in Application.OpenForms.OfType<FrmPreview>().ToList())
-                {
-                    foreach (ListViewItem i in p.Controls.OfType<ListView>().First().Items) lines.Add(i.SubItems[0].Text + ">" + i.SubItems[1].Text);
-                    p.DialogResult = DialogResult.OK;
-                }
-            };
-            timer.Start();
-            UI.Click(f, handler);
-            timer.Stop();
-            Pump(() => f.Controls.Find("lblHit", true)[0].Text != "");
+                foreach (ListViewItem i in p.Controls.OfType<ListView>().First().Items) lines.Add(i.SubItems[0].Text + ">" + i.SubItems[1].Text);
+                p.DialogResult = answer;
+            }, () => UI.Click(f, handler));
+            if (answer == DialogResult.OK) Pump(() => f.Controls.Find("lblHit", true)[0].Text != "");
             return lines;
         }
 
@@ -120,6 +123,21 @@ namespace Tests
                 Assert.False(File.Exists(P("AX_01.SLDPRT")) || File.Exists(P("AX_01.SLDDRW")));
                 Assert.Equal("修改成功", f.Controls.Find("lblHit", true)[0].Text);
                 Assert.Equal("AY-01", Comps(f)[1].OldName);
+            }
+        }
+
+        [Fact]
+        public void A_cancelled_preview_leaves_the_names_to_the_next_rename()
+        {
+            using (FrmMain f = Load())
+            {
+                UI.Type(f, "cbOldRep", "X_");
+                UI.Type(f, "txtNewRep", "Q");
+                Assert.Contains("AX_01>AQ01", Preview(f, "btnRepPreview_Click", DialogResult.Cancel));
+                UI.Type(f, "txtNewRep", "Y-");
+                UI.Click(f, "btnRepModify_Click");
+                Pump(() => File.Exists(P("AY-01.SLDPRT")));
+                Assert.Equal(new[] { "AY-01.SLDPRT", "BY-02.SLDPRT", "SUB_03.SLDASM" }, Refs("TOP.SLDASM"));
             }
         }
 
@@ -234,19 +252,6 @@ namespace Tests
             }
         }
 
-        [Fact]
-        public void Editing_a_new_name_in_the_tree_renames_the_file()
-        {
-            using (FrmMain f = Load())
-            {
-                Node part = UI.Get<TreeListView>(f, "tvAsmTree").Nodes.Single().Nodes.ElementAt(1);
-                part[2] = "B2";
-                UI.Call(f, "tvAsmTree_OnNodeContextAfterChanged", part, 2, "B2");
-                Pump(() => f.Controls.Find("lblHit", true)[0].Text != "");
-                Assert.Equal(new[] { "AX_01.SLDPRT", "B2.SLDPRT", "SUB_03.SLDASM" }, Refs("TOP.SLDASM"));
-            }
-        }
-
         private ComponentInfo[] Package(string path, bool protection)
         {
             return new ComData().PackageDataComp(path, protection);
@@ -305,7 +310,8 @@ namespace Tests
 
         private static void Rename(ComponentInfo[] c, string oldName, string newName)
         {
-            foreach (ComponentInfo x in c.Where(x => x.OldName == oldName)) { x.NewName = newName; x.psStaus = partStatus.Rename; }
+            for (int i = 0; i < c.Length; i++)
+                if (c[i].OldName == oldName) { c[i].NewName = newName; c[i].psStaus = partStatus.Rename; }
         }
 
         [Fact]

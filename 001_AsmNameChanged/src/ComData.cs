@@ -182,8 +182,9 @@ namespace AssemTreeData.Interface
                 sw.CloseDoc(parent);
                 sw.ReplaceReferencedDocument(parent, c.ComPath, moved[c.ComPath]);
             }
-            foreach (ComponentInfo c in comps)
+            for (int i = 0; i < comps.Length; i++)
             {
+                ref ComponentInfo c = ref comps[i];
                 string target, error;
                 if (moved.TryGetValue(c.ComPath, out target))
                 {

@@ -6,8 +6,11 @@ namespace AssemTreeData.Entity
     /// <summary>The document type of a component.</summary>
     public enum partType { part, assembly }
 
-    /// <summary>One row of the assembly tree: a file, where it sits in the tree, its old and new name.</summary>
-    public class ComponentInfo
+    /// <summary>
+    /// One row of the assembly tree: a file, where it sits in the tree, its old and new name. A value:
+    /// the batch functions change copies, which only TempToComponent writes back.
+    /// </summary>
+    public struct ComponentInfo
     {
         /// <summary>The file name without extension, as on disk.</summary>
         public string OldName;
@@ -16,7 +19,7 @@ namespace AssemTreeData.Entity
         /// <summary>A drawing of the same name lies beside the file.</summary>
         public bool IsPicture;
         /// <summary>The status shown in the tree.</summary>
-        public string Remark = "";
+        public string Remark;
         /// <summary>The file's full path.</summary>
         public string ComPath;
         public partStatus psStaus;
