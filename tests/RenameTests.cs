@@ -252,6 +252,41 @@ namespace Tests
             }
         }
 
+        [Fact]
+        public void The_drawing_setting_applies_to_the_loaded_assembly()
+        {
+            using (FrmMain f = Load())
+            {
+                try
+                {
+                    Answering<SettingView>(v =>
+                    {
+                        v.Controls.OfType<CheckBox>().Single(c => c.Text == "同时修改同名工程图").Checked = false;
+                        ((Button)v.AcceptButton).PerformClick();
+                    }, () => UI.Click(f, "设置ToolStripMenuItem_Click"));
+                    UI.Type(f, "cbOldRep", "AX");
+                    UI.Type(f, "txtNewRep", "A");
+                    UI.Click(f, "btnRepModify_Click");
+                    Pump(() => File.Exists(P("A_01.SLDPRT")));
+                    Assert.True(File.Exists(P("AX_01.SLDDRW")));
+                }
+                finally { MyApp.Default.chkPic = true; MyApp.Default.Save(); }
+            }
+        }
+
+        [Fact]
+        public void Editing_a_new_name_in_the_tree_renames_the_file()
+        {
+            using (FrmMain f = Load())
+            {
+                Node part = UI.Get<TreeListView>(f, "tvAsmTree").Nodes.Single().Nodes.ElementAt(1);
+                part[2] = "B2";
+                UI.Call(f, "tvAsmTree_OnNodeContextAfterChanged", part, 2, "B2");
+                Pump(() => f.Controls.Find("lblHit", true)[0].Text != "");
+                Assert.Equal(new[] { "AX_01.SLDPRT", "B2.SLDPRT", "SUB_03.SLDASM" }, Refs("TOP.SLDASM"));
+            }
+        }
+
         private ComponentInfo[] Package(string path, bool protection)
         {
             return new ComData().PackageDataComp(path, protection);

@@ -1205,6 +1205,7 @@ namespace AsmNameChanged
             _chkLog = MyApp.Default.chkLog;
             _chkPic = MyApp.Default.chkPic;
             _chkProtection = MyApp.Default.chkProtection;
+            chkPic_CheckedChanged(sender, e);
         }
 
         /// <summary>
