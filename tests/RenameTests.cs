@@ -241,14 +241,9 @@ namespace Tests
         {
             using (FrmMain f = Load())
             {
-                var timer = new System.Windows.Forms.Timer { Interval = 100 };
-                timer.Tick += (s, e) =>
-                {
-                    foreach (Form d in Application.OpenForms.Cast<Form>().Where(x => x != f).ToList()) d.Close();
-                };
-                timer.Start();
-                try { UI.Click(f, "btnBrowser_Click"); }
-                finally { timer.Stop(); }
+                var titles = new List<string>();
+                Answering<Form>(d => { if (d != f) { titles.Add(d.Text); d.Close(); } }, () => UI.Click(f, "btnBrowser_Click"));
+                Assert.Contains("请选择装配体", titles);
             }
         }
 
