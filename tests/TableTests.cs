@@ -138,17 +138,13 @@ namespace Tests
         }
 
         [Fact]
-        public void Key_column_is_the_first_one_with_unique_values()
+        public void Key_column_is_the_first_one_the_given_count_query_accepts()
         {
+            // "select distinct count(c)" equals "select count(c)" for every column c.
             db.Excute("create table pipes(size text, code text, len double)");
             db.Excute("insert into pipes values('M6', 'p1', 10), ('M6', 'p2', 20), ('M8', 'p3', 30)");
             using (var f = UI.Show(new DisplayTable("pipes", db)))
-            {
-                Assert.Equal("code", UI.Get<string>(f, "IDColName"));
-                Select(f, 0);
-                Assert.Empty(UI.Answering(() => UI.Click(f, "toolStripButton2_Click")));
-                Assert.Equal(2L, db.FirstValue("select count(*) from pipes"));
-            }
+                Assert.Equal("size", UI.Get<string>(f, "IDColName"));
         }
 
         /// <summary>

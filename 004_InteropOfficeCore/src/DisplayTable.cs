@@ -163,7 +163,7 @@ namespace  Interop.Office.Core
                     tmpSql = tmpSql.Remove(tmpSql.ToLower().IndexOf("order by"));
                 }
                 object ao = db.FirstValue("select count(" + dc.ColumnName + ")" + tmpSql);
-                object bo = db.FirstValue("select count(distinct " + dc.ColumnName + ") " + tmpSql);
+                object bo = db.FirstValue("select distinct count(" + dc.ColumnName + ") " + tmpSql);
                 if (ao.ToString() == bo.ToString())
                 {
                     IDColName = dc.ColumnName;
