@@ -97,6 +97,19 @@ namespace Tests
         }
 
         [Fact]
+        public void Refresh_after_a_click_in_an_empty_number_cell_shows_the_table()
+        {
+            db.Excute("insert into parts(name) values('e')");
+            using (var f = UI.Show(new DisplayTable("parts", db)))
+            {
+                Grid(f).CurrentCell = Grid(f).Rows[3].Cells["d"];
+                UI.Click(f, "toolStripButton3_Click");
+                Assert.Equal(3, Grid(f).Columns.Count);
+                Assert.Equal(4, Grid(f).Rows.Count);
+            }
+        }
+
+        [Fact]
         public void Typed_sql_runs_and_a_bad_statement_shows_its_error()
         {
             using (var f = UI.Show(new DisplayTable("parts", db)))

@@ -96,8 +96,10 @@ namespace  Interop.Office.Core
         {
             if (tbName.Length == 0) return;
             // Mono's grid fails to leave a current cell whose column is cleared, and writes the
-            // cell back when it leaves it; leave it first, as a load.
+            // cell back when it leaves it; leave it first, as a load, dropping its open edit (an
+            // empty number cell's text can't be saved, so the cell could not be left).
             isLoading = true;
+            dgvMain.CancelEdit();
             dgvMain.CurrentCell = null;
             isLoading = false;
             dgvMain.Columns.Clear();
