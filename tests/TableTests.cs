@@ -94,6 +94,9 @@ namespace Tests
                 after.Columns.Cast<DataColumn>().Select(c => c.ColumnName + c.DataType));
             Assert.Equal(before.Rows.Cast<DataRow>().SelectMany(r => r.ItemArray),
                 after.Rows.Cast<DataRow>().SelectMany(r => r.ItemArray));
+            using (var f = UI.Show(new DisplayTable("parts", db)))
+                UI.Click(f, "toolStripButton1_Click");
+            Assert.Equal(4L, db.FirstValue("select max(ID) from parts"));
         }
 
         [Fact]

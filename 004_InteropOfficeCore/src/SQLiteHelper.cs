@@ -174,7 +174,7 @@ namespace Interop.Office.Core
         /// <summary>
         /// Replaces the table tbName by one with dt's columns (a SQLite type name per .NET type,
         /// so the table reads back with the same types) and rows; returns the number of rows
-        /// inserted.
+        /// inserted. An integer ID is the key the database numbers (a new row leaves it out).
         /// </summary>
         public int CreateTable(DataTable dt, string tbName)
         {
@@ -183,7 +183,8 @@ namespace Interop.Office.Core
             {
                 DataColumn dc = dt.Columns[i];
                 string sep = i == 0 ? "" : ",";
-                cols += sep + "[" + dc.ColumnName + "] " + SqlType(dc.DataType);
+                cols += sep + "[" + dc.ColumnName + "] " + SqlType(dc.DataType)
+                    + (dc.ColumnName.ToLower() == "id" && dc.DataType == typeof(long) ? " primary key" : "");
                 names += sep + "[" + dc.ColumnName + "]";
                 values += sep + "@p" + i;
             }
