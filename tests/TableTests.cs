@@ -113,6 +113,24 @@ namespace Tests
         }
 
         [Fact]
+        public void Column_replace_keeps_the_value_of_the_cell_being_edited()
+        {
+            using (var f = UI.Show(new DisplayTable("parts", db)))
+            {
+                Grid(f).CurrentCell = Grid(f).Rows[0].Cells["name"];
+                UI.Click(f, "列值替换工具ToolStripMenuItem_Click");
+                using (Form r = Application.OpenForms.Cast<Form>().Single(o => o is StrReplace))
+                {
+                    UI.Type(r, "txtFind", "a");
+                    UI.Type(r, "txtReplace", "x");
+                    Assert.Equal(new[] { "替换了 1 个值" }, UI.Answering(() => UI.Click(r, "btnReplace_Click")));
+                }
+                Grid(f).CurrentCell = Grid(f).Rows[1].Cells["name"];
+                Assert.Equal("x", db.FirstValue("select name from parts where ID=1"));
+            }
+        }
+
+        [Fact]
         public void Typed_sql_runs_and_a_bad_statement_shows_its_error()
         {
             using (var f = UI.Show(new DisplayTable("parts", db)))

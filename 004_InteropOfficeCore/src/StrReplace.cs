@@ -34,6 +34,8 @@ namespace Interop.Office.Core
         private void btnReplace_Click(object sender, EventArgs e)
         {
             if (txtFind.Text.Length == 0) return;
+            // The grid's open edit is closed first, or leaving its cell writes the old text back.
+            dgv.EndEdit();
             int count = 0;
             foreach (DataGridViewRow dgvr in dgv.Rows)
             {
