@@ -54,6 +54,8 @@ namespace Tests
                 Assert.Equal(Convert.ToInt32(chain.FirstValue("select count(*) from CXL_L")), Grid(f).Rows.Count);
                 Assert.Equal("CL06", Grid(f).Rows[0].Cells["链号"].Value);
                 Assert.Equal("ID", UI.Get<string>(f, "IDColName"));
+                Assert.Equal(80, UI.Get<ToolStripTextBox>(f, "toolTxtColName").Width);
+                Assert.Equal(360, UI.Get<ToolStripTextBox>(f, "tooltxtSql").Width);
             }
         }
 

@@ -1016,6 +1016,7 @@ namespace  Interop.Office.Core
             // 
             this.toolTxtColName.Name = "toolTxtColName";
             this.toolTxtColName.Size = new System.Drawing.Size(80, 25);
+            this.toolTxtColName.TextBox.MinimumSize = new System.Drawing.Size(80, 0);
             this.toolTxtColName.ToolTipText = "列名称";
             // 
             // toolcmbTypeList
@@ -1134,6 +1135,7 @@ namespace  Interop.Office.Core
             // 
             this.tooltxtSql.Name = "tooltxtSql";
             this.tooltxtSql.Size = new System.Drawing.Size(360, 25);
+            this.tooltxtSql.TextBox.MinimumSize = new System.Drawing.Size(360, 0);
             // 
             // toolExcuteSql
             // 
