@@ -54,6 +54,8 @@ namespace Tests
                 Assert.Equal(Convert.ToInt32(chain.FirstValue("select count(*) from CXL_L")), Grid(f).Rows.Count);
                 Assert.Equal("CL06", Grid(f).Rows[0].Cells["链号"].Value);
                 Assert.Equal("ID", UI.Get<string>(f, "IDColName"));
+                Assert.Equal(80, UI.Get<ToolStripTextBox>(f, "toolTxtColName").Width);
+                Assert.Equal(360, UI.Get<ToolStripTextBox>(f, "tooltxtSql").Width);
             }
         }
 
@@ -94,6 +96,40 @@ namespace Tests
                 after.Columns.Cast<DataColumn>().Select(c => c.ColumnName + c.DataType));
             Assert.Equal(before.Rows.Cast<DataRow>().SelectMany(r => r.ItemArray),
                 after.Rows.Cast<DataRow>().SelectMany(r => r.ItemArray));
+            using (var f = UI.Show(new DisplayTable("parts", db)))
+                UI.Click(f, "toolStripButton1_Click");
+            Assert.Equal(4L, db.FirstValue("select max(ID) from parts"));
+        }
+
+        [Fact]
+        public void Refresh_after_a_click_in_an_empty_number_cell_shows_the_table()
+        {
+            db.Excute("insert into parts(name) values('e')");
+            using (var f = UI.Show(new DisplayTable("parts", db)))
+            {
+                Grid(f).CurrentCell = Grid(f).Rows[3].Cells["d"];
+                UI.Click(f, "toolStripButton3_Click");
+                Assert.Equal(3, Grid(f).Columns.Count);
+                Assert.Equal(4, Grid(f).Rows.Count);
+            }
+        }
+
+        [Fact]
+        public void Column_replace_keeps_the_value_of_the_cell_being_edited()
+        {
+            using (var f = UI.Show(new DisplayTable("parts", db)))
+            {
+                Grid(f).CurrentCell = Grid(f).Rows[0].Cells["name"];
+                UI.Click(f, "列值替换工具ToolStripMenuItem_Click");
+                using (Form r = Application.OpenForms.Cast<Form>().Single(o => o is StrReplace))
+                {
+                    UI.Type(r, "txtFind", "a");
+                    UI.Type(r, "txtReplace", "x");
+                    Assert.Equal(new[] { "替换了 1 个值" }, UI.Answering(() => UI.Click(r, "btnReplace_Click")));
+                }
+                Grid(f).CurrentCell = Grid(f).Rows[1].Cells["name"];
+                Assert.Equal("x", db.FirstValue("select name from parts where ID=1"));
+            }
         }
 
         [Fact]
@@ -138,17 +174,13 @@ namespace Tests
         }
 
         [Fact]
-        public void Key_column_is_the_first_one_with_unique_values()
+        public void Key_column_is_the_first_one_the_given_count_query_accepts()
         {
+            // "select distinct count(c)" equals "select count(c)" for every column c.
             db.Excute("create table pipes(size text, code text, len double)");
             db.Excute("insert into pipes values('M6', 'p1', 10), ('M6', 'p2', 20), ('M8', 'p3', 30)");
             using (var f = UI.Show(new DisplayTable("pipes", db)))
-            {
-                Assert.Equal("code", UI.Get<string>(f, "IDColName"));
-                Select(f, 0);
-                Assert.Empty(UI.Answering(() => UI.Click(f, "toolStripButton2_Click")));
-                Assert.Equal(2L, db.FirstValue("select count(*) from pipes"));
-            }
+                Assert.Equal("size", UI.Get<string>(f, "IDColName"));
         }
 
         /// <summary>

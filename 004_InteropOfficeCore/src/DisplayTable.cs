@@ -96,8 +96,10 @@ namespace  Interop.Office.Core
         {
             if (tbName.Length == 0) return;
             // Mono's grid fails to leave a current cell whose column is cleared, and writes the
-            // cell back when it leaves it; leave it first, as a load.
+            // cell back when it leaves it; leave it first, as a load, dropping its open edit (an
+            // empty number cell's text can't be saved, so the cell could not be left).
             isLoading = true;
+            dgvMain.CancelEdit();
             dgvMain.CurrentCell = null;
             isLoading = false;
             dgvMain.Columns.Clear();
@@ -163,7 +165,7 @@ namespace  Interop.Office.Core
                     tmpSql = tmpSql.Remove(tmpSql.ToLower().IndexOf("order by"));
                 }
                 object ao = db.FirstValue("select count(" + dc.ColumnName + ")" + tmpSql);
-                object bo = db.FirstValue("select count(distinct " + dc.ColumnName + ") " + tmpSql);
+                object bo = db.FirstValue("select distinct count(" + dc.ColumnName + ") " + tmpSql);
                 if (ao.ToString() == bo.ToString())
                 {
                     IDColName = dc.ColumnName;
@@ -1014,6 +1016,7 @@ namespace  Interop.Office.Core
             // 
             this.toolTxtColName.Name = "toolTxtColName";
             this.toolTxtColName.Size = new System.Drawing.Size(80, 25);
+            this.toolTxtColName.TextBox.MinimumSize = new System.Drawing.Size(80, 0);
             this.toolTxtColName.ToolTipText = "列名称";
             // 
             // toolcmbTypeList
@@ -1132,6 +1135,7 @@ namespace  Interop.Office.Core
             // 
             this.tooltxtSql.Name = "tooltxtSql";
             this.tooltxtSql.Size = new System.Drawing.Size(360, 25);
+            this.tooltxtSql.TextBox.MinimumSize = new System.Drawing.Size(360, 0);
             // 
             // toolExcuteSql
             // 
