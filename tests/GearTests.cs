@@ -173,6 +173,12 @@ namespace Tests
                 Assert.Equal(24, f.Trans.Z1);
                 Assert.Equal(48, f.Trans.Z2);
                 Assert.Equal(63, f.Trans.Aw, 6);
+                // Helical: a = m·(z1 + z2)/(2·cos β), so β 15° leaves room for 23 and 46 teeth.
+                UI.Type(f, "cmbB", "15");
+                Calculate(f);
+                Assert.Equal(23, f.Trans.Z1);
+                Assert.Equal(46, f.Trans.Z2);
+                Assert.True(f.Trans.G1.Da > f.Trans.G1.Dn);
             }
         }
 

@@ -482,7 +482,7 @@ namespace Interop.Office.Core
                     }
                     else //'外啮合
                     {
-                        // The estimate aims at about 25 teeth on the pinion: Z1 = 2·Aw/(M·(i + 1)) below.
+                        // The estimate aims at about 25 teeth on the pinion: Z1 = 2·Aw·cosβ/(M·(i + 1)) below.
                         M = aDefine.GetArr(aGmodGear.Mw, 2d * Aw * Math.Cos(G1.beta) / (25d * (i + 1d))); //根据中心距取模数
                     }
                     if (Type == true)
@@ -490,7 +490,7 @@ namespace Interop.Office.Core
                         // The Z1 and Z2 setters round to whole teeth and ignore a value of 0, so a
                         // zero result leaves the previous count in place. Z2 is Z1·i before
                         // rounding. For example, Aw 63, M 2 and i 2 give Z1 = 21 and Z2 = 42.
-                        Z1 = 2d * (Aw) / (M * (i + 1d)); //外啮合计算齿数
+                        Z1 = 2d * (Aw) * Math.Cos(G1.beta) / (M * (i + 1d)); //外啮合计算齿数
                         Z2 = Z1 * i;
                     }
                     else
