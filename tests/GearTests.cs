@@ -120,11 +120,14 @@ namespace Tests
             {
                 Calculate(f);
                 double ysg = f.Trans.Ysg1;
+                string rg = null;
                 Choose<RootStressFactorDialog>(f, "btnYsg_Click", d =>
                 {
                     Assert.NotNull(UI.Get<PictureBox>(d, "PictureBox1").Image);
+                    rg = d.txtRg.Text;
                     d.txtTg.Text = "0.1";
                 });
+                Assert.Equal("0.4", rg);
                 Calculate(f);
                 Assert.Equal(0.1, f.Trans.Ysg1Tg, 6);
                 Assert.Equal(1.3 * f.Trans.Ys1 / (1.3 - 0.6 * Math.Sqrt(0.1 / 0.4)), f.Trans.Ysg1, 4);

@@ -173,7 +173,7 @@ namespace Interop.Office.Core
 
         private void btnYsg_Click(object sender, EventArgs e)
         {
-            using (RootStressFactorDialog dlg = new RootStressFactorDialog(Trans.Ysg1Rg.ToString(), Trans.Ysg1Tg.ToString()))
+            using (RootStressFactorDialog dlg = new RootStressFactorDialog(Trans.Ysg1Rg.ToString("G7"), Trans.Ysg1Tg.ToString()))
             {
                 if (dlg.ShowDialog(this) != DialogResult.OK)
                     return;
