@@ -65,10 +65,11 @@ namespace SolidWorks.Interop.sldworks
             return doc;
         }
 
-        /// <summary>A new unsaved document of the template's type, with the template's contents.</summary>
+        /// <summary>A new unsaved document with the template's contents; null when the template file does not exist.</summary>
         public dynamic NewDocument(string TemplateName, int PaperSize, double Width, double Height)
         {
-            SwDoc doc = File.Exists(TemplateName) ? SwDoc.Load(this, TemplateName) : new SwDoc(this, SwDoc.TypeOf(TemplateName));
+            if (!File.Exists(TemplateName)) return null;
+            SwDoc doc = SwDoc.Load(this, TemplateName);
             doc.Path = "";
             doc.Title = (doc.Type == 3 ? "工程图" : doc.Type == 2 ? "装配体" : "零件") + (Docs.Count + 1);
             Docs.Add(doc);
