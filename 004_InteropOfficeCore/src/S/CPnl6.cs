@@ -11,8 +11,8 @@ namespace Interop.Office.Core.S
     {
         /// <summary>
         /// strArrArgs holds the part's settings as text; index 10 picks the side ("left" or
-        /// anything else), and indexes 11 to 13 hold hole distance, hole diameter and hole height
-        /// in millimetres.
+        /// anything else), and indexes 11 to 13 hold hole distance (drawn only), hole depth and
+        /// arc radius in millimetres.
         /// </summary>
         public CPnl6(string[] strArrargs)
         {
