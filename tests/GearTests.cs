@@ -120,11 +120,14 @@ namespace Tests
             {
                 Calculate(f);
                 double ysg = f.Trans.Ysg1;
+                string rg = null;
                 Choose<RootStressFactorDialog>(f, "btnYsg_Click", d =>
                 {
                     Assert.NotNull(UI.Get<PictureBox>(d, "PictureBox1").Image);
+                    rg = d.txtRg.Text;
                     d.txtTg.Text = "0.1";
                 });
+                Assert.Equal("0.4", rg);
                 Calculate(f);
                 Assert.Equal(0.1, f.Trans.Ysg1Tg, 6);
                 Assert.Equal(1.3 * f.Trans.Ys1 / (1.3 - 0.6 * Math.Sqrt(0.1 / 0.4)), f.Trans.Ysg1, 4);
@@ -173,6 +176,12 @@ namespace Tests
                 Assert.Equal(24, f.Trans.Z1);
                 Assert.Equal(48, f.Trans.Z2);
                 Assert.Equal(63, f.Trans.Aw, 6);
+                // Helical: a = m·(z1 + z2)/(2·cos β), so β 15° leaves room for 23 and 46 teeth.
+                UI.Type(f, "cmbB", "15");
+                Calculate(f);
+                Assert.Equal(23, f.Trans.Z1);
+                Assert.Equal(46, f.Trans.Z2);
+                Assert.True(f.Trans.G1.Da > f.Trans.G1.Dn);
             }
         }
 
