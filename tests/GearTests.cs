@@ -182,6 +182,12 @@ namespace Tests
                 Assert.Equal(23, f.Trans.Z1);
                 Assert.Equal(46, f.Trans.Z2);
                 Assert.True(f.Trans.G1.Da > f.Trans.G1.Dn);
+                // Teeth from the centre distance and module: m 2 gives 20 and 40 (2·63·cos 15°/(2·3) = 20.3).
+                UI.Get<ComboBox>(f, "cmbCalType").SelectedIndex = 1;
+                UI.Type(f, "cmbM", "2");
+                Calculate(f);
+                Assert.Equal(20, f.Trans.Z1);
+                Assert.Equal(40, f.Trans.Z2);
             }
         }
 

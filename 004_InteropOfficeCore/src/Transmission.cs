@@ -497,7 +497,7 @@ namespace Interop.Office.Core
                     {
                         // On internal mesh this divides by i - 1. With i = 1 the quotient is
                         // infinite and Math.Round passes it through to the setter unchanged.
-                        Z1 = 2d * (Aw) / (M * (i - 1d));
+                        Z1 = 2d * (Aw) * Math.Cos(G1.beta) / (M * (i - 1d));
                         Z2 = Z1 * i;
                     }
                     if (b_XorB == true)
@@ -522,12 +522,12 @@ namespace Interop.Office.Core
                 case 2:
                     if (Type == true)
                     {
-                        Z1 = 2d * (Aw) / (M * (i + 1d)); //外啮合计算齿数
+                        Z1 = 2d * (Aw) * Math.Cos(G1.beta) / (M * (i + 1d)); //外啮合计算齿数
                         Z2 = Z1 * i;
                     }
                     else
                     {
-                        Z1 = 2d * (Aw) / (M * (i - 1d));
+                        Z1 = 2d * (Aw) * Math.Cos(G1.beta) / (M * (i - 1d));
                         Z2 = Z1 * i;
                     }
                     if (b_XorB == true)
