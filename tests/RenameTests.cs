@@ -68,21 +68,11 @@ namespace Tests
             return f;
         }
 
-        /// <summary>Runs an action; every form of type T open meanwhile is handed to answer.</summary>
-        private static void Answering<T>(Action<T> answer, Action action) where T : Form
-        {
-            var timer = new System.Windows.Forms.Timer { Interval = 50 };
-            timer.Tick += (s, e) => { foreach (T d in Application.OpenForms.OfType<T>().ToList()) answer(d); };
-            timer.Start();
-            try { action(); }
-            finally { timer.Stop(); }
-        }
-
         /// <summary>Clicks a Preview button; returns the preview's "old>new" lines, answered with OK or Cancel.</summary>
         private static List<string> Preview(FrmMain f, string handler, DialogResult answer = DialogResult.OK)
         {
             var lines = new List<string>();
-            Answering<FrmPreview>(p =>
+            UI.Answering<FrmPreview>(p =>
             {
                 foreach (ListViewItem i in p.Controls.OfType<ListView>().First().Items) lines.Add(i.SubItems[0].Text + ">" + i.SubItems[1].Text);
                 p.DialogResult = answer;
@@ -242,7 +232,7 @@ namespace Tests
             using (FrmMain f = Load())
             {
                 var titles = new List<string>();
-                Answering<Form>(d => { if (d != f) { titles.Add(d.Text); d.Close(); } }, () => UI.Click(f, "btnBrowser_Click"));
+                UI.Answering<Form>(d => { if (d != f) { titles.Add(d.Text); d.Close(); } }, () => UI.Click(f, "btnBrowser_Click"));
                 Assert.Contains("请选择装配体", titles);
             }
         }
@@ -254,7 +244,7 @@ namespace Tests
             {
                 try
                 {
-                    Answering<SettingView>(v =>
+                    UI.Answering<SettingView>(v =>
                     {
                         v.Controls.OfType<CheckBox>().Single(c => c.Text == "同时修改同名工程图").Checked = false;
                         ((Button)v.AcceptButton).PerformClick();

@@ -58,21 +58,28 @@ namespace Tests
         public static List<string> Answering(Action action)
         {
             var texts = new List<string>();
+            Answering<Form>(f =>
+            {
+                if (f.GetType().Name != "MessageBoxForm") return;
+                texts.Add(MessageText(f));
+                f.DialogResult = DialogResult.OK;
+                f.Close();
+            }, action);
+            return texts;
+        }
+
+        /// <summary>Runs an action; every form of type T open meanwhile is handed to answer.</summary>
+        public static void Answering<T>(Action<T> answer, Action action) where T : Form
+        {
             var timer = new Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
                 foreach (Form f in new List<Form>(Application.OpenForms.Cast()))
-                    if (f.GetType().Name == "MessageBoxForm")
-                    {
-                        texts.Add(MessageText(f));
-                        f.DialogResult = DialogResult.OK;
-                        f.Close();
-                    }
+                    if (f is T) answer((T)f);
             };
             timer.Start();
             try { action(); }
             finally { timer.Stop(); timer.Dispose(); }
-            return texts;
         }
 
         private static IEnumerable<Form> Cast(this FormCollection forms)
