@@ -156,6 +156,7 @@ namespace Tests
                 PictureBox box = UI.Get<PictureBox>(f, "pictureBox1");
                 Assert.NotNull(box.Image);
                 Assert.NotSame(box.ErrorImage, box.Image);
+                Assert.NotSame(box.InitialImage, box.Image);
             }
         }
 
