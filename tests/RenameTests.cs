@@ -126,7 +126,7 @@ namespace Tests
                 Assert.Contains("AX_01>AQ01", Preview(f, "btnRepPreview_Click", DialogResult.Cancel));
                 UI.Type(f, "txtNewRep", "Y-");
                 UI.Click(f, "btnRepModify_Click");
-                Pump(() => File.Exists(P("AY-01.SLDPRT")));
+                Pump(() => f.Controls.Find("lblHit", true)[0].Text != "");
                 Assert.Equal(new[] { "AY-01.SLDPRT", "BY-02.SLDPRT", "SUB_03.SLDASM" }, Refs("TOP.SLDASM"));
             }
         }
@@ -140,7 +140,7 @@ namespace Tests
                 UI.Type(f, "txtPostfix", "-S");
                 UI.Type(f, "cbAffixName", "SUB_03");
                 UI.Click(f, "btnAffixModify_Click");
-                Pump(() => File.Exists(P("P-SUB_03-S.SLDASM")));
+                Pump(() => f.Controls.Find("lblHit", true)[0].Text != "");
                 Assert.Equal(new[] { "AX_01.SLDPRT", "BX_02.SLDPRT", "P-SUB_03-S.SLDASM" }, Refs("TOP.SLDASM"));
                 Assert.Equal(new[] { "CX_04.SLDPRT" }, Refs("P-SUB_03-S.SLDASM"));
             }
@@ -252,10 +252,28 @@ namespace Tests
                     UI.Type(f, "cbOldRep", "AX");
                     UI.Type(f, "txtNewRep", "A");
                     UI.Click(f, "btnRepModify_Click");
-                    Pump(() => File.Exists(P("A_01.SLDPRT")));
+                    Pump(() => f.Controls.Find("lblHit", true)[0].Text != "");
                     Assert.True(File.Exists(P("AX_01.SLDDRW")));
                 }
                 finally { MyApp.Default.chkPic = true; MyApp.Default.Save(); }
+            }
+        }
+
+        [Fact]
+        public void A_rename_runs_on_its_thread_not_in_the_click()
+        {
+            using (FrmMain f = Load())
+            {
+                UI.Type(f, "cbOldRep", "AX");
+                UI.Type(f, "txtNewRep", "A");
+                // With the lock held, as by a load, the click comes back before the rename.
+                lock (UI.Get<object>(f, "_lockObj"))
+                {
+                    UI.Click(f, "btnRepModify_Click");
+                    Assert.True(File.Exists(P("AX_01.SLDPRT")));
+                }
+                Pump(() => f.Controls.Find("lblHit", true)[0].Text != "");
+                Assert.True(File.Exists(P("A_01.SLDPRT")));
             }
         }
 

@@ -365,7 +365,6 @@ namespace AsmNameChanged
             if (this._component == null) return;
 
 #region
-            thModifyAssembly();
             Thread th = new Thread(new ThreadStart(thModifyAssembly));
             th.Start();
             #endregion
