@@ -134,10 +134,14 @@ namespace Tests
         [Fact]
         public void Prefix_and_suffix_rename_the_chosen_file()
         {
+            File.SetAttributes(P("BX_02.SLDPRT"), FileAttributes.ReadOnly);
             using (FrmMain f = Load())
             {
                 UI.Type(f, "txtPrefix", "P-");
                 UI.Type(f, "txtPostfix", "-S");
+                // A protected file chosen by name is left out, as with all names.
+                UI.Type(f, "cbAffixName", "BX_02");
+                Assert.Empty(Preview(f, "btnAffixPreview_Click", DialogResult.Cancel));
                 UI.Type(f, "cbAffixName", "SUB_03");
                 UI.Click(f, "btnAffixModify_Click");
                 Pump(() => f.Controls.Find("lblHit", true)[0].Text != "");

@@ -519,7 +519,7 @@ namespace AsmNameChanged
                 comp = this._component.Where(c =>
                     {
                         ComponentInfo tmp = c;
-                        return tmp.OldName == this.cbAffixName.Text;
+                        return tmp.OldName == this.cbAffixName.Text && tmp.IsModify == true;
                     })
                               .GroupBy(c => { ComponentInfo tmp = c; return tmp.OldName; })
                               .Select(x => x.First()).ToArray();
