@@ -227,6 +227,14 @@ namespace Tests
                     Pump(() => UI.Get<ToolStripMenuItem>(f, "AddFile").Enabled);
                 });
                 Assert.True(UI.Get<ToolStripMenuItem>(f, "AddFile").Enabled);
+                // A folder that no longer loads, with no tree loaded before.
+                UI.Answering(() =>
+                {
+                    UI.Call(f, "Wait");
+                    UI.Call(f, "ReadAssemblyDataList", P("gone"));
+                    Pump(() => UI.Get<ToolStripMenuItem>(f, "AddFile").Enabled);
+                });
+                Assert.True(UI.Get<ToolStripMenuItem>(f, "AddFile").Enabled);
             }
         }
 

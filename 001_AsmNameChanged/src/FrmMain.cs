@@ -1101,7 +1101,7 @@ namespace AsmNameChanged
             {
                 sReslut = "请选择需要打开的装配体";
             }
-            if (_component.Length != 0)
+            if (_component != null && _component.Length != 0)
             {
                 MyInvoke invoke = OpenAssem;
                 this.BeginInvoke(invoke, new object[] { sReslut });
@@ -1109,6 +1109,7 @@ namespace AsmNameChanged
             }
             else
             {
+                this.BeginInvoke(new Action(End));
                 return;
             }
             }
