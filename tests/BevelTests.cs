@@ -102,6 +102,19 @@ namespace Tests
         }
 
         [Fact]
+        public void A_typed_face_width_stays_as_typed()
+        {
+            using (var f = UI.Show(new frmExpert_Belel()))
+            {
+                UI.Type(f, "txtB1_2", "12");
+                Assert.Equal("12", Text(f, "txtB1_2"));
+                Assert.Equal("0.316", Text(f, "txtfd1_2"));         // 12 / R 38.01
+                UI.Type(f, "txtfd1_2", "0.35");
+                Assert.Equal("13.305", Text(f, "txtB1_2"));
+            }
+        }
+
+        [Fact]
         public void Tolerances_come_from_the_standard_and_follow_the_grade()
         {
             using (var f = Pair("20", "40", "3"))

@@ -83,11 +83,11 @@ namespace Interop.Office.Core
                     txtfd1_2.Text = Convert.ToString(Math.Round(sooor1, 3));
                     return;
                 }
-                // The ratio text is compared against sb1, the width, rather than against the
-                // ratio. Writing txtB1_2 below raises txtB1_2_TextChanged, which recalculates the
-                // ratio and writes this box again. The two handlers feed each other until the
-                // values they hold match.
-                if (Convert.ToDouble(txtfd1_2.Text) != sb1)
+                // The ratio text is compared against the stored ratio as this box shows it, so
+                // the ratio written by txtB1_2_TextChanged does not recalculate the width. Writing
+                // txtB1_2 below raises txtB1_2_TextChanged, which recalculates the ratio and
+                // writes this box again; that ratio then matches and stops here.
+                if (Convert.ToDouble(txtfd1_2.Text) != Math.Round(sooor1, 3))
                 {
                     ooor1 = Convert.ToDouble(txtfd1_2.Text);
                     // The width is derived from the ratio times rm1 read back through sooor1 and
