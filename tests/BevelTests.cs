@@ -211,8 +211,27 @@ namespace Tests
                 string[] lines = File.ReadAllLines(saved);
                 Assert.Contains(lines, l => l.StartsWith("entity\t装配参考分度圆\tArc\t0,0,0," + pitchRadius));
                 Assert.Contains(lines, l => l.StartsWith("feature\t阵列(圆周)1\tCirPattern\t切除-放样1 基准轴1," + z + ","));
+                // it starts at the root: two points on the root circle, then one just inside the flank
+                double[] spline = lines.First(l => l.StartsWith("entity\t3D草图1\tSpline\t")).Split('\t')[3].Split(',').Select(double.Parse).ToArray();
+                Assert.Equal(spline[1], spline[4], 9);
+                Assert.Equal(0.9 * spline[11], spline[8], 9);
                 string table = lines.Single(l => l.StartsWith("feature\tOLE对象1\t")).Split('\t')[3].Split(',')[0];
                 Assert.Contains("齿数\tz\t" + z, File.ReadAllText(table));
+                Assert.Contains("径向变位系数\txn\t" + (gear1 ? "0.3" : "-0.3"), File.ReadAllText(table));
+            }
+        }
+
+        [Fact]
+        public void A_spiral_gear_table_gives_the_normal_module()
+        {
+            using (var f = Pair("20", "40", "3"))
+            {
+                UI.Get<RadioButton>(f, "T_HuChi").Checked = true;        // spiral, Gleason: β 35°
+                UI.Answering(() => UI.Click(f, "btnOK1_Click"));
+                string saved = Path.GetTempFileName();
+                ((dynamic)AllData.iSwApp.ActiveDoc).SaveAs(saved);
+                string table = File.ReadAllLines(saved).Single(l => l.StartsWith("feature\tOLE对象1\t")).Split('\t')[3].Split(',')[0];
+                Assert.Contains("模数\tmn\t2.457", File.ReadAllText(table));   // 3 cos 35°
             }
         }
     }

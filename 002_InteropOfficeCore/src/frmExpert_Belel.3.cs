@@ -531,6 +531,8 @@ namespace Interop.Office.Core
             dbPoint p5 = new dbPoint();
             p5.x = p2.x * 0.8;
             p5.y = p2.y;
+            points.Insert(0, p1);
+            points.Insert(0, p2);
             points.Insert(0, p5);
             double[,] p = new double[110, 2];
 

@@ -488,7 +488,7 @@ namespace Interop.Office.Core
 
             exceldataSub.Rows[i行数][0] = "模数";
             exceldataSub.Rows[i行数][1] = "mn";
-            exceldataSub.Rows[i行数][2] = sMt.ToString();
+            exceldataSub.Rows[i行数][2] = Math.Round(sMt * Math.Cos(sbb), 3).ToString();
             i行数 += 1;
 
             exceldataSub.Rows[i行数][0] = "齿数";
@@ -555,7 +555,7 @@ namespace Interop.Office.Core
             exceldataSub.Rows[i行数][1] = "xn";
             // The xn row is filled for both gears. The row index is only advanced inside each
             // branch, so the W row lands on the next index.
-            exceldataSub.Rows[i行数][2] = sxn.ToString();
+            exceldataSub.Rows[i行数][2] = (isGear1 ? sx1n : sx2n).ToString();
             if (isGear1)
             {
                 i行数 += 1;
