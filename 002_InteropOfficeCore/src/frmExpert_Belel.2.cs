@@ -577,7 +577,7 @@ namespace Interop.Office.Core
 		}
 
 		/// <summary>
-		/// Gear 2 lookup from JF_1_Fic using sd2. It checks only the diameter and module limits.
+		/// Gear 2 counterpart of JF2ic1, using sd2.
 		/// </summary>
 		private string JF2ic2
 		{
@@ -588,6 +588,10 @@ namespace Interop.Office.Core
 					return "-";
 				}
 				if (sMt > 25.0)
+				{
+					return "-";
+				}
+				if (steam1 < 7)
 				{
 					return "-";
 				}
@@ -684,7 +688,7 @@ namespace Interop.Office.Core
 		}
 
 		/// <summary>
-		/// Gear 2 lookup from JF_2_iEc, gated only by the grade range.
+		/// Gear 2 counterpart of JfiEc1, using sd2.
 		/// </summary>
 		private string JfiEc2
 		{
@@ -692,6 +696,10 @@ namespace Interop.Office.Core
 			{
 				short grade = steam2;
 				if (grade < 7 || grade > 12)
+				{
+					return "-";
+				}
+				if (sMt > 16.0)
 				{
 					return "-";
 				}

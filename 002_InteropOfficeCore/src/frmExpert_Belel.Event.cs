@@ -246,7 +246,7 @@ namespace Interop.Office.Core
             txtJ_F1i1.Text = JFi1;
             txtJ_F1i2.Text = JFi2;
             txtJ_F2iE1.Text = JF2iE1;
-            txtJ_F2iE2.Text = Jf2iE2;
+            txtJ_F2iE2.Text = JF2iE2;
             txtJ_2f2iE1.Text = Jf2iE1;
             txtJ_2f2iE2.Text = Jf2iE2;
             txtJ_Fp1.Text = JFp1;

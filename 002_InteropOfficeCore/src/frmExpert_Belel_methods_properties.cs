@@ -568,7 +568,7 @@ namespace Interop.Office.Core
 		private double sbbppr
 		{
 			get {
-				return (sbbm + 6 * 180 / Math.PI) * 0.914;
+				return (sbbm + 6 * Math.PI / 180) * 0.914;
 			}
 		}
 	#endregion
