@@ -83,11 +83,11 @@ namespace Interop.Office.Core
                     txtfd1_2.Text = Convert.ToString(Math.Round(sooor1, 3));
                     return;
                 }
-                // The ratio text is compared against sb1, the width, rather than against the
-                // ratio. Writing txtB1_2 below raises txtB1_2_TextChanged, which recalculates the
-                // ratio and writes this box again. The two handlers feed each other until the
-                // values they hold match.
-                if (Convert.ToDouble(txtfd1_2.Text) != sb1)
+                // The ratio text is compared against the stored ratio as this box shows it, so
+                // the ratio written by txtB1_2_TextChanged does not recalculate the width. Writing
+                // txtB1_2 below raises txtB1_2_TextChanged, which recalculates the ratio and
+                // writes this box again; that ratio then matches and stops here.
+                if (Convert.ToDouble(txtfd1_2.Text) != Math.Round(sooor1, 3))
                 {
                     ooor1 = Convert.ToDouble(txtfd1_2.Text);
                     // The width is derived from the ratio times rm1 read back through sooor1 and
@@ -246,7 +246,7 @@ namespace Interop.Office.Core
             txtJ_F1i1.Text = JFi1;
             txtJ_F1i2.Text = JFi2;
             txtJ_F2iE1.Text = JF2iE1;
-            txtJ_F2iE2.Text = Jf2iE2;
+            txtJ_F2iE2.Text = JF2iE2;
             txtJ_2f2iE1.Text = Jf2iE1;
             txtJ_2f2iE2.Text = Jf2iE2;
             txtJ_Fp1.Text = JFp1;
@@ -488,7 +488,7 @@ namespace Interop.Office.Core
 
             exceldataSub.Rows[i行数][0] = "模数";
             exceldataSub.Rows[i行数][1] = "mn";
-            exceldataSub.Rows[i行数][2] = sMt.ToString();
+            exceldataSub.Rows[i行数][2] = Math.Round(sMt * Math.Cos(sbb), 3).ToString();
             i行数 += 1;
 
             exceldataSub.Rows[i行数][0] = "齿数";
@@ -555,7 +555,7 @@ namespace Interop.Office.Core
             exceldataSub.Rows[i行数][1] = "xn";
             // The xn row is filled for both gears. The row index is only advanced inside each
             // branch, so the W row lands on the next index.
-            exceldataSub.Rows[i行数][2] = sxn.ToString();
+            exceldataSub.Rows[i行数][2] = (isGear1 ? sx1n : sx2n).ToString();
             if (isGear1)
             {
                 i行数 += 1;
