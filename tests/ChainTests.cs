@@ -150,12 +150,33 @@ namespace Tests
         public void Color_gives_each_part_its_layer_and_colour_then_deletes_them()
         {
             string drawing = Drawing("base.SLDPRT", "cover.SLDPRT", "box.SLDASM:base.SLDPRT:cover.SLDPRT");
-            Assert.Equal("base\tFFFF0000\ncover\tFF008000\n", Run("color", drawing));
+            Assert.Equal("base\t000000FF\ncover\t00008000\n", Run("color", drawing));
             string saved = File.ReadAllText(drawing);
-            Assert.Contains("layer\tbase\t-65536\ttorbelor_Layer\tbase-1\n", saved);
-            Assert.Contains("layer\tcover\t-16744448\ttorbelor_Layer\tcover-1\n", saved);
+            Assert.Contains("layer\tbase\t255\ttorbelor_Layer\tbase-1\n", saved);
+            Assert.Contains("layer\tcover\t32768\ttorbelor_Layer\tcover-1\n", saved);
             Assert.Equal("", Run("color", Path.GetDirectoryName(drawing)));
             Assert.DoesNotContain("layer", File.ReadAllText(drawing));
+        }
+
+        [Fact]
+        public void Color_gives_a_part_shown_only_in_a_later_view_its_layer_too()
+        {
+            string drawing = Drawing("base.SLDPRT", "pin.SLDPRT", "box.SLDASM:base.SLDPRT", "top.SLDASM:base.SLDPRT:pin.SLDPRT");
+            string dir = Path.GetDirectoryName(drawing);
+            File.WriteAllText(drawing, "type\tdrawing\ncomponent\t" + Path.Combine(dir, "box.SLDASM") + "\ncomponent\t" + Path.Combine(dir, "top.SLDASM") + "\n");
+            Assert.Equal("base\t000000FF\npin\t00008000\n", Run("color", drawing));
+            Assert.Contains("layer\tpin\t32768\ttorbelor_Layer\tpin-1\n", File.ReadAllText(drawing));
+        }
+
+        [Fact]
+        public void Selected_drawings_pass_over_a_selection_that_is_no_component_face_or_edge()
+        {
+            string asm = Path.ChangeExtension(Drawing("base.SLDPRT", "box.SLDASM:base.SLDPRT"), ".SLDASM");
+            File.AppendAllText(asm, "feature\t前视基准面\tRefPlane\t\n");
+            var service = new SldWorkService { swApp = new SldWorks() };
+            service.Open(asm, "");
+            ((ModelDoc2)service.swApp.ActiveDoc).Extension.SelectByID2("前视基准面", "PLANE", 0, 0, 0, false, 0, null, 0);
+            Assert.Empty(service.GetSelectedItem());
         }
 
         [Fact]
@@ -168,8 +189,8 @@ namespace Tests
             service.SetCurrentViewColor(new List<Color> { Color.Red, Color.Green });
             service.Save();
             string saved = File.ReadAllText(drawing);
-            Assert.Contains("layer\tpin-a\t-65536\ttorbelor_Layer\tsub-1/pin-a-1,pin-a-1\n", saved);
-            Assert.Contains("layer\tbolt\t-16744448\ttorbelor_Layer\tsub-1/bolt-1\n", saved);
+            Assert.Contains("layer\tpin-a\t255\ttorbelor_Layer\tsub-1/pin-a-1,pin-a-1\n", saved);
+            Assert.Contains("layer\tbolt\t32768\ttorbelor_Layer\tsub-1/bolt-1\n", saved);
         }
     }
 }

@@ -119,9 +119,8 @@ namespace DrawingColorTool
         /// <param name="txt">添加内容</param>
         public static void WriteTxtAdd(string path, string txt)
         {
-            // Without an encoding this writer uses UTF-8, unlike WriteTxt and ReadTxt. Appending
-            // to a file with non-ASCII text may mix encodings.
-            StreamWriter sw = new StreamWriter(path, true);
+            // Encoding.Default, as WriteTxt and ReadTxt, so appended text reads back unchanged.
+            StreamWriter sw = new StreamWriter(path, true, System.Text.Encoding.Default);
             sw.WriteLine(txt);
             sw.Flush();
             sw.Close();

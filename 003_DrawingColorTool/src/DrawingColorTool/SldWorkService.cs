@@ -235,15 +235,17 @@ namespace DrawingColorTool
             {
                 if (objView.ReferencedDocument != null)
                 {
-                    // Layers are created and colored only from the first view that references a
-                    // model; later views only have their leaves moved onto layers by name, so a
-                    // part shown only in a later view gets no layer of its own here.
+                    // Layers are created and colored once, at the first view that references a
+                    // model, for the parts of that view and of every later model view; each view
+                    // then has its leaves moved onto those layers by name.
                     if (!flag)
                     {
                         DrawingComponent vDrawComp = objView.RootDrawingComponent; ;
                         List<string> listLayeName = new List<string>();
 
                         GetCreateLayerInfo(vDrawComp, listLayeName);
+                        for (var nextView = objView.GetNextView(); nextView != null; nextView = nextView.GetNextView())
+                            if (nextView.ReferencedDocument != null) GetCreateLayerInfo(nextView.RootDrawingComponent, listLayeName);
 
                         LayerMgr layerMgr = swDoc.IGetLayerManager();
 
@@ -259,12 +261,12 @@ namespace DrawingColorTool
                             {
                                 // The tag is stored as the layer description, which DeleteTagLayer
                                 // later matches to remove only the layers made here.
-                                var flag1 = swDrawDoc.CreateLayer(name, LAYER_TAG, color.ToArgb(), (int)swLineStyles_e.swLineCONTINUOUS,
+                                var flag1 = swDrawDoc.CreateLayer(name, LAYER_TAG, ColorTranslator.ToWin32(color), (int)swLineStyles_e.swLineCONTINUOUS,
               (int)swLineWeights_e.swLW_NORMAL, true);
                             }
                             else
                             {
-                                swLayer.Color = color.ToArgb();
+                                swLayer.Color = ColorTranslator.ToWin32(color);
                             }
                             index++;
                         }
@@ -367,12 +369,12 @@ namespace DrawingColorTool
                 ILayer swLayer = layerMgr.GetLayer(layerName);
                 if (swLayer == null)
                 {
-                    var flag = swDraw.CreateLayer(layerName, LAYER_TAG, color.ToArgb(), (int)swLineStyles_e.swLineCONTINUOUS,
+                    var flag = swDraw.CreateLayer(layerName, LAYER_TAG, ColorTranslator.ToWin32(color), (int)swLineStyles_e.swLineCONTINUOUS,
   (int)swLineWeights_e.swLW_NORMAL, true);
                 }
                 else
                 {
-                    swLayer.Color = color.ToArgb();
+                    swLayer.Color = ColorTranslator.ToWin32(color);
                 }
 
                 index++;
