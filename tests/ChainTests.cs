@@ -74,6 +74,17 @@ namespace Tests
         }
 
         [Fact]
+        public void Chain_dx_click_near_the_corner_walks_no_further_than_the_chart()
+        {
+            using (var f = UI.Show(new Chain_B_DX(1, "2", "20")))
+            {
+                Bitmap chart = Chart(f, Color.FromArgb(140, 255, 176), 185, 198, 189, 202);
+                UI.Call(f, "pictureBox1_MouseClick", f, new MouseEventArgs(MouseButtons.Left, 1, chart.Width - 3, chart.Height - 3, 0));
+                Assert.Equal("", f.txtB_Result.Text);
+            }
+        }
+
+        [Fact]
         public void Chain_f2_reads_the_coefficient_for_the_tooth_count()
         {
             using (var f = UI.Show(new Chain_C_f2(25)))

@@ -207,12 +207,12 @@ namespace Interop.Office.Core
             try
             {
                 float num2 = Convert.ToSingle(Angle);
-                int num3 = 0;
+                int num3 = 1;
                 while (num3 < num)
                 {
-                    // Finds the first speed tick at or above the input. A speed at or below 80
-                    // gives index 0, so index -1 throws and the empty catch leaves P0 unset;
-                    // speeds above 6000 find nothing.
+                    // Finds the first speed tick after 80 at or above the input, so that 80 itself
+                    // lies in the first interval (column 47); a lower speed lies left of the
+                    // chart's axis, and speeds above 6000 find nothing.
                     bool flag = num2 <= array3[num3];
                     if (flag)
                     {
@@ -245,8 +245,10 @@ namespace Interop.Office.Core
                                     Graphics graphics = this.pictureBox1.CreateGraphics();
                                     // The red lines go down to the x axis at row 387 and left to
                                     // column 47, which mark the chart's origin.
-                                    graphics.DrawLine(new Pen(Color.Red), new Point(num10, y), new Point(num10, 387));
-                                    graphics.DrawLine(new Pen(Color.Red), new Point(num10, y), new Point(47, y));
+                                    Pen pen = new Pen(Color.Red);
+                                    graphics.DrawLine(pen, new Point(num10, y), new Point(num10, 387));
+                                    graphics.DrawLine(pen, new Point(num10, y), new Point(47, y));
+                                    pen.Dispose();
                                     graphics.Dispose();
                                     int num14 = array.Length;
                                     for (int j = 0; j < num14; j++)
@@ -295,6 +297,10 @@ namespace Interop.Office.Core
             if (flag)
             {
                 this.components.Dispose();
+            }
+            if (disposing && this.pictureBox1.Image != null)
+            {
+                this.pictureBox1.Image.Dispose();
             }
             base.Dispose(disposing);
         }

@@ -66,8 +66,8 @@ namespace Interop.Office.Core
                     // is chosen; if none qualifies txt_b is left as it was.
                     for (int i = 0; i < this.dataGridView1.Rows.Count; i++)
                     {
-                        // A null or non-numeric "链宽bmin" cell throws, and the empty catch then
-                        // silently leaves the grid without a default pick.
+                        // A null or non-numeric "链宽bmin" cell throws, and the catch then shows
+                        // the error and leaves the grid without a default pick.
                         double num = Convert.ToDouble(this.dataGridView1.Rows[i].Cells["链宽bmin"].Value);
                         bool flag3 = num >= this.dbB0;
                         if (flag3)
@@ -81,8 +81,9 @@ namespace Interop.Office.Core
                     }
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                StringOperate.Alert(ex.Message);
             }
             StringOperate.Big5Convert(this.FindForm());
         }

@@ -93,8 +93,8 @@ namespace Interop.Office.Core
       /// <summary>
       /// Reads the pixel colour at the point and maps it to a result for the current chart type.
       /// When a pixel matches no colour band, for example on a grid line or a label, it steps one
-      /// pixel down and right and tries again, up to 10 pixels in all. Clicking at (100, 50) tries
-      /// (100, 50), (101, 51) and so on up to (109, 59).
+      /// pixel down and right and tries again, up to 10 pixels in all or to the image's edge.
+      /// Clicking at (100, 50) tries (100, 50), (101, 51) and so on up to (109, 59).
       /// </summary>
       private void pictureBox1_MouseClick(object sender, System.Windows.Forms.MouseEventArgs e)
       {
@@ -106,14 +106,12 @@ namespace Interop.Office.Core
          while (true)
          {
             // GetPixel needs a Bitmap. A gif loaded by Image.FromFile is one, but any image that
-            // is not leaves the result unchanged.
+            // is not leaves the result unchanged, and so does a walk that leaves the image.
             System.Drawing.Bitmap bitmap = this.pictureBox1.Image as System.Drawing.Bitmap;
-            if (bitmap == null)
+            if (bitmap == null || num >= bitmap.Width || num2 >= bitmap.Height)
             {
                break;
             }
-            // GetPixel throws if the diagonal walk leaves the image, for example on a click near
-            // the right or bottom edge. Nothing here catches it.
             System.Drawing.Color pixel = bitmap.GetPixel(num, num2);
             int r = (int)pixel.R;
             int g = (int)pixel.G;
@@ -471,7 +469,9 @@ namespace Interop.Office.Core
                   // 167, so y = 167 + (211 - 167) * (2 - 5) / (1 - 5) = 200.
                   num2 = Convert.ToInt16((double)num9 + (double)((float)(num10 - num9) * (num4 - num7) / (num8 - num7)));
                   System.Drawing.Graphics graphics = this.pictureBox1.CreateGraphics();
-                  graphics.DrawLine(new System.Drawing.Pen(System.Drawing.Color.Red), new System.Drawing.Point(54, num2), new System.Drawing.Point(471, num2));
+                  System.Drawing.Pen pen = new System.Drawing.Pen(System.Drawing.Color.Red);
+                  graphics.DrawLine(pen, new System.Drawing.Point(54, num2), new System.Drawing.Point(471, num2));
+                  pen.Dispose();
                   graphics.Dispose();
                   break;
                }
@@ -499,7 +499,9 @@ namespace Interop.Office.Core
                   int num18 = array4[num14];
                   num3 = Convert.ToInt16((double)num17 + (double)((float)(num18 - num17) * (num12 - num15) / (num16 - num15)));
                   System.Drawing.Graphics graphics2 = this.pictureBox1.CreateGraphics();
-                  graphics2.DrawLine(new System.Drawing.Pen(System.Drawing.Color.Red), new System.Drawing.Point(num3, 26), new System.Drawing.Point(num3, 277));
+                  System.Drawing.Pen pen2 = new System.Drawing.Pen(System.Drawing.Color.Red);
+                  graphics2.DrawLine(pen2, new System.Drawing.Point(num3, 26), new System.Drawing.Point(num3, 277));
+                  pen2.Dispose();
                   graphics2.Dispose();
                   break;
                }
@@ -589,7 +591,9 @@ namespace Interop.Office.Core
                   int num10 = array2[num6];
                   num2 = Convert.ToInt16((double)num9 + (double)((float)(num10 - num9) * (num4 - num7) / (num8 - num7)));
                   System.Drawing.Graphics graphics = this.pictureBox1.CreateGraphics();
-                  graphics.DrawLine(new System.Drawing.Pen(System.Drawing.Color.Red), new System.Drawing.Point(54, num2), new System.Drawing.Point(471, num2));
+                  System.Drawing.Pen pen = new System.Drawing.Pen(System.Drawing.Color.Red);
+                  graphics.DrawLine(pen, new System.Drawing.Point(54, num2), new System.Drawing.Point(471, num2));
+                  pen.Dispose();
                   graphics.Dispose();
                   break;
                }
@@ -614,7 +618,9 @@ namespace Interop.Office.Core
                   int num18 = array4[num14];
                   num3 = Convert.ToInt16((double)num17 + (double)((float)(num18 - num17) * (num12 - num15) / (num16 - num15)));
                   System.Drawing.Graphics graphics2 = this.pictureBox1.CreateGraphics();
-                  graphics2.DrawLine(new System.Drawing.Pen(System.Drawing.Color.Red), new System.Drawing.Point(num3, 26), new System.Drawing.Point(num3, 277));
+                  System.Drawing.Pen pen2 = new System.Drawing.Pen(System.Drawing.Color.Red);
+                  graphics2.DrawLine(pen2, new System.Drawing.Point(num3, 26), new System.Drawing.Point(num3, 277));
+                  pen2.Dispose();
                   graphics2.Dispose();
                   break;
                }
@@ -736,7 +742,9 @@ namespace Interop.Office.Core
                   int num10 = array2[num6];
                   num2 = Convert.ToInt16((double)num9 + (double)((float)(num10 - num9) * (num4 - num7) / (num8 - num7)));
                   System.Drawing.Graphics graphics = this.pictureBox1.CreateGraphics();
-                  graphics.DrawLine(new System.Drawing.Pen(System.Drawing.Color.Red), new System.Drawing.Point(54, num2), new System.Drawing.Point(428, num2));
+                  System.Drawing.Pen pen = new System.Drawing.Pen(System.Drawing.Color.Red);
+                  graphics.DrawLine(pen, new System.Drawing.Point(54, num2), new System.Drawing.Point(428, num2));
+                  pen.Dispose();
                   graphics.Dispose();
                   break;
                }
@@ -761,7 +769,9 @@ namespace Interop.Office.Core
                   int num18 = array4[num14];
                   num3 = Convert.ToInt16((double)num17 + (double)((float)(num18 - num17) * (num12 - num15) / (num16 - num15)));
                   System.Drawing.Graphics graphics2 = this.pictureBox1.CreateGraphics();
-                  graphics2.DrawLine(new System.Drawing.Pen(System.Drawing.Color.Red), new System.Drawing.Point(num3, 13), new System.Drawing.Point(num3, 569));
+                  System.Drawing.Pen pen2 = new System.Drawing.Pen(System.Drawing.Color.Red);
+                  graphics2.DrawLine(pen2, new System.Drawing.Point(num3, 13), new System.Drawing.Point(num3, 569));
+                  pen2.Dispose();
                   graphics2.Dispose();
                   break;
                }

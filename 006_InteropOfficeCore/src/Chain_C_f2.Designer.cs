@@ -10,6 +10,10 @@ namespace Interop.Office.Core
          {
             this.components.Dispose();
          }
+         if (disposing && this.pictureBox1.Image != null)
+         {
+            this.pictureBox1.Image.Dispose();
+         }
          base.Dispose(disposing);
       }
 

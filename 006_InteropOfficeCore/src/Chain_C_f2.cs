@@ -175,8 +175,10 @@ namespace Interop.Office.Core
                                 {
                                     int num11 = j;
                                     System.Drawing.Graphics graphics = this.pictureBox1.CreateGraphics();
-                                    graphics.DrawLine(new System.Drawing.Pen(System.Drawing.Color.Red), new System.Drawing.Point(num9, num11), new System.Drawing.Point(num9, 345));
-                                    graphics.DrawLine(new System.Drawing.Pen(System.Drawing.Color.Red), new System.Drawing.Point(num9, num11), new System.Drawing.Point(90, num11));
+                                    System.Drawing.Pen pen = new System.Drawing.Pen(System.Drawing.Color.Red);
+                                    graphics.DrawLine(pen, new System.Drawing.Point(num9, num11), new System.Drawing.Point(num9, 345));
+                                    graphics.DrawLine(pen, new System.Drawing.Point(num9, num11), new System.Drawing.Point(90, num11));
+                                    pen.Dispose();
                                     graphics.Dispose();
                                     int num12 = array.Length;
                                     for (int k = 0; k < num12; k++)
