@@ -174,13 +174,20 @@ namespace Tests
         }
 
         [Fact]
-        public void Key_column_is_the_first_one_the_given_count_query_accepts()
+        public void Key_column_of_a_query_is_one_whose_values_are_all_different()
         {
-            // "select distinct count(c)" equals "select count(c)" for every column c.
-            db.Excute("create table pipes(size text, code text, len double)");
-            db.Excute("insert into pipes values('M6', 'p1', 10), ('M6', 'p2', 20), ('M8', 'p3', 30)");
-            using (var f = UI.Show(new DisplayTable("pipes", db)))
-                Assert.Equal("size", UI.Get<string>(f, "IDColName"));
+            // 热处理 and 齿面硬度 repeat values; 应用范围 differs in every row of the shipped table.
+            string file = Path.Combine(dir, "chain.db");
+            File.Copy(Path.Combine(AllData.StartUpPath, "chain.db"), file);
+            DBMethod chain = new SQLiteHelper("Data Source=" + file);
+            using (var f = UI.Show(new DisplayTable("Chain_D_Material", chain)))
+            {
+                TypeSql(f, "select 热处理, 齿面硬度, 应用范围 from Chain_D_Material");
+                UI.Click(f, "toolStripButton2_Click_1");
+                Assert.Equal("应用范围", UI.Get<string>(f, "IDColName"));
+                Assert.Empty(UI.Answering(() => Grid(f).Rows[0].Cells["齿面硬度"].Value = "x"));
+                Assert.Equal(1L, chain.FirstValue("select count(*) from Chain_D_Material where 齿面硬度='x'"));
+            }
         }
 
         /// <summary>

@@ -133,7 +133,8 @@ namespace  Interop.Office.Core
 
             // Candidate key columns in priority order: the usual ID names first, then every other
             // column of the result in table order. Duplicates are skipped so each column is tested
-            // once.
+            // once. A result without such a column has no key.
+            IDColName = "";
             ArrayList al = new ArrayList();
             al.Add("ID20");
             al.Add("id20");
@@ -159,13 +160,14 @@ namespace  Interop.Office.Core
                     break;
                 }
                 //判断总个数与不同的值得个数是否相同
+                if (Sql.ToLower().IndexOf("from") == -1) break;
                 string tmpSql = Sql.Substring(Sql.ToLower().IndexOf("from"));
                 if (tmpSql.ToLower().IndexOf("order by") != -1)
                 {
                     tmpSql = tmpSql.Remove(tmpSql.ToLower().IndexOf("order by"));
                 }
                 object ao = db.FirstValue("select count(" + dc.ColumnName + ")" + tmpSql);
-                object bo = db.FirstValue("select distinct count(" + dc.ColumnName + ") " + tmpSql);
+                object bo = db.FirstValue("select count(distinct " + dc.ColumnName + ") " + tmpSql);
                 if (ao.ToString() == bo.ToString())
                 {
                     IDColName = dc.ColumnName;
