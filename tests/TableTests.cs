@@ -190,6 +190,21 @@ namespace Tests
             }
         }
 
+        [Fact]
+        public void Adding_the_ID20_column_again_drops_the_old_one_before_the_add()
+        {
+            db.Excute("create table marks(ID20 integer, name text)");
+            db.Excute("insert into marks values(1, 'a'), (2, 'b')");
+            using (var f = UI.Show(new DisplayTable("marks", db)))
+            {
+                Exception e = null;
+                Assert.Empty(UI.Answering(() => e = Record.Exception(() => UI.Click(f, "toolAddID20Col_Click"))));
+                // The add is tried: SQLite can't run "add [ID20] autoincrement(1)" (README).
+                Assert.Contains("autoincrement", e.Message);
+                Assert.False(Grid(f).Columns.Contains("ID20"));
+            }
+        }
+
         /// <summary>
         /// Runs an action that shows message boxes and file dialogs: boxes are closed with Yes
         /// (Yes/No boxes) or OK, file dialogs answered with the file. Returns the boxes' texts.

@@ -555,6 +555,7 @@ namespace  Interop.Office.Core
             if (dgvMain.Columns.Contains("ID20"))
             {
                 db.Excute("alter table [" + tbName + "] drop column [ID20]");
+                Refresh2();
             }
             toolTxtColName.Text = "ID20";
             toolcmbTypeList.Text = "自动增加";
