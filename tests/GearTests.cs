@@ -136,6 +136,22 @@ namespace Tests
         }
 
         [Fact]
+        public void Hardened_spur_faces_take_KHa_from_the_contact_ratio_factor()
+        {
+            using (frmExpert_1 f = Pair())
+            {
+                UI.Type(f, "txtP1", "1");
+                Choose<GearArrangementDialog>(f, "btnCons_Click", d => UI.Get<RadioButton>(d, "radioHard").Checked = true);
+                Calculate(f);
+                Transmission t = f.Trans;
+                Assert.Equal(2, t.ConsFace);
+                // KHα = 1/Zε² (at least 1.2): εα 1.635 gives Zε 0.888 and KHα 1.269.
+                Assert.Equal(1 / (t.Zeps * t.Zeps), t.Kha, 6);
+                Assert.True(t.Kha > 1.25);
+            }
+        }
+
+        [Fact]
         public void Non_numeric_input_is_refused_with_a_message()
         {
             using (frmExpert_1 f = Pair())

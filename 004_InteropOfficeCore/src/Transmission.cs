@@ -824,14 +824,12 @@ namespace Interop.Office.Core
                             return 1.2f;
                         else
                         {
-                            // Since Ze is the square root of a constant, 1/Ze² is about 2.8e-5, so
-                            // this branch always returns 1.2.
-                            return (1d / (Ze * Ze) < 1.2) ? 1.2 : (1d / (Ze * Ze));
+                            return (1d / (Zeps * Zeps) < 1.2) ? 1.2 : (1d / (Zeps * Zeps));
                         }
                     }
                     else
                     {
-                        return (1d / (Ze * Ze) < 1.2) ? 1.2 : (1d / (Ze * Ze));
+                        return (1d / (Zeps * Zeps) < 1.2) ? 1.2 : (1d / (Zeps * Zeps));
                     }
                 }
                 else if (B > 0 && ConsFace == 2)
