@@ -152,6 +152,24 @@ namespace Tests
         }
 
         [Fact]
+        public void Internal_pair_from_centre_distance_and_module_gets_the_shift_that_fits_it()
+        {
+            using (frmExpert_1 f = Pair())
+            {
+                UI.Get<ComboBox>(f, "cmbType").SelectedIndex = 1;
+                UI.Get<ComboBox>(f, "cmbCalType").SelectedIndex = 1;
+                UI.Type(f, "txtAw", "20.5");
+                Calculate(f);
+                Transmission t = f.Trans;
+                Assert.Equal(20, t.Z1);
+                Assert.Equal(40, t.Z2);
+                // a = m·(z2 − z1)/2·cos αt/cos αw: 20.5 mm over the standard 20 needs x2 − x1 > 0.
+                Assert.True(t.X2 - t.X1 > 0);
+                Assert.Equal(20.5, t.Ag * Math.Cos(t.G1.alf_t) / Math.Cos(t.Atw), 3);
+            }
+        }
+
+        [Fact]
         public void Non_numeric_input_is_refused_with_a_message()
         {
             using (frmExpert_1 f = Pair())

@@ -513,9 +513,9 @@ namespace Interop.Office.Core
                         }
                         else
                         {
-                            // For internal mesh, X uses (Z1 - Z2) and the result is left
+                            // For internal mesh, X uses (Z2 - Z1) and the result is left
                             // unrounded.
-                            X = (aDefine.Inv(Atw) - aDefine.Inv(G1.alf_t)) * (Z1 - Z2) / (2d * Math.Tan(G1.alf));
+                            X = (aDefine.Inv(Atw) - aDefine.Inv(G1.alf_t)) * (Z2 - Z1) / (2d * Math.Tan(G1.alf));
                         }
                     }
                     break;
@@ -533,7 +533,7 @@ namespace Interop.Office.Core
                     if (b_XorB == true)
                     {
                         ////'内啮合不需要计算变位系数
-                        m_Atw = Math.Acos(M * (Z1 + Z2) * Math.Cos(G1.alf_t) / (2 * Aw * Math.Cos(G1.beta)));
+                        m_Atw = Math.Acos(M * (Type ? Z1 + Z2 : Z2 - Z1) * Math.Cos(G1.alf_t) / (2 * Aw * Math.Cos(G1.beta)));
                         if (Type == true)
                         {
                             ////'外啮合
@@ -542,7 +542,7 @@ namespace Interop.Office.Core
                         }
                         else
                         {
-                            X = (aDefine.Inv(m_Atw) - aDefine.Inv(G1.alf_t)) * (Z1 - Z2) / (2 * Math.Tan(G1.alf));
+                            X = (aDefine.Inv(m_Atw) - aDefine.Inv(G1.alf_t)) * (Z2 - Z1) / (2 * Math.Tan(G1.alf));
                         }
                         // CalX is called with bx2 = false, so in xType 1 it derives X2 from X and
                         // X1.
