@@ -1281,7 +1281,7 @@ namespace Interop.Office.Core
                 {
                     return (1.6f);
                 }
-                else if (temp1 < 60000000)
+                else if (temp1 < 10000000)
                 {
                     return 1.3 * Math.Pow(10000000 / temp1, 0.0738);
                 }
@@ -1303,7 +1303,7 @@ namespace Interop.Office.Core
                 {
                     return (1.6f);
                 }
-                else if (temp1 < 60000000.0)
+                else if (temp1 < 10000000.0)
                 {
                     return (1.3 * Math.Pow(10000000 / temp1, 0.0738));
                 }
