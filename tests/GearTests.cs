@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using Interop.Office.Core;
 using Xunit;
@@ -166,6 +167,24 @@ namespace Tests
                 // a = m·(z2 − z1)/2·cos αt/cos αw: 20.5 mm over the standard 20 needs x2 − x1 > 0.
                 Assert.True(t.X2 - t.X1 > 0);
                 Assert.Equal(20.5, t.Ag * Math.Cos(t.G1.alf_t) / Math.Cos(t.Atw), 3);
+            }
+        }
+
+        [Fact]
+        public void Involute_calculator_converts_the_box_the_user_types_in()
+        {
+            using (frmExpert_1 f = Pair())
+            {
+                UI.Click(f, "btnInv_Click");
+                Form inv = Application.OpenForms.Cast<Form>().Single(o => o is afrminv);
+                TextBox box = UI.Get<TextBox>(inv, "txtInv");
+                box.Focus();
+                Application.DoEvents();
+                box.Text = "0.014904";
+                UI.Click(inv, "btnConvert_Click");
+                Assert.Equal("0.014904", box.Text);
+                Assert.Equal(20, Convert.ToDouble(UI.Get<TextBox>(inv, "txtAngle").Text), 2);
+                inv.Close();
             }
         }
 
