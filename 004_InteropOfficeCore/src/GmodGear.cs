@@ -429,11 +429,11 @@ namespace Interop.Office.Core
             d_f = (d / 1000 - 2 * h1);
             if (G.bOutGear)
             {
-                dAlf = (G.P - G.Sw) / d / 1000 - this.Inv(G.alf_t);
+                dAlf = (G.P - G.Sw) / d * 1000 - this.Inv(G.alf_t);
             }
             else
             {
-                dAlf = (Math.PI / 4 - G.x * Math.Tan(G.alf_t)) * G.Mt / 1000.0 / d / 1000 * 2.0 - this.Inv(G.alf_t);
+                dAlf = (Math.PI / 4 - G.x * Math.Tan(G.alf_t)) * G.Mt / 1000.0 / d * 1000 * 2.0 - this.Inv(G.alf_t);
             }
             dAlf = -dAlf;
             Int16 i;
@@ -453,9 +453,7 @@ namespace Interop.Office.Core
                 {
                     double R = d_eck / 2.0 * Math.Sin(dAlf) * (Math.Sin(dY) - dY * Math.Cos(dY)) + d_eck / 2.0 * Math.Cos(dAlf) * (Math.Cos(dY) + dY * Math.Sin(dY));
                     i++;
-                    // d_h is multiplied back by 1000 here, while R uses d_eck already divided by
-                    // 1000.
-                    if (R > d_h * 1000 / 1.8 || i > 95)
+                    if (R > d_h / 1.8 || i > 95)
                     {
                         break;
                     }
@@ -484,7 +482,7 @@ namespace Interop.Office.Core
                 {
                     double R = d_eck / 2.0 * Math.Sin(dAlf) * (Math.Sin(dY) - dY * Math.Cos(dY)) + d_eck / 2.0 * Math.Cos(dAlf) * (Math.Cos(dY) + dY * Math.Sin(dY));
                     i++;
-                    if (R > d_f * 1000 / 2.0 || i > 95)
+                    if (R > d_f / 2.0 || i > 95)
                     {
                         break;
                     }
