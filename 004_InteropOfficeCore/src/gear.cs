@@ -348,7 +348,7 @@ namespace Interop.Office.Core
                     return ((this.AddendumHeight * 1000.0) - (this.ModuleValue * ((3.1415926535897931 * Math.Sin(this.PressureAngle * 2.0)) / 8.0 + this.ProfileShiftCoefficient * num)));
                 }
                 this.m_temp = 3.1415926535897931 / (2.0 * this.ToothCount) - this.aDefine.Inv(this.TransverseProfileAngle) + this.aDefine.Inv(this.TipPressureAngle) - (2.0 * this.ProfileShiftCoefficient) * Math.Tan(this.TransverseProfileAngle) / this.ToothCount;
-                this.m_temp = this.TipDiameter / 2.0 * (1.0 - Math.Cos(this.m_temp));
+                this.m_temp = this.TipDiameter * 1000.0 / 2.0 * (1.0 - Math.Cos(this.m_temp));
                 return ((((this.AddendumHeight * 1000.0) - (this.ModuleValue * ((3.1415926535897931 * Math.Sin(this.PressureAngle * 2.0)) / 8.0 - this.ProfileShiftCoefficient * num))) + this.m_temp));
             }
         }
