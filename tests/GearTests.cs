@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using Interop.Office.Core;
 using Xunit;
@@ -132,6 +133,58 @@ namespace Tests
                 Assert.Equal(0.1, f.Trans.Ysg1Tg, 6);
                 Assert.Equal(1.3 * f.Trans.Ys1 / (1.3 - 0.6 * Math.Sqrt(0.1 / 0.4)), f.Trans.Ysg1, 4);
                 Assert.True(f.Trans.Ysg1 > ysg);
+            }
+        }
+
+        [Fact]
+        public void Hardened_spur_faces_take_KHa_from_the_contact_ratio_factor()
+        {
+            using (frmExpert_1 f = Pair())
+            {
+                UI.Type(f, "txtP1", "1");
+                Choose<GearArrangementDialog>(f, "btnCons_Click", d => UI.Get<RadioButton>(d, "radioHard").Checked = true);
+                Calculate(f);
+                Transmission t = f.Trans;
+                Assert.Equal(2, t.ConsFace);
+                // KHα = 1/Zε² (at least 1.2): εα 1.635 gives Zε 0.888 and KHα 1.269.
+                Assert.Equal(1 / (t.Zeps * t.Zeps), t.Kha, 6);
+                Assert.True(t.Kha > 1.25);
+            }
+        }
+
+        [Fact]
+        public void Internal_pair_from_centre_distance_and_module_gets_the_shift_that_fits_it()
+        {
+            using (frmExpert_1 f = Pair())
+            {
+                UI.Get<ComboBox>(f, "cmbType").SelectedIndex = 1;
+                UI.Get<ComboBox>(f, "cmbCalType").SelectedIndex = 1;
+                UI.Type(f, "txtAw", "20.5");
+                Calculate(f);
+                Transmission t = f.Trans;
+                Assert.Equal(20, t.Z1);
+                Assert.Equal(40, t.Z2);
+                // a = m·(z2 − z1)/2·cos αt/cos αw: 20.5 mm over the standard 20 needs x2 − x1 > 0.
+                Assert.True(t.X2 - t.X1 > 0);
+                Assert.Equal(20.5, t.Ag * Math.Cos(t.G1.alf_t) / Math.Cos(t.Atw), 3);
+            }
+        }
+
+        [Fact]
+        public void Involute_calculator_converts_the_box_the_user_types_in()
+        {
+            using (frmExpert_1 f = Pair())
+            {
+                UI.Click(f, "btnInv_Click");
+                Form inv = Application.OpenForms.Cast<Form>().Single(o => o is afrminv);
+                TextBox box = UI.Get<TextBox>(inv, "txtInv");
+                box.Focus();
+                Application.DoEvents();
+                box.Text = "0.014904";
+                UI.Click(inv, "btnConvert_Click");
+                Assert.Equal("0.014904", box.Text);
+                Assert.Equal(20, Convert.ToDouble(UI.Get<TextBox>(inv, "txtAngle").Text), 2);
+                inv.Close();
             }
         }
 

@@ -513,9 +513,9 @@ namespace Interop.Office.Core
                         }
                         else
                         {
-                            // For internal mesh, X uses (Z1 - Z2) and the result is left
+                            // For internal mesh, X uses (Z2 - Z1) and the result is left
                             // unrounded.
-                            X = (aDefine.Inv(Atw) - aDefine.Inv(G1.alf_t)) * (Z1 - Z2) / (2d * Math.Tan(G1.alf));
+                            X = (aDefine.Inv(Atw) - aDefine.Inv(G1.alf_t)) * (Z2 - Z1) / (2d * Math.Tan(G1.alf));
                         }
                     }
                     break;
@@ -533,7 +533,7 @@ namespace Interop.Office.Core
                     if (b_XorB == true)
                     {
                         ////'内啮合不需要计算变位系数
-                        m_Atw = Math.Acos(M * (Z1 + Z2) * Math.Cos(G1.alf_t) / (2 * Aw * Math.Cos(G1.beta)));
+                        m_Atw = Math.Acos(M * (Type ? Z1 + Z2 : Z2 - Z1) * Math.Cos(G1.alf_t) / (2 * Aw * Math.Cos(G1.beta)));
                         if (Type == true)
                         {
                             ////'外啮合
@@ -542,7 +542,7 @@ namespace Interop.Office.Core
                         }
                         else
                         {
-                            X = (aDefine.Inv(m_Atw) - aDefine.Inv(G1.alf_t)) * (Z1 - Z2) / (2 * Math.Tan(G1.alf));
+                            X = (aDefine.Inv(m_Atw) - aDefine.Inv(G1.alf_t)) * (Z2 - Z1) / (2 * Math.Tan(G1.alf));
                         }
                         // CalX is called with bx2 = false, so in xType 1 it derives X2 from X and
                         // X1.
@@ -824,14 +824,12 @@ namespace Interop.Office.Core
                             return 1.2f;
                         else
                         {
-                            // Since Ze is the square root of a constant, 1/Ze² is about 2.8e-5, so
-                            // this branch always returns 1.2.
-                            return (1d / (Ze * Ze) < 1.2) ? 1.2 : (1d / (Ze * Ze));
+                            return (1d / (Zeps * Zeps) < 1.2) ? 1.2 : (1d / (Zeps * Zeps));
                         }
                     }
                     else
                     {
-                        return (1d / (Ze * Ze) < 1.2) ? 1.2 : (1d / (Ze * Ze));
+                        return (1d / (Zeps * Zeps) < 1.2) ? 1.2 : (1d / (Zeps * Zeps));
                     }
                 }
                 else if (B > 0 && ConsFace == 2)
@@ -1283,7 +1281,7 @@ namespace Interop.Office.Core
                 {
                     return (1.6f);
                 }
-                else if (temp1 < 60000000)
+                else if (temp1 < 10000000)
                 {
                     return 1.3 * Math.Pow(10000000 / temp1, 0.0738);
                 }
@@ -1305,7 +1303,7 @@ namespace Interop.Office.Core
                 {
                     return (1.6f);
                 }
-                else if (temp1 < 60000000.0)
+                else if (temp1 < 10000000.0)
                 {
                     return (1.3 * Math.Pow(10000000 / temp1, 0.0738));
                 }
