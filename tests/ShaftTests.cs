@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -208,6 +209,40 @@ namespace Tests
                     Add(f, 15, "14=15");
                     Assert.Contains("feature\t扫描1\tSweepCut\t螺旋线/涡状线1", Build(f));
                 }
+        }
+
+        /// <summary>
+        /// The lines and arcs of the sketches on 前视基准面, each as its points (x mirrored about m
+        /// when m is not 0), an arc turned counterclockwise, sorted.
+        /// </summary>
+        private static string[] Profile(string[] text, double m)
+        {
+            string[] front = text.Where(l => l.StartsWith("feature\t") && l.EndsWith("\tProfileFeature\t前视基准面")).Select(l => l.Split('\t')[1]).ToArray();
+            return text.Where(l => l.StartsWith("entity\t") && front.Contains(l.Split('\t')[1])).Select(l =>
+            {
+                double[] v = l.Split('\t')[3].Split(',').Select(t => double.Parse(t, CultureInfo.InvariantCulture)).ToArray();
+                for (int i = 0; m != 0 && i + 2 < v.Length; i += 3) v[i] = 2 * m - v[i];
+                string[] p = Enumerable.Range(0, (v.Length + 2) / 3).Select(i => string.Join(",", v.Skip(i * 3).Take(3).Select(c => Math.Round(c, 7).ToString(CultureInfo.InvariantCulture)))).ToArray();
+                if (v.Length == 10) p = (v[9] < 0) != (m != 0) ? new[] { p[0], p[2], p[1] } : p.Take(3).ToArray();
+                return l.Split('\t')[2] + " " + (v.Length == 6 ? string.Join(" ", p.OrderBy(q => q)) : string.Join(" ", p));
+            }).OrderBy(q => q).ToArray();
+        }
+
+        [Fact]
+        public void A_boss_on_the_right_end_is_the_mirror_image_of_the_same_boss_on_the_left()
+        {
+            foreach (int type in new[] { 6, 8, 9 })
+            {
+                string[][] sides = new string[2][];
+                for (int i = 0; i < 2; i++)
+                    using (Stalk f = UI.Show(new Stalk()))
+                    {
+                        Add(f, type, "10=" + (i == 0 ? "left" : "right"));
+                        sides[i] = Build(f);
+                    }
+                // The segment is 60 long: mirrored about x = 30 mm.
+                Assert.Equal(Profile(sides[0], 0.03), Profile(sides[1], 0));
+            }
         }
     }
 }

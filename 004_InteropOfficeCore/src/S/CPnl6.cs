@@ -147,7 +147,8 @@ namespace Interop.Office.Core.S
                 RightAngle = 0;
                 RightSize = 0;
                 // On the right, the profile is mirrored to the far end: pX moves to x + L and pX2
-                // steps back by K_h, so the arc bulges toward the body instead of away from it.
+                // steps back by K_h, so the arc bulges toward the body instead of away from it and
+                // turns clockwise.
                 pX = x + L / 1000.0;
                 pX2 = pX - K_h / 1000.0;
                 Part.ViewZoomTo2(pX2 - K_h / 1000.0, pW - K_h / 1000.0, 0, pX + K_h / 1000.0, pY2 + K_h / 1000.0, 0);
@@ -155,7 +156,7 @@ namespace Interop.Office.Core.S
 
             // The arc, the end line and the base line enclose a closed profile; revolving it
             // around 基准轴1 adds the head to the body.
-            Part.CreateArc2(pX2, pY2, 0, pX, pY2, 0, pX2, pW, 0, 1);
+            Part.CreateArc2(pX2, pY2, 0, pX, pY2, 0, pX2, pW, 0, (short)(bLeft ? 1 : -1));
             Part.CreateLine2(pX, pY2, 0, pX, pW, 0);
             Part.CreateLine2(pX, pW, 0, pX2, pW, 0);
 

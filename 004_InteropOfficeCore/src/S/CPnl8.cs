@@ -244,7 +244,8 @@ namespace Interop.Office.Core.S
             Part.CreateLine2(L1X - C_d / 1000.0, rY + iAngleH / 1000.0, 0, L1X1, rY2, 0);
             Part.CreateLine2(L1X2, rY3, 0, L1X3, rY3, 0);
             Part.CreateLine2(L1X3, rY3, 0, L1X4 - HY, r + K_h / 1000.0, 0);
-            Part.CreateLine2(L1X - C_d / 1000.0, rY + iAngleH / 1000.0, 0, L1X4 - HY, r + K_h / 1000.0, 0);
+            Part.CreateLine2(L1X - C_d / 1000.0, rY + iAngleH / 1000.0, 0, L1X4 - HY, rY + iAngleH / 1000.0, 0);
+            Part.CreateLine2(L1X4 - HY, rY + iAngleH / 1000.0, 0, L1X4 - HY, r + K_h / 1000.0, 0);
 
 
             Part.Extension.SelectByID2(StringOperate.CEN("基准轴1"), "AXIS", 0, 0, 0, true, 4, null, 0);

@@ -130,7 +130,7 @@ namespace Interop.Office.Core.S
                 RightAngle = 0;
                 RightSize = 0;
                 // On the right, every x position is mirrored about the far end x + L, so head and
-                // hole face the body from that side.
+                // hole face the body from that side, and the arcs turn clockwise.
                 L1X = x + L / 1000.0;
                 L1X1 = L1X - K_h / 1000.0;
                 L1X3 = L1X - iDistance_Han / 1000.0;
@@ -140,7 +140,7 @@ namespace Interop.Office.Core.S
             // The same arc, end line and base line profile is revolved into the head, then drawn
             // again in a new sketch for the cut, because the first sketch is consumed by the
             // revolve.
-            Part.CreateArc2(L1X1, rY, 0, L1X, rY, 0, L1X1, rY2, 0, 1);
+            Part.CreateArc2(L1X1, rY, 0, L1X, rY, 0, L1X1, rY2, 0, (short)(bLeft ? 1 : -1));
             Part.CreateLine2(L1X, rY, 0, L1X, rY2, 0);
             Part.CreateLine2(L1X, rY2, 0, L1X1, rY2, 0);
             Part.Extension.SelectByID2(StringOperate.CEN("基准轴1"), "AXIS", 0, 0, 0, true, 4, null, 0);
@@ -159,15 +159,15 @@ namespace Interop.Office.Core.S
             {
                 Part.ViewZoomTo2(L1X3 - K_h / 1000.0, rY2 - K_h / 1000.0, 0, L1X + K_h / 1000.0, rY * 1.1, 0);
             }
-            Part.CreateArc2(L1X1, rY, 0, L1X, rY, 0, L1X1, rY2, 0, 1);
+            Part.CreateArc2(L1X1, rY, 0, L1X, rY, 0, L1X1, rY2, 0, (short)(bLeft ? 1 : -1));
             // The outer corner is lifted to rY * 1.1 so the cut profile clears the head's top edge
             // and leaves no thin skin.
             Part.CreateLine2(L1X, rY, 0, L1X, rY * 1.1, 0);
             Part.CreateLine2(L1X1, rY2, 0, L1X4, rY2, 0);
-            // The slanted line rises from L1X4 to L1X3 + HY, making the hole wall span 2 * HY
-            // axially at angle A.
-            Part.CreateLine2(L1X4, rY2, 0, L1X3 + HY, rY + K_d / 1000.0, 0);
-            Part.CreateLine2(L1X, rY * 1.1, 0, L1X3 + HY, rY + K_d / 1000.0, 0);
+            // The slanted line rises from L1X4 to L1X3 + HY (L1X3 - HY on the right), making the
+            // hole wall span 2 * HY axially at angle A.
+            Part.CreateLine2(L1X4, rY2, 0, L1X3 + (bLeft ? HY : -HY), rY + K_d / 1000.0, 0);
+            Part.CreateLine2(L1X, rY * 1.1, 0, L1X3 + (bLeft ? HY : -HY), rY + K_d / 1000.0, 0);
             Part.Extension.SelectByID2(StringOperate.CEN("基准轴1"), "AXIS", 0, 0, 0, true, 4, null, 0);
             Part.FeatureManager.FeatureRevolveCut(6.28318530718, false, 0, 0, 0, true, true);
         }
