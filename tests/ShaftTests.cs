@@ -211,6 +211,18 @@ namespace Tests
                 }
         }
 
+        [Fact]
+        public void A_polygon_shaft_is_sized_by_its_across_flats_width()
+        {
+            using (Stalk f = UI.Show(new Stalk()))
+            {
+                Add(f, 13, "11=6", "12=20");
+                string polygon = Build(f).Single(l => l.StartsWith("entity\t草图1\tPolygon\t"));
+                // A hexagon 20 across the flats has its corners 10/cos30° from the axis.
+                Assert.Equal(0.01 / Math.Cos(Math.PI / 6), double.Parse(polygon.Split('\t')[3].Split(',')[2], CultureInfo.InvariantCulture), 9);
+            }
+        }
+
         /// <summary>
         /// The lines and arcs of the sketches on 前视基准面, each as its points (x mirrored about m
         /// when m is not 0), an arc turned counterclockwise, sorted.

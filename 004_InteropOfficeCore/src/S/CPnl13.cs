@@ -7,7 +7,7 @@ using SolidWorks.Interop.swconst;
 namespace Interop.Office.Core.S
 {
     /// <summary>
-    /// Polygon shaft with d1 sides, side length d2 and optional corner fillets of radius d3.
+    /// Polygon shaft with d1 sides, across-flats width d2 and optional corner fillets of radius d3.
     /// </summary>
     [Serializable()]
     public class CPnl13 : CPnl
@@ -101,9 +101,9 @@ namespace Interop.Office.Core.S
             double d2 = Convert.ToDouble(strArrargs[12]);
             double d3 = Convert.ToDouble(strArrargs[13]);
 
-            // This is the circumradius from the side length, d2/2 divided by sin(180/n);
-            // for d2 = 20 and n = 6 it is 20.
-            double dDa = d2 * 0.5 / System.Math.Sin(180.0 / d1 * 3.141592653589793 / 180);
+            // This is the circumradius from the across-flats width, d2/2 divided by cos(180/n);
+            // for d2 = 20 and n = 6 it is about 11.55.
+            double dDa = d2 * 0.5 / System.Math.Cos(180.0 / d1 * 3.141592653589793 / 180);
 
 
             Part.SketchPolygon(0.0, 0.0, dDa / 1000, 0.0, d1, true);
