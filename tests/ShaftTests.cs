@@ -207,7 +207,10 @@ namespace Tests
                 using (Stalk f = UI.Show(new Stalk()))
                 {
                     Add(f, 15, "14=15");
-                    Assert.Contains("feature\t扫描1\tSweepCut\t螺旋线/涡状线1", Build(f));
+                    string[] text = Build(f);
+                    Assert.Contains("feature\t扫描1\tSweepCut\t螺旋线/涡状线1", text);
+                    // The teeth: the sweep is patterned round the axis.
+                    Assert.Contains(text, l => l.StartsWith("feature\t阵列(圆周)1\tCirPattern\t") && l.Contains("扫描1"));
                 }
         }
 

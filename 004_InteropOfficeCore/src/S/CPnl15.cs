@@ -294,7 +294,7 @@ namespace Interop.Office.Core.S
 
                 swPart.ActivateSelectedFeature();
 
-                swPart.Extension.SelectByID2(StringOperate.CEN("基准轴1"), "AXIS", 0, 0, 0, false, 1, null, 0);
+                swPart.Extension.SelectByID2(StringOperate.CEN("基准轴1"), "AXIS", 0, 0, 0, true, 1, null, 0);
                 swPart.FeatureManager.FeatureCircularPattern2((int)M.z, 2 * Math.PI / M.z, false, "NULL", true);
 
 
