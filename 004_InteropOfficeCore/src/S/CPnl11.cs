@@ -127,7 +127,7 @@ namespace Interop.Office.Core.S
             // The axis must be selected with mark 4 and the sketch added to the selection before
             // FeatureRevolveCut; the two selections work as a pair.
             Part.Extension.SelectByID2(StringOperate.CEN("基准轴1"), "AXIS", 0, 0, 0, true, 4, null, 0);
-            Part.Extension.SelectByID2("", "SKETCH", (dYx + d3), dR, 0, true, 0, null, 0);
+            Part.Extension.SelectByID2("", "SKETCH", (dYx + d3 / 1000), dR, 0, true, 0, null, 0);
 
 
             // 6.28318530718 is a full turn in radians, so the groove goes all the way around.

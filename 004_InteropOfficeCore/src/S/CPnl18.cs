@@ -153,7 +153,7 @@ namespace Interop.Office.Core.S
         public void createSplineEXT(IModelDoc2 Part, spline s, double dmfe, double x)
         {
             Part.ViewZoomTo2(0, dmfe / 2, 0, 0, -dmfe / 2, 0);
-            Part.Extension.SelectByID2("", "FACE", 0, 0, x, false, 0, null, 0);
+            Part.Extension.SelectByID2("", "FACE", x, 0, 0, false, 0, null, 0);
             Part.CreateCircleDB(0, 0, 0, s.Dee / 2);
             Part.FeatureManager.FeatureExtrusion(true, false, false, 0, 0,
                 L / 1000, 0.01, false, false, false, false, 0, 0, false, false, false, false, true, true, true);
@@ -441,7 +441,7 @@ namespace Interop.Office.Core.S
         public void createSplineINT(IModelDoc2 Part, spline s, double dmfe, double x)
         {
             Part.ViewZoomTo2(0, dmfe / 2, 0, 0, -dmfe / 2, 0);
-            Part.Extension.SelectByID2("", "FACE", 0, 0, x, false, 0, null, 0);
+            Part.Extension.SelectByID2("", "FACE", x, 0, 0, false, 0, null, 0);
             Part.CreateCircleDB(0, 0, 0, s.d / 2);
             Part.FeatureManager.FeatureExtrusion(true, false, false, 0, 0,
                 L / 1000, 0.01, false, false, false, false, 0, 0, false, false, false, false, true, true, true);
