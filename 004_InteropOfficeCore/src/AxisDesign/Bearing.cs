@@ -87,6 +87,7 @@ namespace AxisDesign
             // ShowDialog is modal, so Run does not return until the shaft dialog is closed.
             Interop.Office.Core.S.Stalk stalk = new Interop.Office.Core.S.Stalk();
             stalk.ShowDialog();
+            stalk.Dispose();
         }
 
         /// <summary>
