@@ -33,7 +33,7 @@ namespace Interop.Office.Core.S
             
             Pen p = new Pen(Color.Black);
             if (isSelect)
-                p = new Pen(Color.Blue);
+                p.Color = Color.Blue;
 
             // R is used as a diameter throughout: the body spans R*xCount pixels, centred on
             // i_startY.
@@ -71,6 +71,7 @@ namespace Interop.Office.Core.S
                 G.DrawArc(p, new Rectangle(Convert.ToInt16(startX1 - d * xCount * 0.5), startY, Convert.ToInt16(d * xCount), Convert.ToInt16(d * xCount)), 90, 180);
                 G.DrawArc(p, new Rectangle(Convert.ToInt16(startX2 - d * xCount * 0.5), startY, Convert.ToInt16(d * xCount), Convert.ToInt16(d * xCount)), 270, 180);
             }
+            p.Dispose();
         }
 
         public override void Create(IModelDoc2 Part,double x,bool bCreate)
@@ -251,7 +252,7 @@ namespace Interop.Office.Core.S
             bool isLeft = (strArr[10].ToLower() == "left" ? true : false);//是否左端
             Pen p = new Pen(Color.Black);
             if (isSelect)
-                p = new Pen(Color.Blue);
+                p.Color = Color.Blue;
             // Convert.ToInt16 throws OverflowException beyond ±32767 pixels, and the empty catch
             // then skips the rest of this block silently.
             try
@@ -280,6 +281,7 @@ namespace Interop.Office.Core.S
                     G.DrawLine(p1, startX2, startY1, Convert.ToInt16(startX2 - R * 0.05 * xCount), Convert.ToInt16(i_startY - R * 0.5 * xCount));
                     G.DrawLine(p1, startX2, startY2, Convert.ToInt16(startX2 - R * 0.05 * xCount), Convert.ToInt16(i_startY + R * 0.5 * xCount));
                 }
+                p1.Dispose();
                 #endregion
             }
             catch
@@ -323,6 +325,7 @@ namespace Interop.Office.Core.S
 
             }
             
+            p.Dispose();
         }
 
         public override void Create(IModelDoc2 Part,double x, bool bCreate)
@@ -429,7 +432,7 @@ namespace Interop.Office.Core.S
 
             Pen p = new Pen(Color.Black);
             if (isSelect)
-                p = new Pen(Color.Blue);
+                p.Color = Color.Blue;
             Point startP = new Point(i_startX,Convert.ToInt16(i_startY-R*xCount*0.5));
             Point startP1 = new Point(i_startX, Convert.ToInt16(i_startY + R * xCount * 0.5));
             Point startP2 = new Point(Convert.ToInt16(i_startX+L*xCount), Convert.ToInt16(i_startY - d * xCount * 0.5));
@@ -440,6 +443,7 @@ namespace Interop.Office.Core.S
             G.DrawLine(p, startP2, startP3);
             
            
+            p.Dispose();
         }
 
         public override void Create(IModelDoc2 Part,double x, bool bCreate)
@@ -507,7 +511,7 @@ namespace Interop.Office.Core.S
 
             Pen p = new Pen(Color.Black);
             if (isSelect)
-                p = new Pen(Color.Blue);
+                p.Color = Color.Blue;
             G.DrawRectangle(p, i_startX, Convert.ToInt16(i_startY - R * xCount * 0.5), Convert.ToInt16(L * xCount), Convert.ToInt16(R * xCount));
             DrawAngel_Left(G,p);
             DrawAngel_Right(G,p);
@@ -535,6 +539,7 @@ namespace Interop.Office.Core.S
             {
 
             }
+            p.Dispose();
         }
 
         public override void Create(IModelDoc2 Part,double x, bool bCreate)

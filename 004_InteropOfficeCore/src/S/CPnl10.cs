@@ -42,7 +42,7 @@ namespace Interop.Office.Core.S
 
 
             Pen PenB = new Pen(Color.Black);
-            if (isSelect) PenB = new Pen(Color.Blue);
+            if (isSelect) PenB.Color = Color.Blue;
 
             // The body is drawn as an L by R rectangle centred on i_startY, scaled by xCount, so R
             // is used here as the full diameter.
@@ -71,6 +71,7 @@ namespace Interop.Office.Core.S
             {
             }
 
+            PenB.Dispose();
         }
 
 

@@ -40,7 +40,7 @@ namespace Interop.Office.Core.S
 
 
             Pen PenB = new Pen(Color.Black);
-            if (isSelect) PenB = new Pen(Color.Blue);
+            if (isSelect) PenB.Color = Color.Blue;
 
             G.DrawRectangle(PenB, i_startX, Convert.ToInt16(i_startY - (R * xCount) * 0.5), Convert.ToInt16(L * xCount), Convert.ToInt16(R * xCount));
             DrawAngel_Left(G, PenB);
@@ -67,6 +67,7 @@ namespace Interop.Office.Core.S
             }
 
 
+            PenB.Dispose();
         }
 
 

@@ -46,7 +46,7 @@ namespace Interop.Office.Core.S
 
 
             Pen PenB = new Pen(Color.Black);
-            if (isSelect) PenB = new Pen(Color.Blue);
+            if (isSelect) PenB.Color = Color.Blue;
 
 
             G.DrawRectangle(PenB, i_startX, Convert.ToInt16(i_startY - (R * xCount) * 0.5), Convert.ToInt16(L * xCount), Convert.ToInt16(R * xCount));
@@ -81,6 +81,7 @@ namespace Interop.Office.Core.S
 
             DrawAngel_Left(G, PenB);
             DrawAngel_Right(G, PenB);
+            PenB.Dispose();
         }
 
 

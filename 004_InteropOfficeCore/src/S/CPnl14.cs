@@ -40,7 +40,7 @@ namespace Interop.Office.Core.S
 
 
             Pen PenB = new Pen(Color.Black);
-            if (isSelect) PenB = new Pen(Color.Blue);
+            if (isSelect) PenB.Color = Color.Blue;
 
 
             G.DrawRectangle(PenB, i_startX, Convert.ToInt16(i_startY - (R * xCount) * 0.5), Convert.ToInt16(L * xCount), Convert.ToInt16(R * xCount));
@@ -64,6 +64,7 @@ namespace Interop.Office.Core.S
             G.DrawLine(PenB, dSX1, dSY1, dSX2, dSY2);
             G.DrawLine(PenB, dSX1, dSY2, dSX2, dSY1);
 
+            PenB.Dispose();
         }
 
         //建模方法 =============================================================================

@@ -59,7 +59,7 @@ namespace Interop.Office.Core.S
             double d2 = Convert.ToDouble(strArrargs[12]);
 
             Pen PenB = new Pen(Color.Black);
-            if (isSelect) PenB = new Pen(Color.Blue);
+            if (isSelect) PenB.Color = Color.Blue;
 
             // The preview diameter is taken as the tip diameter (z + 2) * m and stored in R; for z
             // = 20 and m = 2 it is 44.
@@ -82,6 +82,7 @@ namespace Interop.Office.Core.S
 
 
 
+            PenB.Dispose();
         }
 
 

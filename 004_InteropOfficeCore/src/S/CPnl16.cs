@@ -32,7 +32,7 @@ namespace Interop.Office.Core.S {
 			// throws on the first pass.
 			int iRectangleCount = Convert.ToInt16(strArgs[11]);
 			Pen pen = new Pen(Color.Black);
-			if (isSelect) pen = new Pen(Color.Blue);
+			if (isSelect) pen.Color = Color.Blue;
 			// The outline is centred on i_startY, so its top is at i_startY minus half of the
 			// scaled R.
 			G.DrawRectangle(pen, i_startX, (int)Convert.ToInt16(i_startY - R * xCount * 0.5), (int)Convert.ToInt16(L * xCount), (int)Convert.ToInt16(R * xCount));
@@ -59,6 +59,8 @@ namespace Interop.Office.Core.S {
 			pen.Color = Color.FromArgb(88, 88, 88);
 			DrawAngel_Left(G, pen);
 			DrawAngel_Right(G, pen);
+			brush.Dispose();
+			pen.Dispose();
 		}
 		public override void Create(IModelDoc2 Part, double x, bool bCreate) {
 			#region 参数

@@ -30,7 +30,7 @@ namespace Interop.Office.Core.S {
 				strArrArgs[i] = strArrArgs[i].ToString().Trim(new char[] { 'M', '(', ')' });
 			}
 			Pen pen = new Pen(Color.Black);
-			if (isSelect) pen = new Pen(Color.Blue);
+			if (isSelect) pen.Color = Color.Blue;
 			// π/3 is the 60° flank angle. a = (d/2)/tan60° is the axial length of the pointed tip.
 			// For d = 10, a ≈ 2.89.
 			double radK = Math.PI / 3;
@@ -240,6 +240,7 @@ namespace Interop.Office.Core.S {
 					}
 					break;
 			}
+			pen.Dispose();
 		}
 		public override void Create(IModelDoc2 Part, double x, bool bCreate) {
 			// With x = 0 nothing is built, including for left-side shapes, which would otherwise

@@ -33,7 +33,7 @@ namespace Interop.Office.Core.S
             double z = Convert.ToDouble(s[12]);     // number of teeth
             double m = Convert.ToDouble(s[11]);     // module (mm)
             Pen p = new Pen(Color.Black);
-            if (isSelect) p = new Pen(Color.Blue);
+            if (isSelect) p.Color = Color.Blue;
 
             R = (z + 2.0) * m;
             // Convert.ToInt16 throws OverflowException once the scaled value goes beyond ±32767.
@@ -50,6 +50,7 @@ namespace Interop.Office.Core.S
 
             DrawAngel_Left(G, p);
             DrawAngel_Right(G, p);
+            p.Dispose();
         }
 
         public override void Create(IModelDoc2 Part, double x, bool bCreate)

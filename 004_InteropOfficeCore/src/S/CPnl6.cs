@@ -50,7 +50,7 @@ namespace Interop.Office.Core.S
             }
             Pen P = new Pen(Color.Black);
             if (isSelect)
-                P = new Pen(Color.Blue);
+                P.Color = Color.Blue;
             //画外圆
             G.DrawRectangle(P, i_startX, (int)Convert.ToInt16(i_startY - R * xCount * 0.5), (int)Convert.ToInt16(L * xCount), (int)Convert.ToInt16(R * xCount));
 
@@ -82,6 +82,7 @@ namespace Interop.Office.Core.S
             }
             catch
             { }
+            P.Dispose();
         }
         /// <summary>
         /// All sketch sizes are given in millimetres and divided by 1000 because the SolidWorks API

@@ -42,7 +42,7 @@ namespace Interop.Office.Core.S
             }
             Pen P = new Pen(Color.Black);
             if (isSelect)
-                P = new Pen(Color.Blue);
+                P.Color = Color.Blue;
             //画外圆
             G.DrawRectangle(P, i_startX, (int)Convert.ToInt16(i_startY - R * xCount * 0.5), (int)Convert.ToInt16(L * xCount), (int)Convert.ToInt16(R * xCount));
 
@@ -69,6 +69,7 @@ namespace Interop.Office.Core.S
             }
             catch
             { }
+            P.Dispose();
         }
         public override void Create(SolidWorks.Interop.sldworks.IModelDoc2 Part, double x, bool bCreate)//生成模型
         {

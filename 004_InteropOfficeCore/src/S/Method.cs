@@ -129,15 +129,15 @@ namespace Interop.Office.Core.S
                     height = Convert.ToInt16(R + Math.Max(a, b) * 2.0);
                 }
                 // Index 4 is an outward round; this branch runs after the chamfer branch and
-                // overwrites its result, so when both kinds occur the rounded height wins even if
-                // the chamfer is taller.
+                // keeps the taller of its result and the rounded height, so when both kinds
+                // occur neither flare is clipped.
                 if (iLeftIndex == 4 || iRightIndex == 4)
                 {
                     double a = 0;
                     double b = 0;
                     if (iLeftIndex == 4) a = R + LeftSize*2.0;
                     if (iRightIndex == 4) b = R + RightSize * 2.0;
-                    height = Convert.ToInt16(Math.Max(a, b));
+                    height = Convert.ToInt16(Math.Max(height, Math.Max(a, b)));
                 }
                 return height;
             }
@@ -221,7 +221,7 @@ namespace Interop.Office.Core.S
                 Point pe2 = new Point(i_startX, Convert.ToInt16(i_startY + height * 0.5 - a));
                 // The white fill erases the part of the body outline that lies under the cut
                 // before the chamfer lines are drawn, so the order fill-then-lines matters.
-                G.FillRectangle(new SolidBrush(Color.White), i_startX,Convert.ToInt16(i_startY- height/2.0), Convert.ToInt16(size), Convert.ToInt16(height+1));
+                G.FillRectangle(Brushes.White, i_startX,Convert.ToInt16(i_startY- height/2.0), Convert.ToInt16(size), Convert.ToInt16(height+1));
                 G.DrawLine(pen, ps, pe);
                 G.DrawLine(pen, ps1, pe2);
                 G.DrawLine(pen, ps, ps1);
@@ -238,7 +238,7 @@ namespace Interop.Office.Core.S
                 Point pe2 = new Point(i_startX, Convert.ToInt16(i_startY + height * 0.5 + a));
                 // The fill is widened by a above and below so the flared chamfer edges are not
                 // drawn over leftover outline.
-                G.FillRectangle(new SolidBrush(Color.White), i_startX, Convert.ToInt16(i_startY - height * 0.5 -a), Convert.ToInt16(size), Convert.ToInt16(height + a*2 + 1));
+                G.FillRectangle(Brushes.White, i_startX, Convert.ToInt16(i_startY - height * 0.5 -a), Convert.ToInt16(size), Convert.ToInt16(height + a*2 + 1));
                 G.DrawLine(pen, ps, pe);
                 G.DrawLine(pen, ps1, pe2);
                 G.DrawLine(pen, ps, ps1);
@@ -248,7 +248,7 @@ namespace Interop.Office.Core.S
             {
                 Point ps1 = new Point(i_startX, Convert.ToInt16(i_startY - height * 0.5 + size));
                 Point pe2 = new Point(i_startX, Convert.ToInt16(i_startY + height * 0.5 - size));
-                G.FillRectangle(new SolidBrush(Color.White), i_startX, Convert.ToInt16(i_startY - height * 0.5), Convert.ToInt16(size), Convert.ToInt16(height + 1));
+                G.FillRectangle(Brushes.White, i_startX, Convert.ToInt16(i_startY - height * 0.5), Convert.ToInt16(size), Convert.ToInt16(height + 1));
                 G.DrawLine(pen, ps, pe);
                 G.DrawLine(pen, ps1, pe2);
                 // The rounded corners use a bounding square of side 2*size, so the arc radius
@@ -261,12 +261,13 @@ namespace Interop.Office.Core.S
                 if (PreviewCpnl == null || PreviewCpnl.GetRightHeight < GetLeftHeight) pen.Color = Color.Red;
                 Point ps1 = new Point(i_startX, Convert.ToInt16(i_startY - height * 0.5-size));
                 Point pe2 = new Point(i_startX, Convert.ToInt16(i_startY + height * 0.5+size));
-                G.FillRectangle(new SolidBrush(Color.White), i_startX, Convert.ToInt16(i_startY - height * 0.5 - size), Convert.ToInt16(size), Convert.ToInt16(height + 1 + size*2));
+                G.FillRectangle(Brushes.White, i_startX, Convert.ToInt16(i_startY - height * 0.5 - size), Convert.ToInt16(size), Convert.ToInt16(height + 1 + size*2));
                 G.DrawLine(pen, ps, pe);
                 G.DrawLine(pen, ps1, pe2);
                 G.DrawArc(pen, new Rectangle(i_startX, Convert.ToInt16(i_startY - height * 0.5 - size * 2 ), Convert.ToInt16(size * 2), Convert.ToInt16(size * 2)), 90f, 90f);
                 G.DrawArc(pen, new Rectangle(i_startX, Convert.ToInt16(i_startY + height * 0.5), Convert.ToInt16(size * 2), Convert.ToInt16(size * 2)), 180f, 90f);
             }
+            pen.Dispose();
         }
         public void DrawAngel_Right(Graphics G, Pen pen2)
         {
@@ -289,7 +290,7 @@ namespace Interop.Office.Core.S
                 Point pe2 = new Point(Convert.ToInt16(i_startX + width), Convert.ToInt16(i_startY + height * 0.5 - a));
                 // The extra pixel in x and y covers the rectangle outline drawn one pixel past its
                 // nominal bounds.
-                G.FillRectangle(new SolidBrush(Color.White), Convert.ToInt16(i_startX + width - size), Convert.ToInt16(i_startY - height * 0.5-1), Convert.ToInt16(size+1), Convert.ToInt16(height + 1+1));
+                G.FillRectangle(Brushes.White, Convert.ToInt16(i_startX + width - size), Convert.ToInt16(i_startY - height * 0.5-1), Convert.ToInt16(size+1), Convert.ToInt16(height + 1+1));
                 G.DrawLine(pen, ps, pe);
                 G.DrawLine(pen, ps1, pe2);
                 G.DrawLine(pen, ps, ps1);
@@ -303,7 +304,7 @@ namespace Interop.Office.Core.S
                 double a = Math.Tan(angle * Math.PI / 180) * size;
                 Point ps1 = new Point(Convert.ToInt16(i_startX + width ), Convert.ToInt16(i_startY - height * 0.5 - a));
                 Point pe2 = new Point(Convert.ToInt16(i_startX + width ), Convert.ToInt16(i_startY + height * 0.5 + a));
-                G.FillRectangle(new SolidBrush(Color.White), Convert.ToInt16(i_startX + width - size), Convert.ToInt16(i_startY - height * 0.5 - a), Convert.ToInt16(size+1), Convert.ToInt16(height + a*2+1));
+                G.FillRectangle(Brushes.White, Convert.ToInt16(i_startX + width - size), Convert.ToInt16(i_startY - height * 0.5 - a), Convert.ToInt16(size+1), Convert.ToInt16(height + a*2+1));
                 G.DrawLine(pen, ps, pe);
                 G.DrawLine(pen, ps1, pe2);
                 G.DrawLine(pen, ps, ps1);
@@ -316,7 +317,7 @@ namespace Interop.Office.Core.S
                     if (NextCPnl != null && NextCPnl.GetLeftHeight > GetRightHeight) pen.Color = Color.Red;
                     Point ps1 = new Point(Convert.ToInt16(i_startX + width), Convert.ToInt16(i_startY - height * 0.5 + size));
                     Point pe2 = new Point(Convert.ToInt16(i_startX + width), Convert.ToInt16(i_startY + height * 0.5 - size));
-                    G.FillRectangle(new SolidBrush(Color.White), Convert.ToInt16(i_startX + width - size), Convert.ToInt16(i_startY - height * 0.5), Convert.ToInt16(size+1), Convert.ToInt16(height + 1));
+                    G.FillRectangle(Brushes.White, Convert.ToInt16(i_startX + width - size), Convert.ToInt16(i_startY - height * 0.5), Convert.ToInt16(size+1), Convert.ToInt16(height + 1));
                     G.DrawLine(pen, ps, pe);
                     G.DrawLine(pen, ps1, pe2);
                     G.DrawArc(pen, new Rectangle(Convert.ToInt16(i_startX + width - size * 2), Convert.ToInt16(i_startY - height * 0.5), Convert.ToInt16(size * 2), Convert.ToInt16(size * 2)), 270f, 90f);
@@ -332,12 +333,13 @@ namespace Interop.Office.Core.S
                 if (NextCPnl == null || NextCPnl.GetLeftHeight < GetRightHeight) pen.Color = Color.Red;
                 Point ps1 = new Point(Convert.ToInt16(i_startX + width), Convert.ToInt16(i_startY - height * 0.5 - size));
                 Point pe2 = new Point(Convert.ToInt16(i_startX + width), Convert.ToInt16(i_startY + height * 0.5 + size));
-                G.FillRectangle(new SolidBrush(Color.White), Convert.ToInt16(i_startX + width - size), Convert.ToInt16(i_startY - height * 0.5-size), Convert.ToInt16(size+1), Convert.ToInt16(height + 1+size*2));
+                G.FillRectangle(Brushes.White, Convert.ToInt16(i_startX + width - size), Convert.ToInt16(i_startY - height * 0.5-size), Convert.ToInt16(size+1), Convert.ToInt16(height + 1+size*2));
                 G.DrawLine(pen, ps, pe);
                 G.DrawLine(pen, ps1, pe2);
                 G.DrawArc(pen, new Rectangle(Convert.ToInt16(i_startX + width - size * 2), Convert.ToInt16(i_startY - height * 0.5-size*2), Convert.ToInt16(size * 2), Convert.ToInt16(size * 2)), 0f, 90f);
                 G.DrawArc(pen, new Rectangle(Convert.ToInt16(i_startX + width - size * 2), Convert.ToInt16(i_startY + height * 0.5), Convert.ToInt16(size * 2), Convert.ToInt16(size * 2)), 270f, 90f);
             }
+            pen.Dispose();
         }
 
         /// <summary>
@@ -456,10 +458,11 @@ namespace Interop.Office.Core.S
             this.i_startY = i_startY;
             this.xCount = xCount;
             Pen pen = new Pen(Color.Black);
-            if (isSelect) pen = new Pen(Color.Blue);
+            if (isSelect) pen.Color = Color.Blue;
             G.DrawRectangle(pen, i_startX, i_startY - Convert.ToInt16(R * xCount / 2), Convert.ToInt16(L * xCount), Convert.ToInt16(R * xCount));
             DrawAngel_Left(G, pen);
             DrawAngel_Right(G, pen);
+            pen.Dispose();
         }
         public override void Create(IModelDoc2 Part, double x,bool bCreate)
         {
@@ -491,7 +494,7 @@ namespace Interop.Office.Core.S
             // case-insensitively, places it at the right end.
             bool bLeft = str[10].ToLower() == "left";
             Pen pen = new Pen(Color.Black);
-            if (isSelect) pen = new Pen(Color.Blue);
+            if (isSelect) pen.Color = Color.Blue;
             if (bLeft)
             {
                 G.DrawRectangle(pen, i_startX, Convert.ToInt16(i_startY - R * xCount * 0.5), Convert.ToInt16(LSize1 * xCount), Convert.ToInt16(R * xCount));
@@ -513,6 +516,7 @@ namespace Interop.Office.Core.S
             }
             DrawAngel_Left(G, pen);
             DrawAngel_Right(G, pen);
+            pen.Dispose();
         }
 
         public override void Create(IModelDoc2 Part, double x,bool bCreate)
