@@ -40,7 +40,7 @@ namespace Interop.Office.Core.S
 
 
             Pen PenB = new Pen(Color.Black);
-            if (isSelect) PenB = new Pen(Color.Blue);
+            if (isSelect) PenB.Color = Color.Blue;
 
             G.DrawRectangle(PenB, i_startX, Convert.ToInt16(i_startY - (R * xCount) * 0.5), Convert.ToInt16(L * xCount), Convert.ToInt16(R * xCount));
             DrawAngel_Left(G, PenB);
@@ -81,6 +81,7 @@ namespace Interop.Office.Core.S
             catch
             { }
 
+            PenB.Dispose();
         }
 
 
@@ -127,7 +128,7 @@ namespace Interop.Office.Core.S
             // The axis must be selected with mark 4 and the sketch added to the selection before
             // FeatureRevolveCut; the two selections work as a pair.
             Part.Extension.SelectByID2(StringOperate.CEN("基准轴1"), "AXIS", 0, 0, 0, true, 4, null, 0);
-            Part.Extension.SelectByID2("", "SKETCH", (dYx + d3), dR, 0, true, 0, null, 0);
+            Part.Extension.SelectByID2("", "SKETCH", (dYx + d3 / 1000), dR, 0, true, 0, null, 0);
 
 
             // 6.28318530718 is a full turn in radians, so the groove goes all the way around.

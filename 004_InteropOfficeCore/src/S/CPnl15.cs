@@ -59,7 +59,7 @@ namespace Interop.Office.Core.S
             double d2 = Convert.ToDouble(strArrargs[12]);
 
             Pen PenB = new Pen(Color.Black);
-            if (isSelect) PenB = new Pen(Color.Blue);
+            if (isSelect) PenB.Color = Color.Blue;
 
             // The preview diameter is taken as the tip diameter (z + 2) * m and stored in R; for z
             // = 20 and m = 2 it is 44.
@@ -82,6 +82,7 @@ namespace Interop.Office.Core.S
 
 
 
+            PenB.Dispose();
         }
 
 
@@ -294,7 +295,7 @@ namespace Interop.Office.Core.S
 
                 swPart.ActivateSelectedFeature();
 
-                swPart.Extension.SelectByID2(StringOperate.CEN("基准轴1"), "AXIS", 0, 0, 0, false, 1, null, 0);
+                swPart.Extension.SelectByID2(StringOperate.CEN("基准轴1"), "AXIS", 0, 0, 0, true, 1, null, 0);
                 swPart.FeatureManager.FeatureCircularPattern2((int)M.z, 2 * Math.PI / M.z, false, "NULL", true);
 
 

@@ -33,7 +33,7 @@ namespace Interop.Office.Core.S
             double z = Convert.ToDouble(s[12]);     // number of teeth
             double m = Convert.ToDouble(s[11]);     // module (mm)
             Pen p = new Pen(Color.Black);
-            if (isSelect) p = new Pen(Color.Blue);
+            if (isSelect) p.Color = Color.Blue;
 
             R = (z + 2.0) * m;
             // Convert.ToInt16 throws OverflowException once the scaled value goes beyond ±32767.
@@ -50,6 +50,7 @@ namespace Interop.Office.Core.S
 
             DrawAngel_Left(G, p);
             DrawAngel_Right(G, p);
+            p.Dispose();
         }
 
         public override void Create(IModelDoc2 Part, double x, bool bCreate)
@@ -153,7 +154,7 @@ namespace Interop.Office.Core.S
         public void createSplineEXT(IModelDoc2 Part, spline s, double dmfe, double x)
         {
             Part.ViewZoomTo2(0, dmfe / 2, 0, 0, -dmfe / 2, 0);
-            Part.Extension.SelectByID2("", "FACE", 0, 0, x, false, 0, null, 0);
+            Part.Extension.SelectByID2("", "FACE", x, 0, 0, false, 0, null, 0);
             Part.CreateCircleDB(0, 0, 0, s.Dee / 2);
             Part.FeatureManager.FeatureExtrusion(true, false, false, 0, 0,
                 L / 1000, 0.01, false, false, false, false, 0, 0, false, false, false, false, true, true, true);
@@ -441,7 +442,7 @@ namespace Interop.Office.Core.S
         public void createSplineINT(IModelDoc2 Part, spline s, double dmfe, double x)
         {
             Part.ViewZoomTo2(0, dmfe / 2, 0, 0, -dmfe / 2, 0);
-            Part.Extension.SelectByID2("", "FACE", 0, 0, x, false, 0, null, 0);
+            Part.Extension.SelectByID2("", "FACE", x, 0, 0, false, 0, null, 0);
             Part.CreateCircleDB(0, 0, 0, s.d / 2);
             Part.FeatureManager.FeatureExtrusion(true, false, false, 0, 0,
                 L / 1000, 0.01, false, false, false, false, 0, 0, false, false, false, false, true, true, true);

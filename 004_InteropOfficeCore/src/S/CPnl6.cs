@@ -50,7 +50,7 @@ namespace Interop.Office.Core.S
             }
             Pen P = new Pen(Color.Black);
             if (isSelect)
-                P = new Pen(Color.Blue);
+                P.Color = Color.Blue;
             //画外圆
             G.DrawRectangle(P, i_startX, (int)Convert.ToInt16(i_startY - R * xCount * 0.5), (int)Convert.ToInt16(L * xCount), (int)Convert.ToInt16(R * xCount));
 
@@ -82,6 +82,7 @@ namespace Interop.Office.Core.S
             }
             catch
             { }
+            P.Dispose();
         }
         /// <summary>
         /// All sketch sizes are given in millimetres and divided by 1000 because the SolidWorks API
@@ -147,7 +148,8 @@ namespace Interop.Office.Core.S
                 RightAngle = 0;
                 RightSize = 0;
                 // On the right, the profile is mirrored to the far end: pX moves to x + L and pX2
-                // steps back by K_h, so the arc bulges toward the body instead of away from it.
+                // steps back by K_h, so the arc bulges toward the body instead of away from it and
+                // turns clockwise.
                 pX = x + L / 1000.0;
                 pX2 = pX - K_h / 1000.0;
                 Part.ViewZoomTo2(pX2 - K_h / 1000.0, pW - K_h / 1000.0, 0, pX + K_h / 1000.0, pY2 + K_h / 1000.0, 0);
@@ -155,7 +157,7 @@ namespace Interop.Office.Core.S
 
             // The arc, the end line and the base line enclose a closed profile; revolving it
             // around 基准轴1 adds the head to the body.
-            Part.CreateArc2(pX2, pY2, 0, pX, pY2, 0, pX2, pW, 0, 1);
+            Part.CreateArc2(pX2, pY2, 0, pX, pY2, 0, pX2, pW, 0, (short)(bLeft ? 1 : -1));
             Part.CreateLine2(pX, pY2, 0, pX, pW, 0);
             Part.CreateLine2(pX, pW, 0, pX2, pW, 0);
 

@@ -49,7 +49,7 @@ namespace Interop.Office.Core.S
             }
             Pen P = new Pen(Color.Black);
             if (isSelect)
-                P = new Pen(Color.Blue);
+                P.Color = Color.Blue;
             //画外圆
             G.DrawRectangle(P, i_startX, (int)Convert.ToInt16(i_startY - R * xCount * 0.5), (int)Convert.ToInt16(L * xCount), (int)Convert.ToInt16(R * xCount));
 
@@ -76,6 +76,7 @@ namespace Interop.Office.Core.S
             }
             catch
             { }
+            P.Dispose();
         }
         public override void Create(SolidWorks.Interop.sldworks.IModelDoc2 Part, double x, bool bCreate)//生成模型
         {
@@ -244,7 +245,8 @@ namespace Interop.Office.Core.S
             Part.CreateLine2(L1X - C_d / 1000.0, rY + iAngleH / 1000.0, 0, L1X1, rY2, 0);
             Part.CreateLine2(L1X2, rY3, 0, L1X3, rY3, 0);
             Part.CreateLine2(L1X3, rY3, 0, L1X4 - HY, r + K_h / 1000.0, 0);
-            Part.CreateLine2(L1X - C_d / 1000.0, rY + iAngleH / 1000.0, 0, L1X4 - HY, r + K_h / 1000.0, 0);
+            Part.CreateLine2(L1X - C_d / 1000.0, rY + iAngleH / 1000.0, 0, L1X4 - HY, rY + iAngleH / 1000.0, 0);
+            Part.CreateLine2(L1X4 - HY, rY + iAngleH / 1000.0, 0, L1X4 - HY, r + K_h / 1000.0, 0);
 
 
             Part.Extension.SelectByID2(StringOperate.CEN("基准轴1"), "AXIS", 0, 0, 0, true, 4, null, 0);
