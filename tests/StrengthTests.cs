@@ -140,6 +140,8 @@ namespace Tests
                 // annular sector, half-angle 45°, R = 20, r = 10: Iy = (R⁴-r⁴)(2α - sin 2α)/8 > 0
                 double a = Math.PI / 4;
                 Assert.Contains("Iy = " + Math.Round(150000 * (2 * a - 1) / 8, 4) + "mm4", Column(f, "扇形圆环", "45", "20", "10"));
+                // thin-walled square a = 150, t = 10: W = I/(a/2) = 4a²t/3
+                Assert.Contains("wx = 300000mm3", Column(f, "薄壁正方形", "150", "10"));
                 // solid half disc D = 20: W = πD³/64
                 Assert.Contains("wy = " + Math.Round(Math.PI * 8000 / 64, 4) + "mm3", Column(f, "半圆", "20", "0"));
             }

@@ -266,7 +266,7 @@ namespace TelvaZa
                 ix = 0.408 * jun;
                 ing = blah;
                 rin = ix;
-                wynum = 4 * jun * jun * jun * hao / 3;
+                wynum = 4 * jun * jun * hao / 3;
                 ex = jun / 2;
 
                 M = Math.Round(M, 4);
@@ -401,7 +401,7 @@ namespace TelvaZa
             {
                 M = .393 * (jun * jun - hao * hao);
                 blah = .00686 * (Math.Pow(jun, 4) - Math.Pow(hao, 4));
-                iy = .0245 * Math.Pow(jun, 4);
+                iy = .0245 * (Math.Pow(jun, 4) - Math.Pow(hao, 4));
                 ix = Math.Sqrt(blah / M);
                 iy1 = Math.Sqrt(iy / M);
                 ing = Math.Min(blah, iy);
@@ -551,7 +551,7 @@ namespace TelvaZa
                 rin = Math.Min(ix, iy1);
                 ex = .866 * jun;
                 ey = jun;
-                wynum = .525 * jun * jun * jun;
+                wynum = .625 * jun * jun * jun;
                 wx1 = .5413 * jun * jun * jun;
                 M = Math.Round(M, 4);
                 blah = Math.Round(blah, 4);
