@@ -37,6 +37,20 @@ namespace Tests
         }
 
         [Fact]
+        public void Torsion_ratio_from_the_diameters_waits_for_the_outer_diameter()
+        {
+            using (var f = UI.Show(new torsionmodule()))
+            {
+                UI.Get<RadioButton>(f, "zwbb").Checked = true;
+                UI.Type(f, "zntt", "25");
+                UI.Type(f, "zttt", "1000");
+                UI.Type(f, "zrrtt", "40");
+                UI.Click(f, "button1_Click");
+                Assert.Equal("", Text(f, "zjtt"));
+            }
+        }
+
+        [Fact]
         public void Torsion_powered_shaft_reports_power_in_kW()
         {
             using (var f = UI.Show(new torsionmodule()))

@@ -50,7 +50,7 @@ namespace TelvaZa
             }
             else
             {
-                if (zntt.Text == "")
+                if (zntt.Text == "" || zwtt.Text == "")
                 { return; }
                 // When the ratio box is read-only, the ratio is derived from the inner and outer
                 // diameter boxes, so the outer diameter must already hold a number. The ratio is
@@ -58,7 +58,7 @@ namespace TelvaZa
                 // ratio. Example: inner 30 and outer 70 give 0.43, and the inner diameter is
                 // recomputed as 30.1.
                 Nr = Convert.ToDouble(zntt.Text) / Convert.ToDouble(zwtt.Text);
-                if (Nr < 0 || Nr >= 1)
+                if (Nr < 0 || Math.Round(Nr, 2) >= 1)
                 {
                     StringOperate.Alert("比值应在0~1之间");
                     return;
@@ -268,10 +268,10 @@ namespace TelvaZa
             }
             else
             {
-                if (djntt.Text == "")
+                if (djntt.Text == "" || djwtt.Text == "")
                 { return; }
                 a = Convert.ToDouble(djntt.Text) / Convert.ToDouble(djwtt.Text);
-                if (a < 0 || a >= 1)
+                if (a < 0 || Math.Round(a, 2) >= 1)
                 {
                     StringOperate.Alert("比值应在0~1之间");
                     return;
@@ -560,10 +560,10 @@ namespace TelvaZa
             }
             else
             {
-                if (nhntt.Text == "")
+                if (nhntt.Text == "" || nhwtt.Text == "")
                 { return; }
                 Nr = Convert.ToDouble(nhntt.Text) / Convert.ToDouble(nhwtt.Text);
-                if (Nr < 0 || Nr >= 1)
+                if (Nr < 0 || Math.Round(Nr, 2) >= 1)
                 {
                     StringOperate.Alert("比值应在0~1之间");
                     return;
@@ -784,10 +784,10 @@ namespace TelvaZa
             }
             else
             {
-                if (nhn2tt.Text == "")
+                if (nhn2tt.Text == "" || nhw2tt.Text == "")
                 { return; }
                 Nr = Convert.ToDouble(nhn2tt.Text) / Convert.ToDouble(nhw2tt.Text);
-                if (Nr < 0 || Nr >= 1)
+                if (Nr < 0 || Math.Round(Nr, 2) >= 1)
                 {
                     StringOperate.Alert("比值应在0~1之间");
                     return;
