@@ -42,13 +42,14 @@ namespace TelvaZa
 
             /*      绘制剪力图和弯矩图 */
 
-            Graphics XJgraph= this.pictureBox3.CreateGraphics();
-            Graphics WJgraph= this.pictureBox4.CreateGraphics();
+            using (Graphics XJgraph= this.pictureBox3.CreateGraphics())
+            using (Graphics WJgraph= this.pictureBox4.CreateGraphics())
 
-            Pen P = new Pen(Color.Black, 3);
-            Pen P_fine = new Pen(Color.Black, 1);
-            Font drawFont = new Font(this.Font.FontFamily, 8 , this.Font.Style);
-            SolidBrush drawBrush = new SolidBrush(Color.Black);
+            using (Pen P = new Pen(Color.Black, 3))
+            using (Pen P_fine = new Pen(Color.Black, 1))
+            using (Font drawFont = new Font(this.Font.FontFamily, 8 , this.Font.Style))
+            using (SolidBrush drawBrush = new SolidBrush(Color.Black))
+            {
 
             // Both boxes are wiped first because the same method redraws on every paint. Without
             // this, old diagrams would stay under the new ones.
@@ -1319,6 +1320,7 @@ namespace TelvaZa
             ratt.Text = rA.ToString();
             rbtt.Text = rB.ToString();
             can = true;
+            }
         }
 
         /// <summary>

@@ -233,11 +233,12 @@ namespace TelvaZa
 			float axisY = 0f;
 			// Drawing through CreateGraphics is not kept by the control, so anything that repaints
 			// pictureBox2 wipes it. That is why OnPaint calls this method again.
-			Graphics graphics = this.pictureBox2.CreateGraphics();
-			Pen pen = new Pen(Color.Black, 3f);
-			Pen pen2 = new Pen(Color.Black, 1f);
-			Font font = new Font(new FontFamily("宋体"), 8f, FontStyle.Bold);
-			SolidBrush brush = new SolidBrush(Color.Black);
+			using (Graphics graphics = this.pictureBox2.CreateGraphics())
+			using (Pen pen = new Pen(Color.Black, 3f))
+			using (Pen pen2 = new Pen(Color.Black, 1f))
+			using (Font font = new Font(new FontFamily("宋体"), 8f, FontStyle.Bold))
+			using (SolidBrush brush = new SolidBrush(Color.Black))
+			{
 			// Cleared before any check, so every early return leaves an empty diagram box.
 			graphics.Clear(Color.LightGray);
 			// The segments share 600 px, from x = 20 to x = 620, where the closing line of the
@@ -1210,6 +1211,7 @@ namespace TelvaZa
 			}
 			// Only reached after a full draw.
 			this.first = true;
+			}
 		}
 
 		/// <summary>
