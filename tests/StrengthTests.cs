@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.Windows.Forms;
 using TelvaZa;
 using Xunit;
@@ -8,6 +9,43 @@ namespace Tests
     public class StrengthTests
     {
         private static string Text(Form f, string box) { return UI.Get<Control>(f, box).Text; }
+
+        /// <summary>Whether the box shows black lines on screen (a diagram drawn into it).</summary>
+        private static bool Drawn(Form f, string box)
+        {
+            Control c = UI.Get<Control>(f, box);
+            using (var bmp = new Bitmap(c.ClientSize.Width, c.ClientSize.Height))
+            {
+                using (Graphics g = Graphics.FromImage(bmp))
+                    g.CopyFromScreen(c.PointToScreen(Point.Empty), Point.Empty, c.ClientSize);
+                for (int x = 0; x < bmp.Width; x++)
+                    for (int y = 0; y < bmp.Height; y++)
+                        if (bmp.GetPixel(x, y).GetBrightness() < 0.1) return true;
+            }
+            return false;
+        }
+
+        /// <summary>
+        /// Covers a box of the form with another window and uncovers it, so that it repaints as
+        /// on screen. Returns what the repaint threw (the program shows it in its message box);
+        /// the form is then hidden, as a repaint that throws is asked again and again.
+        /// </summary>
+        private static Exception Uncover(Form f, string box)
+        {
+            Control c = UI.Get<Control>(f, box);
+            Exception thrown = null;
+            System.Threading.ThreadExceptionEventHandler caught = (s, e) => { thrown = e.Exception; f.Hide(); };
+            Application.ThreadException += caught;
+            using (var cover = new Form { StartPosition = FormStartPosition.Manual, FormBorderStyle = FormBorderStyle.None,
+                Bounds = c.RectangleToScreen(c.ClientRectangle) })
+            {
+                cover.Show();
+                Application.DoEvents();
+            }
+            for (int i = 0; i < 10; i++) { System.Threading.Thread.Sleep(50); Application.DoEvents(); }
+            Application.ThreadException -= caught;
+            return thrown;
+        }
 
         [Fact]
         public void Torsion_hollow_shaft_gives_its_shear_stress()
@@ -84,6 +122,21 @@ namespace Tests
         }
 
         [Fact]
+        public void Torsion_multi_torque_diagram_survives_repaints_and_text_in_a_box()
+        {
+            using (var m = UI.Show(new torsion_module()))
+            {
+                UI.Click(m, "button2_Click");
+                Assert.Null(Uncover(m, "pictureBox2"));
+                Assert.True(Drawn(m, "pictureBox2"));
+                UI.Type(m, "tm1tt", "abc");
+                // the program shows this in its message box; the repaint must not throw it again
+                Assert.Throws<FormatException>(() => UI.Click(m, "button2_Click"));
+                Assert.Null(Uncover(m, "pictureBox2"));
+            }
+        }
+
+        [Fact]
         public void Beam_point_load_gives_the_reactions()
         {
             using (var f = UI.Show(new determinate_beam_module()))
@@ -93,6 +146,27 @@ namespace Tests
                 UI.Type(f, "jzmtt", "500");
                 UI.Click(f, "button4_Click");
                 Assert.Equal("300", Text(f, "ratt"));
+                Assert.Equal("200", Text(f, "rbtt"));
+                Assert.Null(Uncover(f, "pictureBox3"));
+                Assert.True(Drawn(f, "pictureBox3"));
+            }
+        }
+
+        [Fact]
+        public void Beam_text_or_a_lone_minus_in_a_box()
+        {
+            using (var f = UI.Show(new determinate_beam_module()))
+            {
+                UI.Type(f, "llmtt", "1000");
+                UI.Type(f, "xjzltt", "400");
+                UI.Type(f, "jzmtt", "500");
+                UI.Click(f, "button4_Click");
+                UI.Type(f, "jzmtt", "abc");
+                // the program shows this in its message box; the repaint must not throw it again
+                Assert.Throws<FormatException>(() => UI.Click(f, "button4_Click"));
+                Assert.Null(Uncover(f, "pictureBox3"));
+                UI.Type(f, "jzmtt", "-");
+                UI.Get<RadioButton>(f, "xbybb").Checked = true;
                 Assert.Equal("200", Text(f, "rbtt"));
             }
         }

@@ -10,8 +10,9 @@ namespace TelvaZa
     internal class determinate_beam_module : Form
     {
         /// <summary>
-        /// Set only at the end of a run of button4_Click that did not return early. Once true,
-        /// every OnPaint repeats the full calculation and drawing.
+        /// Cleared when button4_Click starts reading the boxes and set only at the end of a run
+        /// that did not return early or stop on a box that holds no number. While true, every
+        /// OnPaint repeats the full calculation and drawing.
         /// </summary>
         private bool can = false; // 是否需要画图，因为是Overwrite Paint事件
 
@@ -21,6 +22,7 @@ namespace TelvaZa
             // zero.
             if (this.llmtt.Text == "" || this.llmtt.Text == "0") return;
             if (this.llmtt.Text == "-" || this.llmtt.Text == "-") return ;
+            can = false;
             
             
             // The one- and two-letter locals are reused with different meanings in each load
@@ -70,6 +72,7 @@ namespace TelvaZa
                 {
                     //载荷作用方式为杆端弯矩
                     if (xljltt.Text == "" || ljmtt.Text == "") return;
+                    if (xljltt.Text == "-" || ljmtt.Text == "-") return;
                     f = Convert.ToDouble(xljltt.Text); 
                     g = Convert.ToDouble(ljmtt.Text); //弯矩的大小值
                     // The moment may sit anywhere from the left end to the right end inclusive;
@@ -825,6 +828,7 @@ namespace TelvaZa
                 {
                     //力矩M
                     if (ljmtt.Text == "") return;
+                    if (ljmtt.Text == "-") return;
                     // The position box is set to the beam length and the position is not used
                     // below. The moment gives zero shear, a constant moment -k over the whole
                     // span, and RB = 0.
@@ -872,6 +876,7 @@ namespace TelvaZa
                 {
                     //为集中载荷
                     if (xjzltt.Text == "" || jzmtt.Text == "") return;
+                    if (xjzltt.Text == "-" || jzmtt.Text == "-") return;
 
                     a = Convert.ToDouble(xjzltt.Text);
                     c = Convert.ToDouble(jzmtt.Text);
@@ -963,6 +968,7 @@ namespace TelvaZa
             else if (jbzhbb.Checked == true)
             {   //作用方式为均布载荷
                     if (jbqsltt.Text == "" || jbzzltt.Text == "" || jbmtt.Text == "") return;
+                    if (jbqsltt.Text == "-" || jbzzltt.Text == "-" || jbmtt.Text == "-") return;
 
                     a = Convert.ToDouble(jbqsltt.Text);
                     b = Convert.ToDouble(jbzzltt.Text);
@@ -1129,6 +1135,7 @@ namespace TelvaZa
                 {
                     //作用方式为线性分布梁,单位长度线性化
                     if (xxmtt.Text == "") return;
+                    if (xxmtt.Text == "-") return;
 
                     // Only the magnitude is read here; the position box is hidden for this
                     // support.
@@ -1492,7 +1499,8 @@ namespace TelvaZa
         /// <summary>
         /// Drawings made through CreateGraphics are not kept by the controls. After the first
         /// successful calculation, each paint of the form runs the whole calculation again to
-        /// restore them.
+        /// restore them. The form paints before its children, so a paint of a diagram box,
+        /// which wipes its diagram, asks the form to paint again.
         /// </summary>
         protected override void OnPaint(PaintEventArgs e)
         {
@@ -2073,6 +2081,7 @@ namespace TelvaZa
             this.pictureBox3.Size = new System.Drawing.Size(290, 125);
             this.pictureBox3.TabIndex = 29;
             this.pictureBox3.TabStop = false;
+            this.pictureBox3.Paint += delegate { this.Invalidate(); };
             // 
             // pictureBox4
             // 
@@ -2082,6 +2091,7 @@ namespace TelvaZa
             this.pictureBox4.Size = new System.Drawing.Size(290, 125);
             this.pictureBox4.TabIndex = 29;
             this.pictureBox4.TabStop = false;
+            this.pictureBox4.Paint += delegate { this.Invalidate(); };
             // 
             // pictureBox1
             // 

@@ -16,7 +16,8 @@ namespace TelvaZa
 	{
 		/// <summary>
 		/// Set only after a diagram has been drawn completely, and OnPaint redraws only while it is
-		/// true. An empty field clears it; the diameter and "0" checks return without touching it.
+		/// true. It is cleared before the boxes are read, so an empty field, the diameter and "0"
+		/// checks and a box holding no number leave it false.
 		/// </summary>
 		private bool first;
 
@@ -267,6 +268,7 @@ namespace TelvaZa
 				this.first = false;
 				return;
 			}
+			this.first = false;
 			float outer1 = (float)Convert.ToDouble(this.od1tt.Text);
 			float inner1 = (float)Convert.ToDouble(this.id1tt.Text);
 			// The box holds GPa; multiplying by 1000 gives N/mm², matching torque in N*mm and
@@ -278,7 +280,7 @@ namespace TelvaZa
 			// mm⁴.
 			float polar1 = (float)Convert.ToDouble(Math.PI * (Math.Pow((double)outer1, 4) - Math.Pow((double)inner1, 4)) / 32);
 			// Runs after J is computed but before anything is divided by it; with d >= D, J would
-			// be zero or negative. Returns without resetting first.
+			// be zero or negative.
 			if (inner1 >= outer1)
 			{
 				return;
@@ -1217,7 +1219,8 @@ namespace TelvaZa
 		/// <summary>
 		/// Repeats the whole calculation and drawing on every form repaint once a diagram exists,
 		/// because nothing drawn through CreateGraphics is retained. The handler does not use its
-		/// sender or event args, so null is passed.
+		/// sender or event args, so null is passed. The form paints before its children, so a
+		/// paint of pictureBox2, which wipes the diagram, asks the form to paint again.
 		/// </summary>
 		protected override void OnPaint(PaintEventArgs e)
 		{
@@ -2216,6 +2219,7 @@ namespace TelvaZa
 			this.pictureBox2.Size = new Size(674, 240);
 			this.pictureBox2.TabIndex = 26;
 			this.pictureBox2.TabStop = false;
+			this.pictureBox2.Paint += delegate { this.Invalidate(); };
 			this.panel1.BorderStyle = BorderStyle.FixedSingle;
 			this.panel1.Controls.Add(this.comboBox1);
 			this.panel1.Controls.Add(this.label50);
