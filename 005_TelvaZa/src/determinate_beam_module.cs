@@ -155,14 +155,14 @@ namespace TelvaZa
                         if (k >= 0)
                         {
                             WJgraph.DrawLine(P, X0, Y0, X0, Y0 + 40);
-                            WJgraph.DrawString(Convert.ToString(Math.Round(k , 4)),
+                            WJgraph.DrawString(Convert.ToString(Math.Round(-k , 4)),
                                 drawFont, drawBrush, X0 - 20, Y0 + 40 + 5);
                             WJgraph.DrawLine(P, X0, Y0 + 40, 270, Y0);
                         }
                         else
                         {
                             WJgraph.DrawLine(P, X0, Y0, X0, Y0 - 40);
-                            WJgraph.DrawString(Convert.ToString(Math.Round(k , 4)),
+                            WJgraph.DrawString(Convert.ToString(Math.Round(-k , 4)),
                                 drawFont, drawBrush, X0 - 20, Y0 - 40 - 20);
                             WJgraph.DrawLine(P, X0, Y0 - 40, 270, Y0);
                         }
