@@ -1,4 +1,4 @@
-// Stand-in members for the batch rename (001_AsmNameChanged): the references a saved document
+// Stand-in members for the batch rename (AsmNameChanged): the references a saved document
 // holds, and replacing a reference in a closed saved document, as SolidWorks does on disk.
 using System;
 using System.Collections.Generic;
