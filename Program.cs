@@ -57,7 +57,7 @@ namespace MechDesign
         private static int Color(string drawing)
         {
             if (Directory.Exists(drawing))
-                drawing = Path.ChangeExtension(FileHelper.GetModelParh(drawing), ".SLDDRW");
+                drawing = Path.ChangeExtension(FileHelper.GetModelPath(drawing), ".SLDDRW");
             var service = new SldWorkService { swApp = MD_SW_ConnectSW.ConnectSW.iSwApp };
             service.Open(Path.GetFullPath(drawing), "");
             LayerMgr layers = ((ModelDoc2)service.swApp.ActiveDoc).IGetLayerManager();

@@ -28,7 +28,7 @@ namespace DrawingColorTool
         /// </summary>
         /// <param name="path">搜索目录</param>
         /// <returns></returns>
-        public static string GetModelParh(string path)
+        public static string GetModelPath(string path)
         {
             // Directory.GetFiles is not recursive, so only files directly in this folder are
             // searched. A missing folder throws instead of returning null.
