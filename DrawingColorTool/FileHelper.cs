@@ -73,8 +73,7 @@ namespace DrawingColorTool
             {
                 return null;
             }
-            string[] path = openFileDlg.FileNames;
-            return path;
+            return openFileDlg.FileNames;
         }
 
         /// <summary>

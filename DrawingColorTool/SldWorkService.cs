@@ -62,7 +62,6 @@ namespace DrawingColorTool
             // Rebuilds before saving so that layer and color changes are written in a rebuilt
             // state.
             swDoc.EditRebuild3();
-            string path = swDoc.GetPathName();
             swDoc.Save();
         }
         public void CloseDoc()
@@ -70,8 +69,7 @@ namespace DrawingColorTool
             // Closes whichever document is active, not necessarily the one last opened through
             // Open.
             swDoc = swApp.ActiveDoc;
-            string title = swDoc.GetTitle();
-            swApp.CloseDoc(title);
+            swApp.CloseDoc(swDoc.GetTitle());
         }
 
         /// <summary>
@@ -84,8 +82,7 @@ namespace DrawingColorTool
                 swDoc = swApp.ActiveDoc;
                 if (swDoc.GetType() == (int)swDocumentTypes_e.swDocDRAWING)
                 {
-                    var path = swDoc.GetPathName();
-                    return new string[] { path };
+                    return new string[] { swDoc.GetPathName() };
                 }
                 else
                 {
@@ -261,7 +258,7 @@ namespace DrawingColorTool
                             {
                                 // The tag is stored as the layer description, which DeleteTagLayer
                                 // later matches to remove only the layers made here.
-                                var flag1 = swDrawDoc.CreateLayer(name, LAYER_TAG, ColorTranslator.ToWin32(color), (int)swLineStyles_e.swLineCONTINUOUS,
+                                swDrawDoc.CreateLayer(name, LAYER_TAG, ColorTranslator.ToWin32(color), (int)swLineStyles_e.swLineCONTINUOUS,
               (int)swLineWeights_e.swLW_NORMAL, true);
                             }
                             else
@@ -369,7 +366,7 @@ namespace DrawingColorTool
                 ILayer swLayer = layerMgr.GetLayer(layerName);
                 if (swLayer == null)
                 {
-                    var flag = swDraw.CreateLayer(layerName, LAYER_TAG, ColorTranslator.ToWin32(color), (int)swLineStyles_e.swLineCONTINUOUS,
+                    swDraw.CreateLayer(layerName, LAYER_TAG, ColorTranslator.ToWin32(color), (int)swLineStyles_e.swLineCONTINUOUS,
   (int)swLineWeights_e.swLW_NORMAL, true);
                 }
                 else
