@@ -1044,7 +1044,7 @@ namespace AsmNameChanged
         }
         private void btnHelp_Click(object sender, EventArgs e)
         {
-            using (abTorbeLor fHelp = new abTorbeLor())
+            using (FrmAbout fHelp = new FrmAbout())
             {
                 fHelp.ShowDialog();
             }

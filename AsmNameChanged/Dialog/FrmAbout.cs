@@ -4,9 +4,9 @@ using System.Windows.Forms;
 namespace AsmNameChanged.Dialog
 {
     /// <summary>The About box of the rename tool.</summary>
-    public class abTorbeLor : Form
+    public class FrmAbout : Form
     {
-        public abTorbeLor()
+        public FrmAbout()
         {
             Text = "关于";
             StartPosition = FormStartPosition.CenterParent;
