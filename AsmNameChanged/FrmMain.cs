@@ -451,12 +451,8 @@ namespace AsmNameChanged
             }
             // Matching uses OldName and the replacement edits NewName, so earlier pending edits
             // are kept. GroupBy keeps one entry per file.
-            var comp = _component.Where(c =>
-            {
-                ComponentInfo tmp = c;
-                return tmp.OldName.Contains(this.cbOldRep.Text);
-            })
-                .GroupBy(c => { ComponentInfo tmp = c; return tmp.OldName; })
+            var comp = _component.Where(c => c.OldName.Contains(this.cbOldRep.Text))
+                .GroupBy(c => c.OldName)
                           .Select(x => x.First()).ToArray();
             comp = comp.Where(c => c.IsModify == true).ToArray();
             int iCount = comp.Length;
@@ -507,21 +503,13 @@ namespace AsmNameChanged
             if (this.cbAffixName.Text =="") {
                 // Without a selected name, every modifiable component is taken, including repeated
                 // instances of one file.
-                comp = this._component.Where(c =>
-                    {
-                        ComponentInfo tmp = c;
-                        return tmp.IsModify == true;
-                    })
+                comp = this._component.Where(c => c.IsModify == true)
                               .ToArray();
             }
             else 
             {
-                comp = this._component.Where(c =>
-                    {
-                        ComponentInfo tmp = c;
-                        return tmp.OldName == this.cbAffixName.Text && tmp.IsModify == true;
-                    })
-                              .GroupBy(c => { ComponentInfo tmp = c; return tmp.OldName; })
+                comp = this._component.Where(c => c.OldName == this.cbAffixName.Text && c.IsModify == true)
+                              .GroupBy(c => c.OldName)
                               .Select(x => x.First()).ToArray();
             }
             int iCount = comp.Length;
@@ -546,11 +534,8 @@ namespace AsmNameChanged
         {
             #region
             if (this._component == null) return null;
-            ComponentInfo[] comp = this._component.Where(c => {
-                ComponentInfo tmp = c;
-                return tmp.OldName.Contains(txtSplit.Text);
-            })
-                            .GroupBy(c => { ComponentInfo tmp = c; return tmp.OldName; })
+            ComponentInfo[] comp = this._component.Where(c => c.OldName.Contains(txtSplit.Text))
+                            .GroupBy(c => c.OldName)
                           .Select(x => x.First()).ToArray();
             comp = comp.Where(c => c.IsModify == true).ToArray();
             int iCount = comp.Length;
@@ -637,12 +622,8 @@ namespace AsmNameChanged
             {
                 return null;
             }
-            ComponentInfo[] comp = this._component.Where(c =>
-                {
-                    ComponentInfo tmp = c;
-                    return tmp.OldName.Contains(sOriStr);
-                })
-                            .GroupBy(c => { ComponentInfo tmp = c; return tmp.OldName; })
+            ComponentInfo[] comp = this._component.Where(c => c.OldName.Contains(sOriStr))
+                            .GroupBy(c => c.OldName)
                           .Select(x => x.First()).ToArray();
             comp = comp.Where(c => c.IsModify == true).ToArray();
             int iCount = comp.Length;
@@ -709,20 +690,14 @@ namespace AsmNameChanged
             // Contains branch, which matches every OldName anyway.
             if (isAllnull)
             {
-                comp = this._component.Where(c => {
-                    ComponentInfo tmp = c;
-                    return tmp.OldName != "";
-                })
-                              .GroupBy(c => { ComponentInfo tmp = c; return tmp.OldName; })
+                comp = this._component.Where(c => c.OldName != "")
+                              .GroupBy(c => c.OldName)
                               .Select(x => x.First()).ToArray();
             }
             else
             {
-                comp = this._component.Where(c => {
-                    ComponentInfo tmp = c;
-                    return tmp.OldName.Contains(this.cbProp.Text);
-                })
-                              .GroupBy(c => { ComponentInfo tmp = c; return tmp.OldName; })
+                comp = this._component.Where(c => c.OldName.Contains(this.cbProp.Text))
+                              .GroupBy(c => c.OldName)
                               .Select(x => x.First()).ToArray();
             }
             int iCout = comp.Length;
