@@ -142,17 +142,16 @@ namespace AsmNameChanged
         }
 
         /// <summary>
-        /// Matches by OldName, so every instance of the same file gets the new name. Slots 0 and 2
-        /// are OLDNAME and NEWNAME.
+        /// Matches by OldName, so every instance of the same file gets the new name.
         /// </summary>
         private void ObjConvertComp(object[] obj)
         {
             int iCount = _component.Length;
             for (int i = 0; i <= iCount - 1; i++)
             {
-                if (_component[i].OldName == (string)obj[0])
+                if (_component[i].OldName == (string)obj[OLDNAME])
                 {
-                    _component[i].NewName = (string)obj[2];
+                    _component[i].NewName = (string)obj[NEWNAME];
                     _component[i].psStaus = partStatus.Rename;
                 }
             }
@@ -330,7 +329,7 @@ namespace AsmNameChanged
         private void tvAsmTree_OnNodeContextAfterChanged(Node node, int index, string sContext)
         {
 
-            ComponentInfo[] componentInfos = _component.Where(c => c.OldName == node[0].ToString()).ToArray();
+            ComponentInfo[] componentInfos = _component.Where(c => c.OldName == node[OLDNAME].ToString()).ToArray();
             bool isModify = false;
             foreach (ComponentInfo ci in componentInfos)
             {
