@@ -253,13 +253,12 @@ namespace AsmNameChanged
             // With bContain false, the string must contain sSplitStr, or Substring gets -1.
             return sSubStr.Substring(0, iIndex);
         }
-        private void OpenAssem(string sAssemPath)
+        private void OpenAssem(string sResult)
         {
             try
             {
-                // A non-empty argument is a message, not a path. The tree is refreshed only for
-                // "".
-                if (sAssemPath != string.Empty)
+                // A non-empty result is a message. The tree is refreshed only for "".
+                if (sResult != string.Empty)
                 {
                     lblHit.Text = "请选择需要打开的装配体";
                     return;
@@ -412,12 +411,12 @@ namespace AsmNameChanged
         /// <summary>
         /// Rebuilds the tree from the updated _component, then shows and logs the outcome.
         /// </summary>
-        private void UpdateAssem(string str1)
+        private void UpdateAssem(string sErrorInfo)
         {
 #region
             OpenAssem("");
-            if (str1 == string.Empty) lblHit.Text = "修改成功";
-            else lblHit.Text = str1;
+            if (sErrorInfo == string.Empty) lblHit.Text = "修改成功";
+            else lblHit.Text = sErrorInfo;
             Commom.WriteLog(this._exePath, lblHit.Text, _chkLog);
             Clear();
 #endregion
