@@ -142,17 +142,16 @@ namespace AsmNameChanged
         }
 
         /// <summary>
-        /// Matches by OldName, so every instance of the same file gets the new name. Slots 0 and 2
-        /// are OLDNAME and NEWNAME.
+        /// Matches by OldName, so every instance of the same file gets the new name.
         /// </summary>
         private void ObjConvertComp(object[] obj)
         {
             int iCount = _component.Length;
             for (int i = 0; i <= iCount - 1; i++)
             {
-                if (_component[i].OldName == (string)obj[0])
+                if (_component[i].OldName == (string)obj[OLDNAME])
                 {
-                    _component[i].NewName = (string)obj[2];
+                    _component[i].NewName = (string)obj[NEWNAME];
                     _component[i].psStaus = partStatus.Rename;
                 }
             }
@@ -254,13 +253,12 @@ namespace AsmNameChanged
             // With bContain false, the string must contain sSplitStr, or Substring gets -1.
             return sSubStr.Substring(0, iIndex);
         }
-        private void OpenAssem(string sAssemPath)
+        private void OpenAssem(string sResult)
         {
             try
             {
-                // A non-empty argument is a message, not a path. The tree is refreshed only for
-                // "".
-                if (sAssemPath != string.Empty)
+                // A non-empty result is a message. The tree is refreshed only for "".
+                if (sResult != string.Empty)
                 {
                     lblHit.Text = "请选择需要打开的装配体";
                     return;
@@ -330,7 +328,7 @@ namespace AsmNameChanged
         private void tvAsmTree_OnNodeContextAfterChanged(Node node, int index, string sContext)
         {
 
-            ComponentInfo[] componentInfos = _component.Where(c => c.OldName == node[0].ToString()).ToArray();
+            ComponentInfo[] componentInfos = _component.Where(c => c.OldName == node[OLDNAME].ToString()).ToArray();
             bool isModify = false;
             foreach (ComponentInfo ci in componentInfos)
             {
@@ -413,12 +411,12 @@ namespace AsmNameChanged
         /// <summary>
         /// Rebuilds the tree from the updated _component, then shows and logs the outcome.
         /// </summary>
-        private void UpdateAssem(string str1)
+        private void UpdateAssem(string sErrorInfo)
         {
 #region
             OpenAssem("");
-            if (str1 == string.Empty) lblHit.Text = "修改成功";
-            else lblHit.Text = str1;
+            if (sErrorInfo == string.Empty) lblHit.Text = "修改成功";
+            else lblHit.Text = sErrorInfo;
             Commom.WriteLog(this._exePath, lblHit.Text, _chkLog);
             Clear();
 #endregion
@@ -451,12 +449,8 @@ namespace AsmNameChanged
             }
             // Matching uses OldName and the replacement edits NewName, so earlier pending edits
             // are kept. GroupBy keeps one entry per file.
-            var comp = _component.Where(c =>
-            {
-                ComponentInfo tmp = c;
-                return tmp.OldName.Contains(this.cbOldRep.Text);
-            })
-                .GroupBy(c => { ComponentInfo tmp = c; return tmp.OldName; })
+            var comp = _component.Where(c => c.OldName.Contains(this.cbOldRep.Text))
+                .GroupBy(c => c.OldName)
                           .Select(x => x.First()).ToArray();
             comp = comp.Where(c => c.IsModify == true).ToArray();
             int iCount = comp.Length;
@@ -507,21 +501,13 @@ namespace AsmNameChanged
             if (this.cbAffixName.Text =="") {
                 // Without a selected name, every modifiable component is taken, including repeated
                 // instances of one file.
-                comp = this._component.Where(c =>
-                    {
-                        ComponentInfo tmp = c;
-                        return tmp.IsModify == true;
-                    })
+                comp = this._component.Where(c => c.IsModify == true)
                               .ToArray();
             }
             else 
             {
-                comp = this._component.Where(c =>
-                    {
-                        ComponentInfo tmp = c;
-                        return tmp.OldName == this.cbAffixName.Text && tmp.IsModify == true;
-                    })
-                              .GroupBy(c => { ComponentInfo tmp = c; return tmp.OldName; })
+                comp = this._component.Where(c => c.OldName == this.cbAffixName.Text && c.IsModify == true)
+                              .GroupBy(c => c.OldName)
                               .Select(x => x.First()).ToArray();
             }
             int iCount = comp.Length;
@@ -546,11 +532,8 @@ namespace AsmNameChanged
         {
             #region
             if (this._component == null) return null;
-            ComponentInfo[] comp = this._component.Where(c => {
-                ComponentInfo tmp = c;
-                return tmp.OldName.Contains(txtSplit.Text);
-            })
-                            .GroupBy(c => { ComponentInfo tmp = c; return tmp.OldName; })
+            ComponentInfo[] comp = this._component.Where(c => c.OldName.Contains(txtSplit.Text))
+                            .GroupBy(c => c.OldName)
                           .Select(x => x.First()).ToArray();
             comp = comp.Where(c => c.IsModify == true).ToArray();
             int iCount = comp.Length;
@@ -637,12 +620,8 @@ namespace AsmNameChanged
             {
                 return null;
             }
-            ComponentInfo[] comp = this._component.Where(c =>
-                {
-                    ComponentInfo tmp = c;
-                    return tmp.OldName.Contains(sOriStr);
-                })
-                            .GroupBy(c => { ComponentInfo tmp = c; return tmp.OldName; })
+            ComponentInfo[] comp = this._component.Where(c => c.OldName.Contains(sOriStr))
+                            .GroupBy(c => c.OldName)
                           .Select(x => x.First()).ToArray();
             comp = comp.Where(c => c.IsModify == true).ToArray();
             int iCount = comp.Length;
@@ -709,20 +688,14 @@ namespace AsmNameChanged
             // Contains branch, which matches every OldName anyway.
             if (isAllnull)
             {
-                comp = this._component.Where(c => {
-                    ComponentInfo tmp = c;
-                    return tmp.OldName != "";
-                })
-                              .GroupBy(c => { ComponentInfo tmp = c; return tmp.OldName; })
+                comp = this._component.Where(c => c.OldName != "")
+                              .GroupBy(c => c.OldName)
                               .Select(x => x.First()).ToArray();
             }
             else
             {
-                comp = this._component.Where(c => {
-                    ComponentInfo tmp = c;
-                    return tmp.OldName.Contains(this.cbProp.Text);
-                })
-                              .GroupBy(c => { ComponentInfo tmp = c; return tmp.OldName; })
+                comp = this._component.Where(c => c.OldName.Contains(this.cbProp.Text))
+                              .GroupBy(c => c.OldName)
                               .Select(x => x.First()).ToArray();
             }
             int iCout = comp.Length;
@@ -1044,7 +1017,7 @@ namespace AsmNameChanged
         }
         private void btnHelp_Click(object sender, EventArgs e)
         {
-            using (abTorbeLor fHelp = new abTorbeLor())
+            using (FrmAbout fHelp = new FrmAbout())
             {
                 fHelp.ShowDialog();
             }
