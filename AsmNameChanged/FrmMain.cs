@@ -1017,7 +1017,7 @@ namespace AsmNameChanged
         }
         private void btnHelp_Click(object sender, EventArgs e)
         {
-            using (FrmAbout fHelp = new FrmAbout())
+            using (abTorbeLor fHelp = new abTorbeLor())
             {
                 fHelp.ShowDialog();
             }

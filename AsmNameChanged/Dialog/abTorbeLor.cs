@@ -4,9 +4,9 @@ using System.Windows.Forms;
 namespace AsmNameChanged.Dialog
 {
     /// <summary>The About box of the rename tool.</summary>
-    public class FrmAbout : Form
+    public class abTorbeLor : Form
     {
-        public FrmAbout()
+        public abTorbeLor()
         {
             Text = "关于";
             StartPosition = FormStartPosition.CenterParent;
