@@ -178,7 +178,7 @@ namespace Tests
             File.Delete(report);
             using (var f = Pair("20", "40", "3"))
             {
-                UI.Answering(() => UI.Click(f, "toolStripSplitButton1_ButtonClick"));
+                UI.Answering(() => UI.Click(f, "toolReport_Click"));
                 string text = File.ReadAllText(report);
                 Assert.Contains("齿轮1分度圆直径d1:    60", text);
                 Assert.Contains("齿轮2分度圆直径d2:    120", text);

@@ -16,7 +16,7 @@ namespace Interop.Office.Core
 		private System.Windows.Forms.TabControl tabGear;
 		private System.Windows.Forms.TabPage tabGeomerty;
 		private System.Windows.Forms.GroupBox GroupBox3;
-		private System.Windows.Forms.Button button1;
+		private System.Windows.Forms.Button btnRatioHelp;
 		private System.Windows.Forms.TextBox txtEa_2;
 		private System.Windows.Forms.TextBox txtfd1_2;
 		private System.Windows.Forms.TextBox txtB1_2;
@@ -237,7 +237,7 @@ namespace Interop.Office.Core
 		private System.Windows.Forms.TextBox cmbGearRadio2;
 		private System.Windows.Forms.Label label2;
 		private System.Windows.Forms.TextBox seitt;
-		private System.Windows.Forms.TabPage tabPage4;
+		private System.Windows.Forms.TabPage tabToothSystem;
 		private System.Windows.Forms.GroupBox groupBox16;
 		private System.Windows.Forms.RadioButton CX_ANMS;
 		private System.Windows.Forms.RadioButton CX_GLS;

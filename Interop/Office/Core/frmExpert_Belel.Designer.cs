@@ -21,11 +21,11 @@ namespace Interop.Office.Core
 			this.menuStrip1.Items.AddRange(new ToolStripItem[] { this.toolCalculate, this.toolReport, this.btnHelp });
 			this.tabGear = new TabControl();
 			this.tabGeomerty = new TabPage("基本参数");
-			this.tabPage4 = new TabPage("齿制");
+			this.tabToothSystem = new TabPage("齿制");
 			this.tabDimension = new TabPage("几何尺寸");
 			this.tabTolerances = new TabPage("精度");
 			this.tabLoad = new TabPage("受力");
-			this.tabGear.TabPages.AddRange(new TabPage[] { this.tabGeomerty, this.tabPage4, this.tabDimension, this.tabTolerances, this.tabLoad });
+			this.tabGear.TabPages.AddRange(new TabPage[] { this.tabGeomerty, this.tabToothSystem, this.tabDimension, this.tabTolerances, this.tabLoad });
 			this.tabGear.Dock = DockStyle.Fill;
 
 			// tab 0: inputs, then the shift coefficients
@@ -43,7 +43,7 @@ namespace Interop.Office.Core
 			this.cmbFillet = new ComboBox();
 			this.txtB1_2 = new TextBox();
 			this.txtfd1_2 = new TextBox();
-			this.button1 = new Button { Text = "?" };
+			this.btnRatioHelp = new Button { Text = "?" };
 			this.txtEa_2 = new TextBox { ReadOnly = true };
 			this.txtX1 = new TextBox();
 			this.txtX2 = new TextBox();
@@ -57,7 +57,7 @@ namespace Interop.Office.Core
 			this.btnOK1 = new Button { Text = "生成齿轮1" };
 			this.btnOK2 = new Button { Text = "生成齿轮2" };
 			Grid(this.tabGeomerty, 0, this.numZ1, this.numZ2, this.cmbGearRadio2, this.seitt, this.cmbM, this.cmbA, this.cmbB, this.cmbDir,
-				this.cmbHa, this.cmbHc, this.cmbFillet, this.txtB1_2, this.txtfd1_2, this.button1, this.txtEa_2);
+				this.cmbHa, this.cmbHc, this.cmbFillet, this.txtB1_2, this.txtfd1_2, this.btnRatioHelp, this.txtEa_2);
 			Grid(this.tabGeomerty, 2, this.txtX1, this.txtX2, this.txtX, this.txtXa1, this.txtXa2, this.txtXf1, this.txtXf2,
 				this.txtXFA1, this.txtXFA2, this.btnOK1, this.btnOK2);
 			this.Label1 = Caption("齿数 z1", this.numZ1);
@@ -104,7 +104,7 @@ namespace Interop.Office.Core
 			Grid(this.groupBox14, 0, this.T_ZhiXian, this.T_HuChi, this.T_BaiXian, this.T_Zdy);
 			Grid(this.groupBox15, 0, this.CG_bdd, this.CG_ddx, this.CG_dgc);
 			Grid(this.groupBox16, 0, this.CX_GBT, this.CX_GLS, this.CX_ANMS, this.CX_LKS, this.CX_ALK, this.CX_KLG);
-			this.tabPage4.Controls.AddRange(new Control[] { this.groupBox14, this.groupBox15, this.groupBox16 });
+			this.tabToothSystem.Controls.AddRange(new Control[] { this.groupBox14, this.groupBox15, this.groupBox16 });
 
 			// tab 2: dimensions of gear 1 or gear 2
 			this.btnGear1 = new Button { Text = "齿轮1", FlatStyle = FlatStyle.Popup, BackColor = Color.White };
@@ -284,9 +284,9 @@ namespace Interop.Office.Core
 
 			// the handlers, wired once all texts are in place
 			this.Load += this.frmExpert_Load;
-			this.FormClosed += this.frmExpert_Bele2_FormClosed;
+			this.FormClosed += this.frmExpert_Belel_FormClosed;
 			this.toolCalculate.Click += this.toolCalculate_Click;
-			this.toolReport.Click += this.toolStripSplitButton1_ButtonClick;
+			this.toolReport.Click += this.toolReport_Click;
 			this.btnHelp.Click += this.btnHelp_Click;
 			this.tabGear.SelectedIndexChanged += this.tabGear_SelectedIndexChanged;
 			this.tabTolerances.Click += this.tabTolerances_Click;
@@ -306,14 +306,14 @@ namespace Interop.Office.Core
 			this.cmbFillet.TextChanged += this.cmbFillet_TextChanged;
 			this.txtB1_2.TextChanged += this.txtB1_2_TextChanged;
 			this.txtfd1_2.TextChanged += this.txtfd1_2_TextChanged;
-			this.button1.Click += this.button1_Click;
+			this.btnRatioHelp.Click += this.btnRatioHelp_Click;
 			this.txtX1.TextChanged += this.txtX1_TextChanged;
 			this.txtX2.TextChanged += this.txtX2_TextChanged;
 			this.btnOK1.Click += this.btnOK1_Click;
 			this.btnOK2.Click += this.btnOK2_Click;
 			foreach (RadioButton preset in new[] { this.T_ZhiXian, this.T_HuChi, this.T_BaiXian, this.T_Zdy, this.CG_bdd, this.CG_ddx,
 				this.CG_dgc, this.CX_GBT, this.CX_GLS, this.CX_ANMS, this.CX_LKS, this.CX_ALK, this.CX_KLG })
-				preset.CheckedChanged += this.zczcltt_CheckedChanged;
+				preset.CheckedChanged += this.toothSystem_CheckedChanged;
 			this.btnGear1.Click += this.btnGear1_Click;
 			this.btnGear2.Click += this.btnGear2_Click;
 			this.cmbGear1T1.TextChanged += this.cmbGear1T1_TextChanged;

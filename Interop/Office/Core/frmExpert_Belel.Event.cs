@@ -123,7 +123,7 @@ namespace Interop.Office.Core
         }
 
        
-        void button1_Click(object sender, EventArgs e)
+        void btnRatioHelp_Click(object sender, EventArgs e)
         {
             StringOperate.Alert("齿宽系数一般取0.25～0.33。", "齿宽系数", MessageBoxButtons.OK, MessageBoxIcon.Information);
         }

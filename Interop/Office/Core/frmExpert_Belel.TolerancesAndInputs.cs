@@ -863,7 +863,7 @@ namespace Interop.Office.Core
 			}
 		}
 
-		private void frmExpert_Bele2_FormClosed(object sender, FormClosedEventArgs e)
+		private void frmExpert_Belel_FormClosed(object sender, FormClosedEventArgs e)
 		{
 			Dispose(true);
 		}
@@ -901,7 +901,7 @@ namespace Interop.Office.Core
 		/// gear system. At least one option in each group is checked first, so one branch below
 		/// always applies.
 		/// </summary>
-		private void zczcltt_CheckedChanged(object sender, System.EventArgs e)
+		private void toothSystem_CheckedChanged(object sender, System.EventArgs e)
 		{
 			cmbB.Enabled = true;
 			groupBox16.Enabled = true;
@@ -1217,7 +1217,7 @@ namespace Interop.Office.Core
 			}
 		}
 
-		private void toolStripSplitButton1_ButtonClick(object sender, System.EventArgs e)
+		private void toolReport_Click(object sender, System.EventArgs e)
 		{
 			try
 			{
