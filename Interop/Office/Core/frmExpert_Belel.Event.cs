@@ -184,9 +184,9 @@ namespace Interop.Office.Core
                 if (Convert.ToDouble(txtP1.Text) != sP1)
                 {
                     P1 = Convert.ToDouble(txtP1.Text);
-                    // updata4 writes txtP1 again from sP1. That re-enters this handler, but the
+                    // RefreshForces writes txtP1 again from sP1. That re-enters this handler, but the
                     // value now matches, so the inner branch is skipped.
-                    updata4();
+                    RefreshForces();
                 }
             }
             catch (Exception ex)
@@ -206,7 +206,7 @@ namespace Interop.Office.Core
                     // in double. Comparing a float value against a double can make the check
                     // differ on the round-trip.
                     E = Convert.ToSingle(txtE.Text);
-                    updata4();
+                    RefreshForces();
                 }
             }
             catch (Exception ex)
@@ -224,7 +224,7 @@ namespace Interop.Office.Core
                 if (Convert.ToDouble(txtN1.Text) != sN1)
                 {
                     N1 = Convert.ToDouble(txtN1.Text);
-                    updata4();
+                    RefreshForces();
                 }
             }
             catch (Exception ex)
@@ -763,7 +763,7 @@ namespace Interop.Office.Core
 
 
         //更新数据
-        private void Updata2()
+        private void RefreshDimensions()
         {
             // Popup style on btnGear2 marks gear 2 as the gear being shown. Any other style shows
             // gear 1.
@@ -829,7 +829,7 @@ namespace Interop.Office.Core
 
 
 
-        private void updata1()
+        private void RefreshInputs()
         {
             try
             {
@@ -861,7 +861,7 @@ namespace Interop.Office.Core
             }
 
         }
-        private void updata4()
+        private void RefreshForces()
         {
             txtP1.Text = Convert.ToString(sP1);
             txtP2.Text = Convert.ToString(Math.Round(sP2, 3));

@@ -879,11 +879,11 @@ namespace Interop.Office.Core
 			{
 				if (btnGear2.FlatStyle == System.Windows.Forms.FlatStyle.Popup)
 				{
-					Updata2();
+					RefreshDimensions();
 				}
 				else
 				{
-					Updata2();
+					RefreshDimensions();
 				}
 			}
 			else if (selectedIndex == 3)
@@ -1237,13 +1237,13 @@ namespace Interop.Office.Core
 		/// </summary>
 		private void toolCalculate_Click(object sender, System.EventArgs e)
 		{
-			updata1();
-			Updata2();
+			RefreshInputs();
+			RefreshDimensions();
 			if (sender != null)
 			{
 				tabTolerances_Click(null, null);
 			}
-			updata4();
+			RefreshForces();
 		}
 
 		/// <summary>
@@ -1260,7 +1260,7 @@ namespace Interop.Office.Core
 				btnGear2.FlatStyle = System.Windows.Forms.FlatStyle.Standard;
 				PicExternalD.Visible = false;
 				picInternalD.Visible = true;
-				Updata2();
+				RefreshDimensions();
 			}
 		}
 
@@ -1272,7 +1272,7 @@ namespace Interop.Office.Core
 				btnGear1.BackColor = btnGear2.BackColor;
 				btnGear2.BackColor = Color.White;
 				btnGear1.FlatStyle = System.Windows.Forms.FlatStyle.Standard;
-				Updata2();
+				RefreshDimensions();
 			}
 		}
 
