@@ -683,31 +683,31 @@ namespace Interop.Office.Core
 		private string JEss1
 		{
 			get {
-				double midd = sd1;
-				string sp = "125";
+				double d = sd1;
+				string column = "125";
 
-				if (midd > 800) {
-					sp = "1600";
-				} else if (midd > 400) {
-					sp = "800";
-				} else if (midd > 125) {
-					sp = "400";
+				if (d > 800) {
+					column = "1600";
+				} else if (d > 400) {
+					column = "800";
+				} else if (d > 125) {
+					column = "400";
 				}
 
 				// 根据 模数，刀号取基节极限偏差
 				try {
-					double sddd1 = soo1 * 180 / Math.PI;
-					string sqlstr = "select top 1 [" + sp + "] from [J_0_Ess] where [Mm]>=" + sMt + " and [data]>=" + sddd1 + " order by [ID] ASC";
-					object obj = backFirstValue(sqlstr);
+					double coneAngle = soo1 * 180 / Math.PI;
+					string cmdText = "select top 1 [" + column + "] from [J_0_Ess] where [Mm]>=" + sMt + " and [data]>=" + coneAngle + " order by [ID] ASC";
+					object obj = backFirstValue(cmdText);
 					try {
-						Int16 dxx = Convert.ToInt16(obj);
+						Int16 deviation = Convert.ToInt16(obj);
 						// 修正系数
-						string ss = cmbJmin.Text.Replace("'", "''"); ;
-						sqlstr = "select top 1 [" + steam1 + "] from [J_0_Ess_i] where [Type] ='" + ss + "'";
-						double booo = Convert.ToDouble(backFirstValue(sqlstr));
-						booo = dxx * booo;
-						booo /= 1000; // 转单位mm
-						return (booo).ToString();
+						string type = cmbJmin.Text.Replace("'", "''");
+						cmdText = "select top 1 [" + steam1 + "] from [J_0_Ess_i] where [Type] ='" + type + "'";
+						double ess = Convert.ToDouble(backFirstValue(cmdText));
+						ess = deviation * ess;
+						ess /= 1000; // 转单位mm
+						return (ess).ToString();
 
 					} catch {
 						try {
@@ -725,31 +725,31 @@ namespace Interop.Office.Core
 		private string JEss2
 		{
 			get {
-				double midd = sd2;
-				string sp = "125";
+				double d = sd2;
+				string column = "125";
 
-				if (midd > 800) {
-					sp = "1600";
-				} else if (midd > 400) {
-					sp = "800";
-				} else if (midd > 125) {
-					sp = "400";
+				if (d > 800) {
+					column = "1600";
+				} else if (d > 400) {
+					column = "800";
+				} else if (d > 125) {
+					column = "400";
 				}
 
 				// 根据 模数，刀号取基节极限偏差
 				try {
-					double sddd1 = soo2 * 180 / Math.PI;
-					string sqlstr = "select top 1 [" + sp + "] from [J_0_Ess] where [Mm]>=" + sMt + " and [data]>=" + sddd1 + " order by [ID] ASC";
-					object obj = backFirstValue(sqlstr);
+					double coneAngle = soo2 * 180 / Math.PI;
+					string cmdText = "select top 1 [" + column + "] from [J_0_Ess] where [Mm]>=" + sMt + " and [data]>=" + coneAngle + " order by [ID] ASC";
+					object obj = backFirstValue(cmdText);
 					try {
-						Int16 dxx = Convert.ToInt16(obj);
+						Int16 deviation = Convert.ToInt16(obj);
 						// 修正系数
-						string ss = cmbJmin.Text.Replace("'", "''"); ;
-						sqlstr = "select top 1 [" + steam2 + "] from [J_0_Ess_i] where [Type] ='" + ss + "'";
-						double booo = Convert.ToDouble(backFirstValue(sqlstr));
-						booo = dxx * booo;
-						booo /= 1000; // 转单位mm
-						return (booo).ToString();
+						string type = cmbJmin.Text.Replace("'", "''");
+						cmdText = "select top 1 [" + steam2 + "] from [J_0_Ess_i] where [Type] ='" + type + "'";
+						double ess = Convert.ToDouble(backFirstValue(cmdText));
+						ess = deviation * ess;
+						ess /= 1000; // 转单位mm
+						return (ess).ToString();
 
 					} catch {
 						try {
@@ -768,20 +768,20 @@ namespace Interop.Office.Core
 		{
 			get {
 				try {
-					string ss = cmbJmax.Text.Replace("]", "]]");
+					string column = cmbJmax.Text.Replace("]", "]]");
 					string Fr = JFr1;
 					if (Fr == "-") {
 						return "-";
 					}
 
 					// 根据精度等级和Fr值,查表9-相邻齿距极限偏差(theta*89 =0-45度)
-					string qqq = "select top 1 [" + ss + "] from [J_0_Ts] where [Fr]>=" + Fr + " order by [ID] ASC";
-					object oooo = backFirstValue(qqq);
+					string cmdText = "select top 1 [" + column + "] from [J_0_Ts] where [Fr]>=" + Fr + " order by [ID] ASC";
+					object result = backFirstValue(cmdText);
 					try {
-						oooo = Convert.ToDouble(oooo) / 1000;
+						result = Convert.ToDouble(result) / 1000;
 					} catch {
 					}
-					return oooo.ToString();
+					return result.ToString();
 				} catch {
 					return "-";
 				}

@@ -181,38 +181,38 @@ namespace Interop.Office.Core
 				cmbM.Text = tmpdx2.ToString();
 				this.Mt = tmpdx2;
 				toolCalculate.PerformClick();
-				double[,] p111 = GetPoints(bIsGear1);
+				double[,] profile = GetPoints(bIsGear1);
 				this.Mt = lxm;
 				cmbM.Text = lxm.ToString();
 				#endregion
 				swPart.SketchManager.Insert3DSketch(true);
 				// p[100,0] holds the point count written by GetPoints, so pp is the last valid row
 				// index; rows 101 to 105 carry diameters and are never drawn as spline points.
-				int pp = Convert.ToInt16(p111[100, 0]) - 1;
+				int pp = Convert.ToInt16(profile[100, 0]) - 1;
 				for (int j = 0; j <= pp; j++)
 				{
-					p111[j, 0] = p111[j, 0] / 1000;
-					p111[j, 1] = p111[j, 1] / 1000.0;
+					profile[j, 0] = profile[j, 0] / 1000;
+					profile[j, 1] = profile[j, 1] / 1000.0;
 					// Each profile point (x, y) is placed on the cone: y is split by the root
 					// angle db into axial and radial parts, shifted by the section offset ha, and
 					// x becomes the z coordinate. The second loop mirrors it in z to form the
 					// opposite flank.
-					swPart.SketchSpline(pp - j, (Math.Sin(db) * p111[j, 1] + ha), (Math.Cos(db) * p111[j, 1]), p111[j, 0]);
+					swPart.SketchSpline(pp - j, (Math.Sin(db) * profile[j, 1] + ha), (Math.Cos(db) * profile[j, 1]), profile[j, 0]);
 				}
 
 				for (int j = 0; j <= pp; j++)
 				{
-					swPart.SketchSpline(pp - j, (Math.Sin(db) * p111[j, 1] + ha), (Math.Cos(db) * p111[j, 1]), -p111[j, 0]);
+					swPart.SketchSpline(pp - j, (Math.Sin(db) * profile[j, 1] + ha), (Math.Cos(db) * profile[j, 1]), -profile[j, 0]);
 				}
 				//其它辅助线
 				swPart.CreateLine2(ha, 0, 0, xz, dx2, 0).ConstructionGeometry = true;
-				swPart.CreateLine2((Math.Sin(db) * p111[0, 1] + ha), (Math.Cos(db) * p111[0, 1]), p111[0, 0], (Math.Sin(db) * p111[0, 1] + ha), (Math.Cos(db) * p111[0, 1]), -p111[0, 0]);
-				swPart.CreateLine2((Math.Sin(db) * p111[pp, 1] + ha), (Math.Cos(db) * p111[pp, 1]), p111[pp, 0], (Math.Sin(db) * p111[pp, 1] + ha), (Math.Cos(db) * p111[pp, 1]), -p111[pp, 0]);
-				swAPI.SetAtrByModel(("G_Dn_" + i.ToString()), p111[101, 0].ToString(), swPart);
-				swAPI.SetAtrByModel(("G_Df_" + i.ToString()), p111[102, 0].ToString(), swPart);
-				swAPI.SetAtrByModel(("G_Db_" + i.ToString()), p111[103, 0].ToString(), swPart);
-				swAPI.SetAtrByModel(("G_Da_" + i.ToString()), p111[104, 0].ToString(), swPart);
-				swAPI.SetAtrByModel(("G_Sw_" + i.ToString()), p111[105, 0].ToString(), swPart);
+				swPart.CreateLine2((Math.Sin(db) * profile[0, 1] + ha), (Math.Cos(db) * profile[0, 1]), profile[0, 0], (Math.Sin(db) * profile[0, 1] + ha), (Math.Cos(db) * profile[0, 1]), -profile[0, 0]);
+				swPart.CreateLine2((Math.Sin(db) * profile[pp, 1] + ha), (Math.Cos(db) * profile[pp, 1]), profile[pp, 0], (Math.Sin(db) * profile[pp, 1] + ha), (Math.Cos(db) * profile[pp, 1]), -profile[pp, 0]);
+				swAPI.SetAtrByModel(("G_Dn_" + i.ToString()), profile[101, 0].ToString(), swPart);
+				swAPI.SetAtrByModel(("G_Df_" + i.ToString()), profile[102, 0].ToString(), swPart);
+				swAPI.SetAtrByModel(("G_Db_" + i.ToString()), profile[103, 0].ToString(), swPart);
+				swAPI.SetAtrByModel(("G_Da_" + i.ToString()), profile[104, 0].ToString(), swPart);
+				swAPI.SetAtrByModel(("G_Sw_" + i.ToString()), profile[105, 0].ToString(), swPart);
 				// No rotation is applied at zero angle or at a full turn; otherwise the box
 				// selection picks up the whole section and turns it about the x axis through ha.
 				if (hlj > 0 && Math.Abs((hlj - 2 * Math.PI)) > 0.00001)
@@ -256,8 +256,8 @@ namespace Interop.Office.Core
 			//原来的螺旋线草图已经没有额外暴露出来的独立子草图,相当于出错了。
 			//只有重选螺旋线才能解决。
 			if(cutlogft==null){
-				string sdkache = StringOperate.CEN("螺旋线/涡状线1");
-				swPart.Extension.SelectByID2(sdkache, "REFERENCECURVES", 0, 0, 0, false, 4098, null, 0);
+				string helixName = StringOperate.CEN("螺旋线/涡状线1");
+				swPart.Extension.SelectByID2(helixName, "REFERENCECURVES", 0, 0, 0, false, 4098, null, 0);
 				for (int i = 0; i < k.Length; i++)
 					swPart.Extension.SelectByID2(k[i], "SKETCH", 0, 0, 0, true, 0, null, 0);
 				cutlogft = swPart.FeatureManager.InsertCutBlend(false, true, false, 1, 6, 6, false, 0, 0, 0, true, true);
@@ -364,16 +364,16 @@ namespace Interop.Office.Core
             double x;
             x = at1;
 
-            int o_o = 0;
+            int count = 0;
             for (double i = x; i <= 2; i += 0.02)
             {
-                p[o_o, 0] = ra * Math.Cos(-at1) * (Math.Sin(i) - i * Math.Cos(i)) - ra * Math.Sin(-at1) * (Math.Cos(i) + (i * Math.Sin(i)));
-                p[o_o, 1] = ra * Math.Sin(-at1) * (Math.Sin(i) - i * Math.Cos(i)) + ra * Math.Cos(-at1) * (Math.Cos(i) + (i * Math.Sin(i)));
-                if (o_o > 60 | p[o_o, 1] > da + hf * 2)
+                p[count, 0] = ra * Math.Cos(-at1) * (Math.Sin(i) - i * Math.Cos(i)) - ra * Math.Sin(-at1) * (Math.Cos(i) + (i * Math.Sin(i)));
+                p[count, 1] = ra * Math.Sin(-at1) * (Math.Sin(i) - i * Math.Cos(i)) + ra * Math.Cos(-at1) * (Math.Cos(i) + (i * Math.Sin(i)));
+                if (count > 60 | p[count, 1] > da + hf * 2)
                 {
                     break;
                 }
-                o_o = o_o + 1;
+                count = count + 1;
             }
             p[1, 0] = p[0, 0] - hf;
             p[1, 1] = p[0, 1] - hf;
@@ -383,7 +383,7 @@ namespace Interop.Office.Core
             p[2, 0] = (p[1, 0] + hf * Math.Sin((45.0 / 360.0 * 2 * Math.PI)));
             p[2, 1] = (p[1, 1] + (hf - hf * Math.Cos((45.0 / 360.0 * 2 * Math.PI))));
 
-            p[100, 0] = (o_o - 1);
+            p[100, 0] = (count - 1);
             p[100, 1] = Math.PI * dd / Math.Tan(0);
 
             p[101, 0] = dd;
@@ -442,22 +442,22 @@ namespace Interop.Office.Core
                 x = Math.Acos(ra / (rf + sppn * sMt));
             }
 
-            int o_o = 2;
+            int count = 2;
             //根据公式按angle角度扫描，直到y=da(齿顶半径)的时候退出。
 
             for (double i = x; i <= 2; i += 0.02)
             {
                 double ry = ra * Math.Sin(at1) * (Math.Sin(i) - i * Math.Cos(i)) + ra * Math.Cos(at1) * (Math.Cos(i) + i * Math.Sin(i));
-                o_o = o_o + 1;
+                count = count + 1;
                 //用于限制点的数量，必须小于99个，否则会造成数组越界。
-                if (ry > daa / 1.9 || o_o > 95)
+                if (ry > daa / 1.9 || count > 95)
                 {
                     break;
                 }
             }
             dbPoint p0;
             System.Collections.ArrayList points = new System.Collections.ArrayList();
-            for (int j = 1; j <= o_o; j++)
+            for (int j = 1; j <= count; j++)
             {
                 //x y为展开后的坐标
                 dbPoint tmpPoint;
@@ -773,12 +773,12 @@ namespace Interop.Office.Core
 		/// A dimension name that does not resolve is skipped silently, so templates that lack a
 		/// given dimension still work.
 		/// </summary>
-		void dimm(string strxx, double varxx, ModelDoc2 ModelDocxx)
+		void dimm(string name, double value, ModelDoc2 doc)
 		{
-			Dimension DimXString = (Dimension)ModelDocxx.Parameter(strxx);
-			if (DimXString != null)
+			Dimension dimension = (Dimension)doc.Parameter(name);
+			if (dimension != null)
 			{
-				DimXString.SetSystemValue2(varxx, 1);
+				dimension.SetSystemValue2(value, 1);
 			}
 		}
 	}

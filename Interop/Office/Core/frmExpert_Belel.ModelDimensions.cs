@@ -170,24 +170,24 @@ namespace Interop.Office.Core
             return array;
         }
         /// <summary>
-        /// Selects the two profile sketches and the guide entity xx1 of type xx2, plus an optional
-        /// helix, then cuts a blend through them. The first selection does not append, so it
-        /// replaces any leftover selection, and later ones append in order.
+        /// Selects the two profile sketches and the guide entity guideName of type guideType, plus
+        /// an optional helix, then cuts a blend through them. The first selection does not append,
+        /// so it replaces any leftover selection, and later ones append in order.
         /// </summary>
-        private Feature fangyang(ModelDoc2 ModelDocxx, string xx1, string xx2, int xx3, Feature ftSketch6, Feature ftSketch8)
+        private Feature fangyang(ModelDoc2 doc, string guideName, string guideType, int helixMark, Feature ftSketch6, Feature ftSketch8)
         {
-            ModelDocxx.ClearSelection2(true);
-            ModelDocxx.Extension.SelectByID2(ftSketch6.Name, "SKETCH", 0.0, 0.0, 10.0, false, 1, null, 0);
-            ModelDocxx.Extension.SelectByID2(ftSketch8.Name, "SKETCH", 0.0, 0.0, 10.0, true, 1, null, 0);
-            ModelDocxx.Extension.SelectByID2(xx1, xx2, 0.0, 0.0, 0.0, true, 1, null, 0);
-            // A nonzero xx3 is used as the selection mark of the helix reference curve. Zero
+            doc.ClearSelection2(true);
+            doc.Extension.SelectByID2(ftSketch6.Name, "SKETCH", 0.0, 0.0, 10.0, false, 1, null, 0);
+            doc.Extension.SelectByID2(ftSketch8.Name, "SKETCH", 0.0, 0.0, 10.0, true, 1, null, 0);
+            doc.Extension.SelectByID2(guideName, guideType, 0.0, 0.0, 0.0, true, 1, null, 0);
+            // A nonzero helixMark is used as the selection mark of the helix reference curve. Zero
             // leaves the helix out.
-            bool flag = xx3 != 0;
+            bool flag = helixMark != 0;
             if (flag)
             {
-                ModelDocxx.Extension.SelectByID2(StringOperate.CEN("螺旋线/涡状线1"), "REFERENCECURVES", 0.0, 0.0, 0.0, true, xx3, null, 0);
+                doc.Extension.SelectByID2(StringOperate.CEN("螺旋线/涡状线1"), "REFERENCECURVES", 0.0, 0.0, 0.0, true, helixMark, null, 0);
             }
-            return ModelDocxx.FeatureManager.InsertCutBlend(false, true, false, 1.0, 6, 6, false, 0.0, 0.0, 0, true, true);
+            return doc.FeatureManager.InsertCutBlend(false, true, false, 1.0, 6, 6, false, 0.0, 0.0, 0, true, true);
         }
         protected override void Dispose(bool disposing)
         {
