@@ -332,14 +332,12 @@ namespace Interop.Office.Core
         void cmbJmin_TextChanged(object sender, EventArgs e)
         {
             Jmin = cmbJmin.Text;
-            Jmin = cmbJmin.Text;
             // Ess depends on the Jmin selection, so it is refreshed right after.
             txtJ_Ess.Text = JEss1;
         }
 
         void cmbJmax_TextChanged(object sender, EventArgs e)
         {
-            Jmax = cmbJmax.Text;
             Jmax = cmbJmax.Text;
             // Ts depends on the Jmax selection.
             txtJ_Ts.Text = JTs1;
@@ -681,7 +679,7 @@ namespace Interop.Office.Core
                 var confObj = d.ConfigurationManager.ActiveConfiguration;
                 if (confObj != null)
                 {
-                    confName = (confObj as SolidWorks.Interop.sldworks.Configuration).Name;
+                    confName = confObj.Name;
                 }
                 var custPropMgr = d.Extension.get_CustomPropertyManager(confName);
 

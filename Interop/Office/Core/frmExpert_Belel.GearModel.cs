@@ -754,7 +754,7 @@ namespace Interop.Office.Core
 
 		internal double Xb2
 		{
-			get { return Convert.ToSingle(m_ha0 - (this.szv2 * Math.Pow(Math.Sin(Convert.ToDouble(this.sat)), 2)) / 2); }
+			get { return Convert.ToSingle(m_ha0 - (this.szv2 * Math.Pow(Math.Sin(this.sat), 2)) / 2); }
 		}
 
 		internal double Xc1

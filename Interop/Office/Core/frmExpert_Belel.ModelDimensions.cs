@@ -25,8 +25,7 @@ namespace Interop.Office.Core
             double num4 = this.soo2;
             // For the second gear, the tooth counts and cone angles swap roles, so the rest of the
             // method always treats num as this gear and num3 as its cone angle.
-            bool flag = !bIsGear1;
-            if (flag)
+            if (!bIsGear1)
             {
                 num = this.sZ2;
                 num2 = this.sZ1;
@@ -39,8 +38,7 @@ namespace Interop.Office.Core
             num7 = this.sdf1;
             double num8 = num6 + 2.0 * this.shan * this.sMt * Math.Cos(num3);
             num8 = this.sda1;
-            bool flag2 = !bIsGear1;
-            if (flag2)
+            if (!bIsGear1)
             {
                 num7 = this.sdf2;
                 num8 = this.sda2;
@@ -51,16 +49,13 @@ namespace Interop.Office.Core
             double num10 = this.sooor1 * num9;
             // When seitt reads "90", the face-width ratio is held between 0.1 and 0.5 of the cone
             // distance. Otherwise sooor1 is applied unclamped.
-            bool flag3 = this.seitt.Text == "90";
-            if (flag3)
+            if (this.seitt.Text == "90")
             {
-                bool flag4 = this.sooor1 > 0.5;
-                if (flag4)
+                if (this.sooor1 > 0.5)
                 {
                     num10 = 0.5 * num9;
                 }
-                bool flag5 = this.sooor1 < 0.1;
-                if (flag5)
+                if (this.sooor1 < 0.1)
                 {
                     num10 = 0.1 * num9;
                 }
@@ -82,8 +77,7 @@ namespace Interop.Office.Core
             double num20 = num16;
             double num21 = Math.Atan(num11 / num9);
             double num22 = Math.Atan(num16 / num9);
-            bool flag6 = bIsGear1;
-            if (flag6)
+            if (bIsGear1)
             {
                 num11 = num17;
                 double num23 = num18;
@@ -91,8 +85,7 @@ namespace Interop.Office.Core
                 num22 = Math.Atan(num23 / num9);
                 // With CG_ddx checked, the tip angle comes from the mating gear's dedendum rather
                 // than this gear's addendum.
-                bool @checked = this.CG_ddx.Checked;
-                if (@checked)
+                if (this.CG_ddx.Checked)
                 {
                     num21 = Math.Atan(num20 / num9);
                 }
@@ -103,8 +96,7 @@ namespace Interop.Office.Core
                 double num24 = num20;
                 num21 = Math.Atan(num11 / num9);
                 num22 = Math.Atan(num24 / num9);
-                bool @checked2 = this.CG_ddx.Checked;
-                if (@checked2)
+                if (this.CG_ddx.Checked)
                 {
                     num21 = Math.Atan(num18 / num9);
                 }
@@ -182,8 +174,7 @@ namespace Interop.Office.Core
             doc.Extension.SelectByID2(guideName, guideType, 0.0, 0.0, 0.0, true, 1, null, 0);
             // A nonzero helixMark is used as the selection mark of the helix reference curve. Zero
             // leaves the helix out.
-            bool flag = helixMark != 0;
-            if (flag)
+            if (helixMark != 0)
             {
                 doc.Extension.SelectByID2(StringOperate.CEN("螺旋线/涡状线1"), "REFERENCECURVES", 0.0, 0.0, 0.0, true, helixMark, null, 0);
             }
@@ -191,8 +182,7 @@ namespace Interop.Office.Core
         }
         protected override void Dispose(bool disposing)
         {
-            bool flag = disposing && this.components != null;
-            if (flag)
+            if (disposing && this.components != null)
             {
                 this.components.Dispose();
             }

@@ -62,8 +62,7 @@ namespace Interop.Office.Core
 				{
 					double fp = System.Convert.ToDouble(JFp1);
 					double fc = System.Convert.ToDouble(Jfc1);
-					double fi = fp + fc * 1.15;
-					return fi.ToString();
+					return (fp + fc * 1.15).ToString();
 				}
 				catch
 				{
@@ -83,8 +82,7 @@ namespace Interop.Office.Core
 				{
 					double fp = System.Convert.ToDouble(JFp2);
 					double fc = System.Convert.ToDouble(Jfc2);
-					double fi = fp + fc * 1.15;
-					return fi.ToString();
+					return (fp + fc * 1.15).ToString();
 				}
 				catch
 				{
@@ -103,8 +101,7 @@ namespace Interop.Office.Core
 			{
 				try
 				{
-					double tolerance = System.Convert.ToDouble(JfiEc1) * 0.7;
-					return tolerance.ToString();
+					return (System.Convert.ToDouble(JfiEc1) * 0.7).ToString();
 				}
 				catch
 				{
@@ -122,8 +119,7 @@ namespace Interop.Office.Core
 			{
 				try
 				{
-					double tolerance = System.Convert.ToDouble(JfiEc2) * 0.7;
-					return tolerance.ToString();
+					return (System.Convert.ToDouble(JfiEc2) * 0.7).ToString();
 				}
 				catch
 				{
@@ -482,8 +478,7 @@ namespace Interop.Office.Core
 				{
 					double fpt = System.Convert.ToDouble(Jfpt1);
 					double fc = System.Convert.ToDouble(Jfc1);
-					double fi = 0.8 * (fpt + 1.15 * fc);
-					return fi.ToString();
+					return (0.8 * (fpt + 1.15 * fc)).ToString();
 				}
 				catch
 				{
@@ -503,8 +498,7 @@ namespace Interop.Office.Core
 				{
 					double fpt = System.Convert.ToDouble(Jfpt2);
 					double fc = System.Convert.ToDouble(Jfc2);
-					double fi = 0.8 * (fpt + 1.15 * fc);
-					return fi.ToString();
+					return (0.8 * (fpt + 1.15 * fc)).ToString();
 				}
 				catch
 				{
@@ -620,8 +614,6 @@ namespace Interop.Office.Core
 				{
 					return "-";
 				}
-				_ = sd1;
-				_ = sd2;
 				string cmdText = "select  top 1 [" + grade + "] from [JF_1_Fvj] where dm >=" + sd1 + " and Mm>=" + sMt + " order by ID asc";
 				object result = backFirstValue(cmdText);
 				try
@@ -647,8 +639,7 @@ namespace Interop.Office.Core
 				{
 					double fi1 = System.Convert.ToDouble(Jfi1);
 					double fi2 = System.Convert.ToDouble(Jfi2);
-					double sum = fi1 + fi2;
-					return sum.ToString();
+					return (fi1 + fi2).ToString();
 				}
 				catch
 				{
@@ -1293,8 +1284,6 @@ namespace Interop.Office.Core
 				if (sei != System.Convert.ToDouble(seitt.Text))
 				{
 					sei = System.Convert.ToDouble(seitt.Text);
-					_ = sei;
-					_ = soo2;
 				}
 			}
 			catch (System.Exception ex)
