@@ -3,6 +3,7 @@ using System.Windows.Forms;
 
 using Microsoft.Office.Interop.Excel;
 using SolidWorks.Interop.sldworks;
+using SolidWorks.Interop.swconst;
 using Interop.Office.Core;
 
 using System.Collections;
@@ -244,7 +245,7 @@ namespace Interop.Office.Core
 					swPart.Extension.SelectByID2(k[i], "SKETCH", 0, 0, 0, true, 0, null, 0);
 			}
 
-            swPart.ShowNamedView2(StringOperate.CEN("*等轴测"), 7);
+            swPart.ShowNamedView2(StringOperate.CEN("*等轴测"), (int)swStandardViews_e.swIsometricView);
 			swPart.ViewZoomin();
 			swPart.ViewZoomin();
 			swPart.ViewZoomin();
@@ -272,7 +273,7 @@ namespace Interop.Office.Core
 				// The loft cut is patterned ZGear times at equal spacing of 2*pi/ZGear about the
 				// part axis.
 				Feature fea = swPart.FeatureManager.FeatureCircularPattern2((int)ZGear, 2 * Math.PI / ZGear, false, "NULL", false);
-				swPart.ShowNamedView2(StringOperate.CEN("*等轴测"), 7);
+				swPart.ShowNamedView2(StringOperate.CEN("*等轴测"), (int)swStandardViews_e.swIsometricView);
 				swPart.ViewZoomtofit2();
 
 				// Sets a user preference toggle by its raw enum number.
