@@ -19,113 +19,109 @@ namespace Interop.Office.Core
         private double[] shengchengjisuan(bool bIsGear1)
         {
             double[] array = new double[30];
-            double num = this.sZ1;
-            double num2 = this.sZ2;
-            double num3 = this.soo1;
-            double num4 = this.soo2;
+            double z = this.sZ1;
+            double zMate = this.sZ2;
+            double delta = this.soo1;
+            double deltaMate = this.soo2;
             // For the second gear, the tooth counts and cone angles swap roles, so the rest of the
-            // method always treats num as this gear and num3 as its cone angle.
+            // method always treats z as this gear and delta as its cone angle.
             if (!bIsGear1)
             {
-                num = this.sZ2;
-                num2 = this.sZ1;
-                num4 = this.soo1;
-                num3 = this.soo2;
+                z = this.sZ2;
+                zMate = this.sZ1;
+                deltaMate = this.soo1;
+                delta = this.soo2;
             }
-            double num5 = this.sbb;
-            double num6 = this.sMt * num;
-            double num7 = num6 - 2.0 * (this.shan + this.scn) * this.sMt * Math.Cos(num3);
-            num7 = this.sdf1;
-            double num8 = num6 + 2.0 * this.shan * this.sMt * Math.Cos(num3);
-            num8 = this.sda1;
+            double beta = this.sbb;
+            double d = this.sMt * z;
+            double df = d - 2.0 * (this.shan + this.scn) * this.sMt * Math.Cos(delta);
+            df = this.sdf1;
+            double da = d + 2.0 * this.shan * this.sMt * Math.Cos(delta);
+            da = this.sda1;
             if (!bIsGear1)
             {
-                num7 = this.sdf2;
-                num8 = this.sda2;
+                df = this.sdf2;
+                da = this.sda2;
             }
             // Cone distance from the pitch radius and the cone angle (radians). For example, sMt=3
-            // and num=20 give num6=60, and with num3=π/6 (sin=0.5) this yields num9=60.
-            double num9 = num6 / 2.0 / Math.Sin(num3);
-            double num10 = this.sooor1 * num9;
+            // and z=20 give d=60, and with delta=π/6 (sin=0.5) this yields R=60.
+            double R = d / 2.0 / Math.Sin(delta);
+            double b = this.sooor1 * R;
             // When seitt reads "90", the face-width ratio is held between 0.1 and 0.5 of the cone
             // distance. Otherwise sooor1 is applied unclamped.
             if (this.seitt.Text == "90")
             {
                 if (this.sooor1 > 0.5)
                 {
-                    num10 = 0.5 * num9;
+                    b = 0.5 * R;
                 }
                 if (this.sooor1 < 0.1)
                 {
-                    num10 = 0.1 * num9;
+                    b = 0.1 * R;
                 }
             }
-            double num11 = this.shan * this.sMt;
-            num11 = this.sha1;
-            double num12 = this.shan;
-            double num13 = this.scn;
-            double num14 = this.sMt;
-            double num15 = this.sh;
-            double num16 = this.shf1;
+            double ha = this.shan * this.sMt;
+            ha = this.sha1;
+            double hf = this.shf1;
             // The values for both gears are saved before the branch below, because each gear may
             // need the other's dedendum.
-            double num17 = num11;
-            double num18 = num16;
-            num11 = this.sha2;
-            num16 = this.shf2;
-            double num19 = num11;
-            double num20 = num16;
-            double num21 = Math.Atan(num11 / num9);
-            double num22 = Math.Atan(num16 / num9);
+            double ha1 = ha;
+            double hf1 = hf;
+            ha = this.sha2;
+            hf = this.shf2;
+            double ha2 = ha;
+            double hf2 = hf;
+            double thetaA = Math.Atan(ha / R);
+            double thetaF = Math.Atan(hf / R);
             if (bIsGear1)
             {
-                num11 = num17;
-                double num23 = num18;
-                num21 = Math.Atan(num11 / num9);
-                num22 = Math.Atan(num23 / num9);
+                ha = ha1;
+                double dedendum = hf1;
+                thetaA = Math.Atan(ha / R);
+                thetaF = Math.Atan(dedendum / R);
                 // With CG_ddx checked, the tip angle comes from the mating gear's dedendum rather
                 // than this gear's addendum.
                 if (this.CG_ddx.Checked)
                 {
-                    num21 = Math.Atan(num20 / num9);
+                    thetaA = Math.Atan(hf2 / R);
                 }
             }
             else
             {
-                num11 = num19;
-                double num24 = num20;
-                num21 = Math.Atan(num11 / num9);
-                num22 = Math.Atan(num24 / num9);
+                ha = ha2;
+                double dedendum = hf2;
+                thetaA = Math.Atan(ha / R);
+                thetaF = Math.Atan(dedendum / R);
                 if (this.CG_ddx.Checked)
                 {
-                    num21 = Math.Atan(num18 / num9);
+                    thetaA = Math.Atan(hf1 / R);
                 }
             }
-            double num25 = num7 / 2.0;
-            double num26 = num6 / 2.0;
-            double num27 = num8 / 2.0;
+            double rf = df / 2.0;
+            double r = d / 2.0;
+            double ra = da / 2.0;
             // Axial offset of the root circle. It is later added to every axial coordinate so that
             // positions are measured from the same origin.
-            double num28 = num25 * Math.Tan(num3);
-            double num29 = (num26 - num25) * Math.Tan(num3);
-            double num30 = (num27 - num25) * Math.Tan(num3);
-            double num31 = num29 + num26 / Math.Tan(num3);
-            // The inner end of the tooth lies (num9 - num10) back along the pitch cone from the
+            double num28 = rf * Math.Tan(delta);
+            double num29 = (r - rf) * Math.Tan(delta);
+            double num30 = (ra - rf) * Math.Tan(delta);
+            double num31 = num29 + r / Math.Tan(delta);
+            // The inner end of the tooth lies (R - b) back along the pitch cone from the
             // outer point num31.
-            double num32 = num31 - (num9 - num10) * Math.Cos(num3);
-            double num33 = (num9 - num10) * Math.Sin(num3);
-            double num34 = (num9 - num10) * Math.Tan(num22);
-            double num35 = (num9 - num10) * Math.Tan(num21);
-            double num36 = num32 - num34 * Math.Sin(num3);
-            double num37 = num33 - num34 * Math.Cos(num3);
-            double num38 = num32 + num35 * Math.Sin(num3);
-            double num39 = num33 + num35 * Math.Cos(num3);
-            double num40 = num36 - num37 * Math.Tan(num3);
+            double num32 = num31 - (R - b) * Math.Cos(delta);
+            double num33 = (R - b) * Math.Sin(delta);
+            double num34 = (R - b) * Math.Tan(thetaF);
+            double num35 = (R - b) * Math.Tan(thetaA);
+            double num36 = num32 - num34 * Math.Sin(delta);
+            double num37 = num33 - num34 * Math.Cos(delta);
+            double num38 = num32 + num35 * Math.Sin(delta);
+            double num39 = num33 + num35 * Math.Cos(delta);
+            double num40 = num36 - num37 * Math.Tan(delta);
             // Millimeters are divided by 1000 because SolidWorks API geometry is expressed in
             // meters.
-            num25 /= 1000.0;
-            num26 /= 1000.0;
-            num27 /= 1000.0;
+            rf /= 1000.0;
+            r /= 1000.0;
+            ra /= 1000.0;
             num37 /= 1000.0;
             num33 /= 1000.0;
             num39 /= 1000.0;
@@ -143,22 +139,22 @@ namespace Interop.Office.Core
             array[3] = num36;
             array[4] = num32;
             array[5] = num38;
-            array[6] = num25;
-            array[7] = num26;
-            array[8] = num27;
+            array[6] = rf;
+            array[7] = r;
+            array[8] = ra;
             array[9] = num37;
             array[10] = num33;
             array[11] = num39;
-            array[12] = num21;
-            array[13] = num22;
-            array[14] = num5;
-            array[15] = num3;
+            array[12] = thetaA;
+            array[13] = thetaF;
+            array[14] = beta;
+            array[15] = delta;
             array[16] = num40;
-            array[17] = num;
-            array[18] = num2;
+            array[17] = z;
+            array[18] = zMate;
             array[19] = num28;
-            array[20] = num9 / 1000.0;
-            array[21] = num10 / 1000.0;
+            array[20] = R / 1000.0;
+            array[21] = b / 1000.0;
             return array;
         }
         /// <summary>
