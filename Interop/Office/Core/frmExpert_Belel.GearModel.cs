@@ -39,15 +39,15 @@ namespace Interop.Office.Core
 			double ZGear = arr[17];
 			double ZPivot = arr[18];
 
-			double da = arr[14];
-			double db = arr[15];
-			double daa = arr[12];
-			double dbb = arr[13];
+			double beta = arr[14];
+			double delta = arr[15];
+			double thetaA = arr[12];
+			double thetaF = arr[13];
 			
 			double R = arr[20];
-			double Rn = R / Math.Cos(dbb);
+			double Rn = R / Math.Cos(thetaF);
 			double B2 = arr[21];
-			double m = arr[6];
+			double rf = arr[6];
 			double dac = arr[19];
 			double x0 = arr[0];
 			double x1 = arr[1];
@@ -82,12 +82,12 @@ namespace Interop.Office.Core
 			dimm("x6@草图1", x6, swPart);
 			dimm("y6@草图1", y6, swPart);
 
-			dimm("y1@草图1", m, swPart);
+			dimm("y1@草图1", rf, swPart);
 			dimm("y4@草图1", x5, swPart);
 
 
-			dimm("thf@草图1", dbb, swPart);
-			dimm("tha@草图1", daa, swPart);
+			dimm("thf@草图1", thetaF, swPart);
+			dimm("tha@草图1", thetaA, swPart);
 
 			swPart.EditRebuild3();
             swPart.Extension.SelectByID2("草图3", "SKETCH", 0, 0, 0, false, 0, null, 0);
@@ -116,14 +116,14 @@ namespace Interop.Office.Core
 			dimension.SetSystemValue2((x2 + 0.01), 1);
 			dimension.SetSystemValue2(x2, 1);
 			double zl = x2 - dac;
-			// spl is the helix lead from the module and the angle da, and num1 is the number of
-			// turns across the length zl. Both are then divided or multiplied by cos(db) to follow
-			// the cone's slant.
-			double spl = 2 * Math.PI * m / Math.Tan(da);
+			// spl is the helix lead from the root radius rf and the angle beta, and num1 is the
+			// number of turns across the length zl. Both are then divided or multiplied by
+			// cos(delta) to follow the cone's slant.
+			double spl = 2 * Math.PI * rf / Math.Tan(beta);
 			double num1 = zl / spl;
-			double zlj = db - dbb;
-			spl = spl * Math.Cos(db);
-			num1 = num1 / Math.Cos(db);
+			double zlj = delta - thetaF;
+			spl = spl * Math.Cos(delta);
+			num1 = num1 / Math.Cos(delta);
 			//锥齿轮齿根和齿顶建完了；以下开始建立螺旋线和执行放样
 
 			swPart.EditRebuild3();
@@ -150,12 +150,12 @@ namespace Interop.Office.Core
 			for (int i = 0; i < 6; i++)
 			{
 				double dx = (i) * r1;
-				double ha = dx / Math.Cos(db);
-				double xz = x2 - (R - dx) * Math.Cos(db);
-				double dx2 = (R - dx) * Math.Sin(db);
+				double ha = dx / Math.Cos(delta);
+				double xz = x2 - (R - dx) * Math.Cos(delta);
+				double dx2 = (R - dx) * Math.Sin(delta);
 
 				double dx3 = dx * Rn / R;
-				double adb = dx3 * Math.Cos(db - dbb);
+				double adb = dx3 * Math.Cos(delta - thetaF);
 				double adb2 = adb / spl;
 				//螺旋轨迹:开始角。默认螺旋角为零时也要能执行正确的放样。
 
@@ -194,21 +194,21 @@ namespace Interop.Office.Core
 				{
 					profile[j, 0] = profile[j, 0] / 1000;
 					profile[j, 1] = profile[j, 1] / 1000.0;
-					// Each profile point (x, y) is placed on the cone: y is split by the root
-					// angle db into axial and radial parts, shifted by the section offset ha, and
-					// x becomes the z coordinate. The second loop mirrors it in z to form the
+					// Each profile point (x, y) is placed on the cone: y is split by the cone
+					// angle delta into axial and radial parts, shifted by the section offset ha,
+					// and x becomes the z coordinate. The second loop mirrors it in z to form the
 					// opposite flank.
-					swPart.SketchSpline(pp - j, (Math.Sin(db) * profile[j, 1] + ha), (Math.Cos(db) * profile[j, 1]), profile[j, 0]);
+					swPart.SketchSpline(pp - j, (Math.Sin(delta) * profile[j, 1] + ha), (Math.Cos(delta) * profile[j, 1]), profile[j, 0]);
 				}
 
 				for (int j = 0; j <= pp; j++)
 				{
-					swPart.SketchSpline(pp - j, (Math.Sin(db) * profile[j, 1] + ha), (Math.Cos(db) * profile[j, 1]), -profile[j, 0]);
+					swPart.SketchSpline(pp - j, (Math.Sin(delta) * profile[j, 1] + ha), (Math.Cos(delta) * profile[j, 1]), -profile[j, 0]);
 				}
 				//其它辅助线
 				swPart.CreateLine2(ha, 0, 0, xz, dx2, 0).ConstructionGeometry = true;
-				swPart.CreateLine2((Math.Sin(db) * profile[0, 1] + ha), (Math.Cos(db) * profile[0, 1]), profile[0, 0], (Math.Sin(db) * profile[0, 1] + ha), (Math.Cos(db) * profile[0, 1]), -profile[0, 0]);
-				swPart.CreateLine2((Math.Sin(db) * profile[pp, 1] + ha), (Math.Cos(db) * profile[pp, 1]), profile[pp, 0], (Math.Sin(db) * profile[pp, 1] + ha), (Math.Cos(db) * profile[pp, 1]), -profile[pp, 0]);
+				swPart.CreateLine2((Math.Sin(delta) * profile[0, 1] + ha), (Math.Cos(delta) * profile[0, 1]), profile[0, 0], (Math.Sin(delta) * profile[0, 1] + ha), (Math.Cos(delta) * profile[0, 1]), -profile[0, 0]);
+				swPart.CreateLine2((Math.Sin(delta) * profile[pp, 1] + ha), (Math.Cos(delta) * profile[pp, 1]), profile[pp, 0], (Math.Sin(delta) * profile[pp, 1] + ha), (Math.Cos(delta) * profile[pp, 1]), -profile[pp, 0]);
 				swAPI.SetAtrByModel(("G_Dn_" + i.ToString()), profile[101, 0].ToString(), swPart);
 				swAPI.SetAtrByModel(("G_Df_" + i.ToString()), profile[102, 0].ToString(), swPart);
 				swAPI.SetAtrByModel(("G_Db_" + i.ToString()), profile[103, 0].ToString(), swPart);
