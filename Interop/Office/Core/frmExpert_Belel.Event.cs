@@ -719,7 +719,6 @@ namespace Interop.Office.Core
                 return;
             }
 
-            GetSystemPath gsp = new GetSystemPath();
             // Using the tick count as the file name gives each insertion its own temporary
             // workbook.
             string tempFile = System.IO.Path.GetTempPath() + DateTime.Now.Ticks.ToString() + sExcelExtension;

@@ -1,9 +1,0 @@
-namespace Interop.Office.Core
-{
-    /// <summary>
-    /// The Windows system folders (SystemPathName). The program only creates it.
-    /// </summary>
-    internal class GetSystemPath
-    {
-    }
-}
