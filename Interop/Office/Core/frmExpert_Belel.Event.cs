@@ -123,7 +123,7 @@ namespace Interop.Office.Core
         }
 
        
-        void button1_Click(object sender, EventArgs e)
+        void btnRatioHelp_Click(object sender, EventArgs e)
         {
             StringOperate.Alert("齿宽系数一般取0.25～0.33。", "齿宽系数", MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
@@ -184,9 +184,9 @@ namespace Interop.Office.Core
                 if (Convert.ToDouble(txtP1.Text) != sP1)
                 {
                     P1 = Convert.ToDouble(txtP1.Text);
-                    // updata4 writes txtP1 again from sP1. That re-enters this handler, but the
+                    // RefreshForces writes txtP1 again from sP1. That re-enters this handler, but the
                     // value now matches, so the inner branch is skipped.
-                    updata4();
+                    RefreshForces();
                 }
             }
             catch (Exception ex)
@@ -206,7 +206,7 @@ namespace Interop.Office.Core
                     // in double. Comparing a float value against a double can make the check
                     // differ on the round-trip.
                     E = Convert.ToSingle(txtE.Text);
-                    updata4();
+                    RefreshForces();
                 }
             }
             catch (Exception ex)
@@ -224,7 +224,7 @@ namespace Interop.Office.Core
                 if (Convert.ToDouble(txtN1.Text) != sN1)
                 {
                     N1 = Convert.ToDouble(txtN1.Text);
-                    updata4();
+                    RefreshForces();
                 }
             }
             catch (Exception ex)
@@ -332,14 +332,12 @@ namespace Interop.Office.Core
         void cmbJmin_TextChanged(object sender, EventArgs e)
         {
             Jmin = cmbJmin.Text;
-            Jmin = cmbJmin.Text;
             // Ess depends on the Jmin selection, so it is refreshed right after.
             txtJ_Ess.Text = JEss1;
         }
 
         void cmbJmax_TextChanged(object sender, EventArgs e)
         {
-            Jmax = cmbJmax.Text;
             Jmax = cmbJmax.Text;
             // Ts depends on the Jmax selection.
             txtJ_Ts.Text = JTs1;
@@ -681,7 +679,7 @@ namespace Interop.Office.Core
                 var confObj = d.ConfigurationManager.ActiveConfiguration;
                 if (confObj != null)
                 {
-                    confName = (confObj as SolidWorks.Interop.sldworks.Configuration).Name;
+                    confName = confObj.Name;
                 }
                 var custPropMgr = d.Extension.get_CustomPropertyManager(confName);
 
@@ -721,7 +719,6 @@ namespace Interop.Office.Core
                 return;
             }
 
-            GetSystemPath gsp = new GetSystemPath();
             // Using the tick count as the file name gives each insertion its own temporary
             // workbook.
             string tempFile = System.IO.Path.GetTempPath() + DateTime.Now.Ticks.ToString() + sExcelExtension;
@@ -763,7 +760,7 @@ namespace Interop.Office.Core
 
 
         //更新数据
-        private void Updata2()
+        private void RefreshDimensions()
         {
             // Popup style on btnGear2 marks gear 2 as the gear being shown. Any other style shows
             // gear 1.
@@ -829,7 +826,7 @@ namespace Interop.Office.Core
 
 
 
-        private void updata1()
+        private void RefreshInputs()
         {
             try
             {
@@ -861,7 +858,7 @@ namespace Interop.Office.Core
             }
 
         }
-        private void updata4()
+        private void RefreshForces()
         {
             txtP1.Text = Convert.ToString(sP1);
             txtP2.Text = Convert.ToString(Math.Round(sP2, 3));
