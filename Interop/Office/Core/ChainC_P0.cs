@@ -21,7 +21,7 @@ namespace Interop.Office.Core
             this.strP = P.Trim();
         }
 
-        private void Chain_B_DX_Load(object sender, EventArgs e)
+        private void ChainC_P0_Load(object sender, EventArgs e)
         {
             StringOperate.Big5Convert(this.FindForm());
             this.pictureBox1.Image = Image.FromFile((AllData.StartUpPath + "\\WYX\\chain\\IMG\\ChainC_P0.png").Replace('\\', System.IO.Path.DirectorySeparatorChar));
@@ -392,7 +392,7 @@ namespace Interop.Office.Core
             this.ShowInTaskbar = false;
             base.StartPosition = FormStartPosition.CenterParent;
             this.Text = "宽度b=1mm时的额定功率曲线图";
-            base.Load += this.Chain_B_DX_Load;
+            base.Load += this.ChainC_P0_Load;
             ((ISupportInitialize)this.pictureBox1).EndInit();
             base.ResumeLayout(false);
             base.PerformLayout();

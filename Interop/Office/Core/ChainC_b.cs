@@ -39,7 +39,7 @@ namespace Interop.Office.Core
             }
         }
 
-        private void Belt_P_P0_Load(object sender, EventArgs e)
+        private void ChainC_b_Load(object sender, EventArgs e)
         {
             try
             {
@@ -92,7 +92,7 @@ namespace Interop.Office.Core
         /// Wired to Click, not SelectionChanged, so only a user click copies the row's width into
         /// txt_b.
         /// </summary>
-        private void dataGridView1_SelectionChanged(object sender, EventArgs e)
+        private void dataGridView1_Click(object sender, EventArgs e)
         {
             bool flag = this.dataGridView1.SelectedCells.Count > 0;
             if (flag)
@@ -143,7 +143,7 @@ namespace Interop.Office.Core
             this.dataGridView1.RowTemplate.Height = 23;
             this.dataGridView1.Size = new Size(423, 184);
             this.dataGridView1.TabIndex = 3;
-            this.dataGridView1.Click += this.dataGridView1_SelectionChanged;
+            this.dataGridView1.Click += this.dataGridView1_Click;
             this.button1.DialogResult = DialogResult.OK;
             this.button1.Location = new Point(255, 193);
             this.button1.Name = "button1";
@@ -263,7 +263,7 @@ namespace Interop.Office.Core
             this.ShowInTaskbar = false;
             base.StartPosition = FormStartPosition.CenterParent;
             this.Text = "选择带节距Pb";
-            base.Load += this.Belt_P_P0_Load;
+            base.Load += this.ChainC_b_Load;
             ((ISupportInitialize)this.dataGridView1).EndInit();
             base.ResumeLayout(false);
             base.PerformLayout();

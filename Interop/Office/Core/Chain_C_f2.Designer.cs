@@ -106,7 +106,7 @@ namespace Interop.Office.Core
          base.ShowInTaskbar = false;
          base.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
          this.Text = "第二步:选择带型(根据功率和转速单击相应的区域)";
-         base.Load += new System.EventHandler(this.Chain_B_DX_Load);
+         base.Load += new System.EventHandler(this.Chain_C_f2_Load);
          ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).EndInit();
          base.ResumeLayout(false);
          base.PerformLayout();

@@ -38,7 +38,7 @@ namespace Interop.Office.Core
                 return AllData.StartUpPath + "\\RENLADOR\\chain\\";
             }
         }
-        private void Chain_B_DX_Load(object sender, EventArgs e)
+        private void Chain_C_f2_Load(object sender, EventArgs e)
         {
             System.Drawing.Image image = System.Drawing.Image.FromFile((this.beltStartPath + "IMG\\" + this.iType.ToString() + ".jpg").Replace('\\', System.IO.Path.DirectorySeparatorChar));
             if (image != null)
