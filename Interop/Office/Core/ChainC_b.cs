@@ -16,10 +16,10 @@ namespace Interop.Office.Core
         internal ChainC_b(string type, string B0, bool bIsInner)
         {
             this.strType = "";
-            this.bTypeIsInner = "内";
+            this.strGuideType = "内";
             this.InitializeComponent();
             this.strType = type;
-            this.bTypeIsInner = (bIsInner ? "内" : "外");
+            this.strGuideType = (bIsInner ? "内" : "外");
             this.dbB0 = Convert.ToDouble(B0);
         }
 
@@ -45,7 +45,7 @@ namespace Interop.Office.Core
             {
                 // Quotes are doubled so a chain number containing ' stays inside the SQL literal;
                 // rows come back in ID order, which the first-fit scan below relies on.
-                DataTable dataTable = this.db.DBTable("select * from [CXL_L] where [链号]='" + (this.strType ?? "").Replace("'", "''") + "' and [导向形式]='" + (this.bTypeIsInner ?? "").Replace("'", "''") + "' order by ID asc");
+                DataTable dataTable = this.db.DBTable("select * from [CXL_L] where [链号]='" + (this.strType ?? "").Replace("'", "''") + "' and [导向形式]='" + (this.strGuideType ?? "").Replace("'", "''") + "' order by ID asc");
                 this.dataGridView1.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.None;
                 this.dataGridView1.DataSource = dataTable;
                 this.dataGridView1.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells;
@@ -275,7 +275,7 @@ namespace Interop.Office.Core
 
         internal double dbB0;
 
-        internal string bTypeIsInner;
+        internal string strGuideType;
 
         private IContainer components;
 

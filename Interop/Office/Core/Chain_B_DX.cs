@@ -56,7 +56,7 @@ namespace Interop.Office.Core
       /// Base folder of the chart images, always ending in a backslash so file names can be
       /// appended directly.
       /// </summary>
-      internal string beltStartPath
+      internal string chainStartPath
       {
          get
          {
@@ -68,7 +68,7 @@ namespace Interop.Office.Core
       {
          // The chart file is named by iType, for example "1.gif" for type 1. FromFile throws when
          // the file is missing, so the null check below never skips anything.
-         System.Drawing.Image image = System.Drawing.Image.FromFile((this.beltStartPath + "IMG\\" + this.iType.ToString() + ".gif").Replace('\\', System.IO.Path.DirectorySeparatorChar));
+         System.Drawing.Image image = System.Drawing.Image.FromFile((this.chainStartPath + "IMG\\" + this.iType.ToString() + ".gif").Replace('\\', System.IO.Path.DirectorySeparatorChar));
          if (image != null)
          {
             this.pictureBox1.Width = image.Width;

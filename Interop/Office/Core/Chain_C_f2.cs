@@ -31,7 +31,7 @@ namespace Interop.Office.Core
             this.InitializeComponent();
             this.i_Z1 = i_Z1;
         }
-        internal string beltStartPath
+        internal string chainStartPath
         {
             get
             {
@@ -40,7 +40,7 @@ namespace Interop.Office.Core
         }
         private void Chain_C_f2_Load(object sender, EventArgs e)
         {
-            System.Drawing.Image image = System.Drawing.Image.FromFile((this.beltStartPath + "IMG\\" + this.iType.ToString() + ".jpg").Replace('\\', System.IO.Path.DirectorySeparatorChar));
+            System.Drawing.Image image = System.Drawing.Image.FromFile((this.chainStartPath + "IMG\\" + this.iType.ToString() + ".jpg").Replace('\\', System.IO.Path.DirectorySeparatorChar));
             if (image != null)
             {
                 this.pictureBox1.Width = image.Width;
