@@ -136,12 +136,12 @@ namespace Interop.Office.Core
         }
 
         /// <summary>
-        /// Angle carries the speed n1. Speeds map to pixel columns and power values to pixel rows,
+        /// str_n1 is the speed n1. Speeds map to pixel columns and power values to pixel rows,
         /// both by linear interpolation between calibrated ticks.
         /// </summary>
-        private void GetPoint_C(string Angle)
+        private void GetPoint_C(string str_n1)
         {
-            float[] array = new float[]
+            float[] powerTicks = new float[]
             {
                 0.02f,
                 0.04f,
@@ -157,7 +157,7 @@ namespace Interop.Office.Core
                 1.5f,
                 1.6f
             };
-            int[] array2 = new int[]
+            int[] powerRows = new int[]
             {
                 387,
                 327,
@@ -173,7 +173,7 @@ namespace Interop.Office.Core
                 6,
                 0
             };
-            float[] array3 = new float[]
+            float[] speedTicks = new float[]
             {
                 80f,
                 100f,
@@ -188,7 +188,7 @@ namespace Interop.Office.Core
                 4000f,
                 6000f
             };
-            int[] array4 = new int[]
+            int[] speedColumns = new int[]
             {
                 47,
                 74,
@@ -203,28 +203,28 @@ namespace Interop.Office.Core
                 401,
                 436
             };
-            int num = array3.Length;
+            int speedCount = speedTicks.Length;
             try
             {
-                float num2 = Convert.ToSingle(Angle);
-                int num3 = 1;
-                while (num3 < num)
+                float speed = Convert.ToSingle(str_n1);
+                int tick = 1;
+                while (tick < speedCount)
                 {
                     // Finds the first speed tick after 80 at or above the input, so that 80 itself
                     // lies in the first interval (column 47); a lower speed lies left of the
                     // chart's axis, and speeds above 6000 find nothing.
-                    bool flag = num2 <= array3[num3];
+                    bool flag = speed <= speedTicks[tick];
                     if (flag)
                     {
-                        int num4 = num3;
-                        int num5 = num3 - 1;
-                        float num6 = array3[num4];
-                        float num7 = array3[num5];
-                        int num8 = array4[num4];
-                        int num9 = array4[num5];
+                        int hi = tick;
+                        int lo = tick - 1;
+                        float hiSpeed = speedTicks[hi];
+                        float loSpeed = speedTicks[lo];
+                        int hiPixel = speedColumns[hi];
+                        int loPixel = speedColumns[lo];
                         // Linear interpolation of the column, e.g. speed 300 between 200→134 and
                         // 400→197 gives 134 + 63·100/200 ≈ 165.
-                        int num10 = Convert.ToInt16((double)(num8 + (num9 - num8) * (num2 - num6) / (num7 - num6)));
+                        int x = Convert.ToInt16((double)(hiPixel + (loPixel - hiPixel) * (speed - hiSpeed) / (loSpeed - hiSpeed)));
                         Bitmap image = (Bitmap)this.pictureBox1.Image;
                         bool flag2 = image != null;
                         if (flag2)
@@ -234,11 +234,11 @@ namespace Interop.Office.Core
                             // matching pixel wins.
                             for (int i = 1; i < 387; i++)
                             {
-                                Color pixel = image.GetPixel(num10, i);
-                                int num11 = pixel.R;
-                                int num12 = pixel.G;
-                                int num13 = pixel.B;
-                                bool flag3 = num11 < this.RRR + 10 && num11 > this.RRR - 10 && num12 < this.GGG + 10 && num12 > this.GGG - 10 && num13 < this.BBB + 10 && num13 > this.BBB - 10;
+                                Color pixel = image.GetPixel(x, i);
+                                int r = pixel.R;
+                                int g = pixel.G;
+                                int b = pixel.B;
+                                bool flag3 = r < this.RRR + 10 && r > this.RRR - 10 && g < this.GGG + 10 && g > this.GGG - 10 && b < this.BBB + 10 && b > this.BBB - 10;
                                 if (flag3)
                                 {
                                     int y = i;
@@ -246,34 +246,34 @@ namespace Interop.Office.Core
                                     // The red lines go down to the x axis at row 387 and left to
                                     // column 47, which mark the chart's origin.
                                     Pen pen = new Pen(Color.Red);
-                                    graphics.DrawLine(pen, new Point(num10, y), new Point(num10, 387));
-                                    graphics.DrawLine(pen, new Point(num10, y), new Point(47, y));
+                                    graphics.DrawLine(pen, new Point(x, y), new Point(x, 387));
+                                    graphics.DrawLine(pen, new Point(x, y), new Point(47, y));
                                     pen.Dispose();
                                     graphics.Dispose();
-                                    int num14 = array.Length;
-                                    for (int j = 0; j < num14; j++)
+                                    int powerCount = powerTicks.Length;
+                                    for (int j = 0; j < powerCount; j++)
                                     {
                                         // Power ticks rise as y falls; the first tick row above y
                                         // brackets it with the previous one. If y lies below row
                                         // 387 no tick matches and P0 is left unset.
-                                        bool flag4 = y > array2[j];
+                                        bool flag4 = y > powerRows[j];
                                         if (flag4)
                                         {
-                                            num5 = j - 1;
-                                            num8 = array2[j];
-                                            num9 = array2[j - 1];
-                                            float num15 = array[j];
-                                            float num16 = array[j - 1];
-                                            float num17 = num15 - num16;
-                                            float num18 = num8 - num9;
-                                            float num19 = num8 - y;
+                                            lo = j - 1;
+                                            hiPixel = powerRows[j];
+                                            loPixel = powerRows[j - 1];
+                                            float hiPower = powerTicks[j];
+                                            float loPower = powerTicks[j - 1];
+                                            float powerStep = hiPower - loPower;
+                                            float pixelStep = hiPixel - loPixel;
+                                            float pixelOffset = hiPixel - y;
                                             // Interpolates power between the two ticks and rounds
                                             // it to two decimals, e.g. y = 150 between 0.2 at row
                                             // 171 and 0.4 at row 124 gives 0.4 −
                                             // 0.2·(124−150)/(124−171) ≈ 0.29.
-                                            float num20 = num15 - num17 * num19 / num18;
-                                            num20 = (float)Math.Round(num20, 2);
-                                            this.txt_P0.Text = num20.ToString();
+                                            float p0 = hiPower - powerStep * pixelOffset / pixelStep;
+                                            p0 = (float)Math.Round(p0, 2);
+                                            this.txt_P0.Text = p0.ToString();
                                             break;
                                         }
                                     }
@@ -283,7 +283,7 @@ namespace Interop.Office.Core
                         }
                         break;
                     }
-                    num3++;
+                    tick++;
                 }
             }
             catch
