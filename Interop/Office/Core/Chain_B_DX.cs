@@ -98,21 +98,21 @@ namespace Interop.Office.Core
       /// </summary>
       private void pictureBox1_MouseClick(object sender, System.Windows.Forms.MouseEventArgs e)
       {
-         int num = e.X;
-         int num2 = e.Y;
-         int num3 = 1;
-         this.txt_x.Text = num.ToString();
-         this.txt_y.Text = num2.ToString();
+         int x = e.X;
+         int y = e.Y;
+         int tries = 1;
+         this.txt_x.Text = x.ToString();
+         this.txt_y.Text = y.ToString();
          while (true)
          {
             // GetPixel needs a Bitmap. A gif loaded by Image.FromFile is one, but any image that
             // is not leaves the result unchanged, and so does a walk that leaves the image.
             System.Drawing.Bitmap bitmap = this.pictureBox1.Image as System.Drawing.Bitmap;
-            if (bitmap == null || num >= bitmap.Width || num2 >= bitmap.Height)
+            if (bitmap == null || x >= bitmap.Width || y >= bitmap.Height)
             {
                break;
             }
-            System.Drawing.Color pixel = bitmap.GetPixel(num, num2);
+            System.Drawing.Color pixel = bitmap.GetPixel(x, y);
             int r = (int)pixel.R;
             int g = (int)pixel.G;
             int b = (int)pixel.B;
@@ -133,12 +133,12 @@ namespace Interop.Office.Core
             }
             // An empty result means no colour band matched. The loop ends on the first match or
             // after the 10th try, whichever comes first.
-            if (!(this.txtB_Result.Text == "") || num3++ >= 10)
+            if (!(this.txtB_Result.Text == "") || tries++ >= 10)
             {
                break;
             }
-            num++;
-            num2++;
+            x++;
+            y++;
          }
       }
 
@@ -388,14 +388,14 @@ namespace Interop.Office.Core
       }
 
       /// <summary>
-      /// Draws a horizontal line for str_n1 and a vertical line for str_ka on the A chart, then
+      /// Draws a horizontal line for str_Pd and a vertical line for str_V1 on the A chart, then
       /// clicks where they cross. Each value is placed by straight-line interpolation between its
       /// two neighbouring tick values. The tick tables are pixel positions on the chart image, so
       /// they must match it.
       /// </summary>
-      private void GetPoint_A(string str_n1, string str_ka)
+      private void GetPoint_A(string str_Pd, string str_V1)
       {
-         float[] array = new float[]
+         float[] rowTicks = new float[]
          {
             0.1f,
             0.35f,
@@ -408,7 +408,7 @@ namespace Interop.Office.Core
             500f,
             600f
          };
-         int[] array2 = new int[]
+         int[] rowPixels = new int[]
          {
             277,
             239,
@@ -421,7 +421,7 @@ namespace Interop.Office.Core
             42,
             26
          };
-         float[] array3 = new float[]
+         float[] columnTicks = new float[]
          {
             1f,
             5f,
@@ -433,7 +433,7 @@ namespace Interop.Office.Core
             1000f,
             5000f
          };
-         int[] array4 = new int[]
+         int[] columnPixels = new int[]
          {
             54,
             129,
@@ -445,32 +445,31 @@ namespace Interop.Office.Core
             385,
             471
          };
-         int num = array.Length;
-         int num2 = 0;
-         int num3 = 0;
+         int rowTickCount = rowTicks.Length;
+         int y = 0;
+         int x = 0;
          try
          {
-            float num4 = Convert.ToSingle(str_n1);
-            for (int i = 0; i < num; i++)
+            float value = Convert.ToSingle(str_Pd);
+            for (int i = 0; i < rowTickCount; i++)
             {
                // The first tick at or above the value sets the upper end of the interval. A value
-               // at or below the first tick gives i = 0, so array[-1] throws and the empty catch
-               // skips the line. A value above the last tick draws nothing. Either way num2 stays
-               // 0.
-               if (num4 <= array[i])
+               // at or below the first tick gives i = 0, so rowTicks[-1] throws and the empty catch
+               // skips the line. A value above the last tick draws nothing. Either way y stays 0.
+               if (value <= rowTicks[i])
                {
-                  int num5 = i;
-                  int num6 = i - 1;
-                  float num7 = array[num5];
-                  float num8 = array[num6];
-                  int num9 = array2[num5];
-                  int num10 = array2[num6];
+                  int hi = i;
+                  int lo = i - 1;
+                  float hiValue = rowTicks[hi];
+                  float loValue = rowTicks[lo];
+                  int hiPixel = rowPixels[hi];
+                  int loPixel = rowPixels[lo];
                   // Worked example: a value of 2 lies between ticks 1 and 5, at pixels 211 and
                   // 167, so y = 167 + (211 - 167) * (2 - 5) / (1 - 5) = 200.
-                  num2 = Convert.ToInt16((double)num9 + (double)((float)(num10 - num9) * (num4 - num7) / (num8 - num7)));
+                  y = Convert.ToInt16((double)hiPixel + (double)((float)(loPixel - hiPixel) * (value - hiValue) / (loValue - hiValue)));
                   System.Drawing.Graphics graphics = this.pictureBox1.CreateGraphics();
                   System.Drawing.Pen pen = new System.Drawing.Pen(System.Drawing.Color.Red);
-                  graphics.DrawLine(pen, new System.Drawing.Point(54, num2), new System.Drawing.Point(471, num2));
+                  graphics.DrawLine(pen, new System.Drawing.Point(54, y), new System.Drawing.Point(471, y));
                   pen.Dispose();
                   graphics.Dispose();
                   break;
@@ -480,27 +479,27 @@ namespace Interop.Office.Core
          catch
          {
          }
-         int num11 = array3.Length;
+         int columnTickCount = columnTicks.Length;
          try
          {
-            float num12 = Convert.ToSingle(str_ka);
-            for (int j = 0; j < num11; j++)
+            float value = Convert.ToSingle(str_V1);
+            for (int j = 0; j < columnTickCount; j++)
             {
                // Same lookup for the second value. For 20, between ticks 10 and 36 at pixels 164
                // and 223: x = 223 + (164 - 223) * (20 - 36) / (10 - 36) ≈ 186.7, which rounds to
                // 187.
-               if (num12 <= array3[j])
+               if (value <= columnTicks[j])
                {
-                  int num13 = j;
-                  int num14 = j - 1;
-                  float num15 = array3[num13];
-                  float num16 = array3[num14];
-                  int num17 = array4[num13];
-                  int num18 = array4[num14];
-                  num3 = Convert.ToInt16((double)num17 + (double)((float)(num18 - num17) * (num12 - num15) / (num16 - num15)));
+                  int hi = j;
+                  int lo = j - 1;
+                  float hiValue = columnTicks[hi];
+                  float loValue = columnTicks[lo];
+                  int hiPixel = columnPixels[hi];
+                  int loPixel = columnPixels[lo];
+                  x = Convert.ToInt16((double)hiPixel + (double)((float)(loPixel - hiPixel) * (value - hiValue) / (loValue - hiValue)));
                   System.Drawing.Graphics graphics2 = this.pictureBox1.CreateGraphics();
                   System.Drawing.Pen pen2 = new System.Drawing.Pen(System.Drawing.Color.Red);
-                  graphics2.DrawLine(pen2, new System.Drawing.Point(num3, 26), new System.Drawing.Point(num3, 277));
+                  graphics2.DrawLine(pen2, new System.Drawing.Point(x, 26), new System.Drawing.Point(x, 277));
                   pen2.Dispose();
                   graphics2.Dispose();
                   break;
@@ -512,18 +511,18 @@ namespace Interop.Office.Core
          }
          // The click is only simulated when both lines were placed. A result of exactly 0 would
          // also count as "not found", but no tick maps to pixel 0.
-         if (num3 != 0 && num2 != 0)
+         if (x != 0 && y != 0)
          {
-            this.pictureBox1_MouseClick(this.pictureBox1, new System.Windows.Forms.MouseEventArgs(System.Windows.Forms.MouseButtons.Left, 1, num3, num2, 0));
+            this.pictureBox1_MouseClick(this.pictureBox1, new System.Windows.Forms.MouseEventArgs(System.Windows.Forms.MouseButtons.Left, 1, x, y, 0));
          }
       }
 
       /// <summary>
       /// Same as GetPoint_A on the B chart, which uses the same tick tables and line ends.
       /// </summary>
-      private void GetPoint_B(string str_n1, string str_ka)
+      private void GetPoint_B(string str_Pd, string str_V1)
       {
-         float[] array = new float[]
+         float[] rowTicks = new float[]
          {
             0.1f,
             0.35f,
@@ -536,7 +535,7 @@ namespace Interop.Office.Core
             500f,
             600f
          };
-         int[] array2 = new int[]
+         int[] rowPixels = new int[]
          {
             277,
             239,
@@ -549,7 +548,7 @@ namespace Interop.Office.Core
             42,
             26
          };
-         float[] array3 = new float[]
+         float[] columnTicks = new float[]
          {
             1f,
             5f,
@@ -561,7 +560,7 @@ namespace Interop.Office.Core
             1000f,
             5000f
          };
-         int[] array4 = new int[]
+         int[] columnPixels = new int[]
          {
             54,
             129,
@@ -573,26 +572,26 @@ namespace Interop.Office.Core
             385,
             471
          };
-         int num = array.Length;
-         int num2 = 0;
-         int num3 = 0;
+         int rowTickCount = rowTicks.Length;
+         int y = 0;
+         int x = 0;
          try
          {
-            float num4 = Convert.ToSingle(str_n1);
-            for (int i = 0; i < num; i++)
+            float value = Convert.ToSingle(str_Pd);
+            for (int i = 0; i < rowTickCount; i++)
             {
-               if (num4 <= array[i])
+               if (value <= rowTicks[i])
                {
-                  int num5 = i;
-                  int num6 = i - 1;
-                  float num7 = array[num5];
-                  float num8 = array[num6];
-                  int num9 = array2[num5];
-                  int num10 = array2[num6];
-                  num2 = Convert.ToInt16((double)num9 + (double)((float)(num10 - num9) * (num4 - num7) / (num8 - num7)));
+                  int hi = i;
+                  int lo = i - 1;
+                  float hiValue = rowTicks[hi];
+                  float loValue = rowTicks[lo];
+                  int hiPixel = rowPixels[hi];
+                  int loPixel = rowPixels[lo];
+                  y = Convert.ToInt16((double)hiPixel + (double)((float)(loPixel - hiPixel) * (value - hiValue) / (loValue - hiValue)));
                   System.Drawing.Graphics graphics = this.pictureBox1.CreateGraphics();
                   System.Drawing.Pen pen = new System.Drawing.Pen(System.Drawing.Color.Red);
-                  graphics.DrawLine(pen, new System.Drawing.Point(54, num2), new System.Drawing.Point(471, num2));
+                  graphics.DrawLine(pen, new System.Drawing.Point(54, y), new System.Drawing.Point(471, y));
                   pen.Dispose();
                   graphics.Dispose();
                   break;
@@ -602,24 +601,24 @@ namespace Interop.Office.Core
          catch
          {
          }
-         int num11 = array3.Length;
+         int columnTickCount = columnTicks.Length;
          try
          {
-            float num12 = Convert.ToSingle(str_ka);
-            for (int j = 0; j < num11; j++)
+            float value = Convert.ToSingle(str_V1);
+            for (int j = 0; j < columnTickCount; j++)
             {
-               if (num12 <= array3[j])
+               if (value <= columnTicks[j])
                {
-                  int num13 = j;
-                  int num14 = j - 1;
-                  float num15 = array3[num13];
-                  float num16 = array3[num14];
-                  int num17 = array4[num13];
-                  int num18 = array4[num14];
-                  num3 = Convert.ToInt16((double)num17 + (double)((float)(num18 - num17) * (num12 - num15) / (num16 - num15)));
+                  int hi = j;
+                  int lo = j - 1;
+                  float hiValue = columnTicks[hi];
+                  float loValue = columnTicks[lo];
+                  int hiPixel = columnPixels[hi];
+                  int loPixel = columnPixels[lo];
+                  x = Convert.ToInt16((double)hiPixel + (double)((float)(loPixel - hiPixel) * (value - hiValue) / (loValue - hiValue)));
                   System.Drawing.Graphics graphics2 = this.pictureBox1.CreateGraphics();
                   System.Drawing.Pen pen2 = new System.Drawing.Pen(System.Drawing.Color.Red);
-                  graphics2.DrawLine(pen2, new System.Drawing.Point(num3, 26), new System.Drawing.Point(num3, 277));
+                  graphics2.DrawLine(pen2, new System.Drawing.Point(x, 26), new System.Drawing.Point(x, 277));
                   pen2.Dispose();
                   graphics2.Dispose();
                   break;
@@ -629,9 +628,9 @@ namespace Interop.Office.Core
          catch
          {
          }
-         if (num3 != 0 && num2 != 0)
+         if (x != 0 && y != 0)
          {
-            this.pictureBox1_MouseClick(this.pictureBox1, new System.Windows.Forms.MouseEventArgs(System.Windows.Forms.MouseButtons.Left, 1, num3, num2, 0));
+            this.pictureBox1_MouseClick(this.pictureBox1, new System.Windows.Forms.MouseEventArgs(System.Windows.Forms.MouseButtons.Left, 1, x, y, 0));
          }
       }
 
@@ -640,9 +639,9 @@ namespace Interop.Office.Core
       /// 428 and the vertical line spans 13 to 569. For 0.25, between 0.2 and 0.3 at pixels 541 and
       /// 492: y = 492 + (541 - 492) * (0.25 - 0.3) / (0.2 - 0.3) = 516.5, which rounds to 516.
       /// </summary>
-      private void GetPoint_D(string str_n1, string str_ka)
+      private void GetPoint_D(string str_Pd, string str_V1)
       {
-         float[] array = new float[]
+         float[] rowTicks = new float[]
          {
             0.15f,
             0.2f,
@@ -668,7 +667,7 @@ namespace Interop.Office.Core
             15f,
             20f
          };
-         int[] array2 = new int[]
+         int[] rowPixels = new int[]
          {
             569,
             541,
@@ -694,7 +693,7 @@ namespace Interop.Office.Core
             43,
             13
          };
-         float[] array3 = new float[]
+         float[] columnTicks = new float[]
          {
             4f,
             5f,
@@ -709,7 +708,7 @@ namespace Interop.Office.Core
             40f,
             48f
          };
-         int[] array4 = new int[]
+         int[] columnPixels = new int[]
          {
             54,
             94,
@@ -724,26 +723,26 @@ namespace Interop.Office.Core
             400,
             428
          };
-         int num = array.Length;
-         int num2 = 0;
-         int num3 = 0;
+         int rowTickCount = rowTicks.Length;
+         int y = 0;
+         int x = 0;
          try
          {
-            float num4 = Convert.ToSingle(str_n1);
-            for (int i = 0; i < num; i++)
+            float value = Convert.ToSingle(str_Pd);
+            for (int i = 0; i < rowTickCount; i++)
             {
-               if (num4 <= array[i])
+               if (value <= rowTicks[i])
                {
-                  int num5 = i;
-                  int num6 = i - 1;
-                  float num7 = array[num5];
-                  float num8 = array[num6];
-                  int num9 = array2[num5];
-                  int num10 = array2[num6];
-                  num2 = Convert.ToInt16((double)num9 + (double)((float)(num10 - num9) * (num4 - num7) / (num8 - num7)));
+                  int hi = i;
+                  int lo = i - 1;
+                  float hiValue = rowTicks[hi];
+                  float loValue = rowTicks[lo];
+                  int hiPixel = rowPixels[hi];
+                  int loPixel = rowPixels[lo];
+                  y = Convert.ToInt16((double)hiPixel + (double)((float)(loPixel - hiPixel) * (value - hiValue) / (loValue - hiValue)));
                   System.Drawing.Graphics graphics = this.pictureBox1.CreateGraphics();
                   System.Drawing.Pen pen = new System.Drawing.Pen(System.Drawing.Color.Red);
-                  graphics.DrawLine(pen, new System.Drawing.Point(54, num2), new System.Drawing.Point(428, num2));
+                  graphics.DrawLine(pen, new System.Drawing.Point(54, y), new System.Drawing.Point(428, y));
                   pen.Dispose();
                   graphics.Dispose();
                   break;
@@ -753,24 +752,24 @@ namespace Interop.Office.Core
          catch
          {
          }
-         int num11 = array3.Length;
+         int columnTickCount = columnTicks.Length;
          try
          {
-            float num12 = Convert.ToSingle(str_ka);
-            for (int j = 0; j < num11; j++)
+            float value = Convert.ToSingle(str_V1);
+            for (int j = 0; j < columnTickCount; j++)
             {
-               if (num12 <= array3[j])
+               if (value <= columnTicks[j])
                {
-                  int num13 = j;
-                  int num14 = j - 1;
-                  float num15 = array3[num13];
-                  float num16 = array3[num14];
-                  int num17 = array4[num13];
-                  int num18 = array4[num14];
-                  num3 = Convert.ToInt16((double)num17 + (double)((float)(num18 - num17) * (num12 - num15) / (num16 - num15)));
+                  int hi = j;
+                  int lo = j - 1;
+                  float hiValue = columnTicks[hi];
+                  float loValue = columnTicks[lo];
+                  int hiPixel = columnPixels[hi];
+                  int loPixel = columnPixels[lo];
+                  x = Convert.ToInt16((double)hiPixel + (double)((float)(loPixel - hiPixel) * (value - hiValue) / (loValue - hiValue)));
                   System.Drawing.Graphics graphics2 = this.pictureBox1.CreateGraphics();
                   System.Drawing.Pen pen2 = new System.Drawing.Pen(System.Drawing.Color.Red);
-                  graphics2.DrawLine(pen2, new System.Drawing.Point(num3, 13), new System.Drawing.Point(num3, 569));
+                  graphics2.DrawLine(pen2, new System.Drawing.Point(x, 13), new System.Drawing.Point(x, 569));
                   pen2.Dispose();
                   graphics2.Dispose();
                   break;
@@ -780,9 +779,9 @@ namespace Interop.Office.Core
          catch
          {
          }
-         if (num3 != 0 && num2 != 0)
+         if (x != 0 && y != 0)
          {
-            this.pictureBox1_MouseClick(this.pictureBox1, new System.Windows.Forms.MouseEventArgs(System.Windows.Forms.MouseButtons.Left, 1, num3, num2, 0));
+            this.pictureBox1_MouseClick(this.pictureBox1, new System.Windows.Forms.MouseEventArgs(System.Windows.Forms.MouseButtons.Left, 1, x, y, 0));
          }
       }
    }
