@@ -90,14 +90,14 @@ namespace Interop.Office.Core
             }
         }
         /// <summary>
-        /// Finds f2 for the tooth count str_n1. It interpolates the x pixel from the tooth-count
+        /// Finds f2 for the tooth count str_Z1. It interpolates the x pixel from the tooth-count
         /// ticks, then scans that pixel column downward from y = 14 to the first pixel with red
         /// above 248, taken as the curve. It turns that y back into an f2 value. A tooth count at
         /// or below 10, or above 60, draws nothing and leaves the result unchanged.
         /// </summary>
-        private void GetPoint_C(string str_n1)
+        private void GetPoint_C(string str_Z1)
         {
-            float[] array = new float[]
+            float[] f2Ticks = new float[]
 		{
 			0.35f,
 			0.4f,
@@ -112,7 +112,7 @@ namespace Interop.Office.Core
 			2.5f,
 			3f
 		};
-            int[] array2 = new int[]
+            int[] f2Rows = new int[]
 		{
 			345,
 			324,
@@ -127,7 +127,7 @@ namespace Interop.Office.Core
 			41,
 			14
 		};
-            float[] array3 = new float[]
+            float[] teethTicks = new float[]
 		{
 			10f,
 			20f,
@@ -136,7 +136,7 @@ namespace Interop.Office.Core
 			50f,
 			60f
 		};
-            int[] array4 = new int[]
+            int[] teethColumns = new int[]
 		{
 			90,
 			200,
@@ -145,66 +145,66 @@ namespace Interop.Office.Core
 			340,
 			370
 		};
-            int num = array3.Length;
+            int teethCount = teethTicks.Length;
             try
             {
-                float num2 = Convert.ToSingle(str_n1);
-                for (int i = 0; i < num; i++)
+                float teeth = Convert.ToSingle(str_Z1);
+                for (int i = 0; i < teethCount; i++)
                 {
-                    if (num2 <= array3[i])
+                    if (teeth <= teethTicks[i])
                     {
-                        int num3 = i;
-                        int num4 = i - 1;
-                        float num5 = array3[num3];
-                        float num6 = array3[num4];
-                        int num7 = array4[num3];
-                        int num8 = array4[num4];
+                        int hi = i;
+                        int lo = i - 1;
+                        float hiTeeth = teethTicks[hi];
+                        float loTeeth = teethTicks[lo];
+                        int hiPixel = teethColumns[hi];
+                        int loPixel = teethColumns[lo];
                         // For 25 teeth, between 20 and 30 at pixels 200 and 260: x = 260 + (200 -
                         // 260) * (25 - 30) / (20 - 30) = 230.
-                        int num9 = Convert.ToInt16((double)num7 + (double)((float)(num8 - num7) * (num2 - num5) / (num6 - num5)));
+                        int x = Convert.ToInt16((double)hiPixel + (double)((float)(loPixel - hiPixel) * (teeth - hiTeeth) / (loTeeth - hiTeeth)));
                         System.Drawing.Bitmap bitmap = this.pictureBox1.Image as System.Drawing.Bitmap;
                         if (bitmap != null)
                         {
                             for (int j = 14; j < 345; j++)
                             {
-                                System.Drawing.Color pixel = bitmap.GetPixel(num9, j);
-                                int num10 = (int)pixel.R;
+                                System.Drawing.Color pixel = bitmap.GetPixel(x, j);
+                                int r = (int)pixel.R;
                                 byte g = pixel.G;
                                 byte b = pixel.B;
-                                if (num10 > 248)
+                                if (r > 248)
                                 {
-                                    int num11 = j;
+                                    int y = j;
                                     System.Drawing.Graphics graphics = this.pictureBox1.CreateGraphics();
                                     System.Drawing.Pen pen = new System.Drawing.Pen(System.Drawing.Color.Red);
-                                    graphics.DrawLine(pen, new System.Drawing.Point(num9, num11), new System.Drawing.Point(num9, 345));
-                                    graphics.DrawLine(pen, new System.Drawing.Point(num9, num11), new System.Drawing.Point(90, num11));
+                                    graphics.DrawLine(pen, new System.Drawing.Point(x, y), new System.Drawing.Point(x, 345));
+                                    graphics.DrawLine(pen, new System.Drawing.Point(x, y), new System.Drawing.Point(90, y));
                                     pen.Dispose();
                                     graphics.Dispose();
-                                    int num12 = array.Length;
-                                    for (int k = 0; k < num12; k++)
+                                    int f2Count = f2Ticks.Length;
+                                    for (int k = 0; k < f2Count; k++)
                                     {
                                         // The f2 pixel table falls as f2 rises. The first tick
                                         // lying above the curve gives the interval [k-1, k]. For k
-                                        // = 0, array2[-1] throws and the outer catch ends the
+                                        // = 0, f2Rows[-1] throws and the outer catch ends the
                                         // search silently.
-                                        if (num11 > array2[k])
+                                        if (y > f2Rows[k])
                                         {
-                                            num4 = k - 1;
-                                            num7 = array2[k];
-                                            num8 = array2[k - 1];
-                                            float num13 = array[k];
-                                            float num14 = array[k - 1];
-                                            float num15 = num13 - num14;
-                                            float num16 = (float)(num7 - num8);
-                                            float num17 = (float)(num7 - num11);
+                                            lo = k - 1;
+                                            hiPixel = f2Rows[k];
+                                            loPixel = f2Rows[k - 1];
+                                            float hiF2 = f2Ticks[k];
+                                            float loF2 = f2Ticks[k - 1];
+                                            float f2Step = hiF2 - loF2;
+                                            float pixelStep = (float)(hiPixel - loPixel);
+                                            float pixelOffset = (float)(hiPixel - y);
                                             // Worked example: y = 150 lies between 1.0 at 182 and
                                             // 1.5 at 119, so f2 = 1.5 - 0.5 * (119 - 150) / (119 -
                                             // 182) ≈ 1.25.
-                                            float num18 = num13 - num15 * num17 / num16;
+                                            float f2 = hiF2 - f2Step * pixelOffset / pixelStep;
                                             // Rounded to two places because this text is the value
                                             // the caller reads back.
-                                            num18 = (float)System.Math.Round((double)num18, 2);
-                                            this.txtB_Result.Text = num18.ToString();
+                                            f2 = (float)System.Math.Round((double)f2, 2);
+                                            this.txtB_Result.Text = f2.ToString();
                                             break;
                                         }
                                     }
