@@ -8,7 +8,7 @@ namespace Interop.Office.Core
 		/// </summary>
 		internal float[] getKeyValue(float D)
 		{
-			int[] array = new int[]
+			int[] bounds = new int[]
 			{
 				8,
 				10,
@@ -37,7 +37,7 @@ namespace Interop.Office.Core
 				440,
 				500
 			};
-			float[] array2 = new float[]
+			float[] widths = new float[]
 			{
 				2f,
 				3f,
@@ -66,7 +66,7 @@ namespace Interop.Office.Core
 				90f,
 				100f
 			};
-			float[] array3 = new float[]
+			float[] depths = new float[]
 			{
 				1f,
 				1.4f,
@@ -95,20 +95,20 @@ namespace Interop.Office.Core
 				17.4f,
 				19.5f
 			};
-			float[] array4 = new float[2];
-			for(int i = 0; i < array.Length; i++)
+			float[] notFound = new float[2];
+			for(int i = 0; i < bounds.Length; i++)
 			{
-				if(D <= (float)array[i])
+				if(D <= (float)bounds[i])
 				{
 					return new float[]
 					{
-						array2[i],
-						array3[i]
+						widths[i],
+						depths[i]
 					};
 				}
 			}
 			// D above 500, or NaN, falls through to {0, 0}.
-			return array4;
+			return notFound;
 		}
 	}
 }
