@@ -27,8 +27,7 @@ namespace Interop.Office.Core
             this.pictureBox1.Image = Image.FromFile((AllData.StartUpPath + "\\WYX\\chain\\IMG\\ChainC_P0.png").Replace('\\', System.IO.Path.DirectorySeparatorChar));
             // Each pitch string selects the RGB colour of its curve on the chart; an unlisted
             // pitch leaves 0,0,0, so the search matches near-black pixels.
-            bool flag = this.strP == "38.1";
-            if (flag)
+            if (this.strP == "38.1")
             {
                 this.RRR = 92;
                 this.GGG = 40;
@@ -36,8 +35,7 @@ namespace Interop.Office.Core
             }
             else
             {
-                bool flag2 = this.strP == "31.75";
-                if (flag2)
+                if (this.strP == "31.75")
                 {
                     this.RRR = 0;
                     this.GGG = 255;
@@ -45,8 +43,7 @@ namespace Interop.Office.Core
                 }
                 else
                 {
-                    bool flag3 = this.strP == "25.4";
-                    if (flag3)
+                    if (this.strP == "25.4")
                     {
                         this.RRR = 255;
                         this.GGG = 0;
@@ -54,8 +51,7 @@ namespace Interop.Office.Core
                     }
                     else
                     {
-                        bool flag4 = this.strP == "19.05";
-                        if (flag4)
+                        if (this.strP == "19.05")
                         {
                             this.RRR = 0;
                             this.GGG = 128;
@@ -63,8 +59,7 @@ namespace Interop.Office.Core
                         }
                         else
                         {
-                            bool flag5 = this.strP == "15.875";
-                            if (flag5)
+                            if (this.strP == "15.875")
                             {
                                 this.RRR = 128;
                                 this.GGG = 0;
@@ -72,8 +67,7 @@ namespace Interop.Office.Core
                             }
                             else
                             {
-                                bool flag6 = this.strP == "12.7";
-                                if (flag6)
+                                if (this.strP == "12.7")
                                 {
                                     this.RRR = 128;
                                     this.GGG = 128;
@@ -81,8 +75,7 @@ namespace Interop.Office.Core
                                 }
                                 else
                                 {
-                                    bool flag7 = this.strP == "9.525";
-                                    if (flag7)
+                                    if (this.strP == "9.525")
                                     {
                                         this.RRR = 255;
                                         this.GGG = 255;
@@ -107,8 +100,7 @@ namespace Interop.Office.Core
             this.txt_x.Text = x.ToString();
             this.txt_y.Text = y.ToString();
             Bitmap bitmap = (Bitmap)this.pictureBox1.Image;
-            bool flag = bitmap == null;
-            if (!flag)
+            if (bitmap != null)
             {
                 Color pixel = bitmap.GetPixel(x, y);
                 int r = pixel.R;
@@ -128,8 +120,7 @@ namespace Interop.Office.Core
         {
             this.GetPoint_C(this.N1.ToString());
             this.Drawtimes++;
-            bool flag = this.Drawtimes > 10;
-            if (flag)
+            if (this.Drawtimes > 10)
             {
                 this.pictureBox1.MouseMove -= this.pictureBox1_MouseMove;
             }
@@ -213,8 +204,7 @@ namespace Interop.Office.Core
                     // Finds the first speed tick after 80 at or above the input, so that 80 itself
                     // lies in the first interval (column 47); a lower speed lies left of the
                     // chart's axis, and speeds above 6000 find nothing.
-                    bool flag = speed <= speedTicks[tick];
-                    if (flag)
+                    if (speed <= speedTicks[tick])
                     {
                         int hi = tick;
                         int lo = tick - 1;
@@ -226,8 +216,7 @@ namespace Interop.Office.Core
                         // 400→197 gives 134 + 63·100/200 ≈ 165.
                         int x = Convert.ToInt16((double)(hiPixel + (loPixel - hiPixel) * (speed - hiSpeed) / (loSpeed - hiSpeed)));
                         Bitmap image = (Bitmap)this.pictureBox1.Image;
-                        bool flag2 = image != null;
-                        if (flag2)
+                        if (image != null)
                         {
                             // Scans the column downward from the top and stops at the first pixel
                             // within ±9 of the curve colour in every channel, so the topmost
@@ -238,8 +227,7 @@ namespace Interop.Office.Core
                                 int r = pixel.R;
                                 int g = pixel.G;
                                 int b = pixel.B;
-                                bool flag3 = r < this.RRR + 10 && r > this.RRR - 10 && g < this.GGG + 10 && g > this.GGG - 10 && b < this.BBB + 10 && b > this.BBB - 10;
-                                if (flag3)
+                                if (r < this.RRR + 10 && r > this.RRR - 10 && g < this.GGG + 10 && g > this.GGG - 10 && b < this.BBB + 10 && b > this.BBB - 10)
                                 {
                                     int y = i;
                                     Graphics graphics = this.pictureBox1.CreateGraphics();
@@ -256,8 +244,7 @@ namespace Interop.Office.Core
                                         // Power ticks rise as y falls; the first tick row above y
                                         // brackets it with the previous one. If y lies below row
                                         // 387 no tick matches and P0 is left unset.
-                                        bool flag4 = y > powerRows[j];
-                                        if (flag4)
+                                        if (y > powerRows[j])
                                         {
                                             lo = j - 1;
                                             hiPixel = powerRows[j];
@@ -293,8 +280,7 @@ namespace Interop.Office.Core
 
         protected override void Dispose(bool disposing)
         {
-            bool flag = disposing && this.components != null;
-            if (flag)
+            if (disposing && this.components != null)
             {
                 this.components.Dispose();
             }

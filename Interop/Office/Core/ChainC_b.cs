@@ -30,8 +30,7 @@ namespace Interop.Office.Core
         {
             get
             {
-                bool flag = this.mydb == null;
-                if (flag)
+                if (this.mydb == null)
                 {
                     this.mydb = AllData.getDBMethod(dbnames.chain);
                 }
@@ -51,15 +50,13 @@ namespace Interop.Office.Core
                 this.dataGridView1.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells;
                 // Column 0 is hidden only when another column remains, so a one-column result
                 // stays visible.
-                bool flag = this.dataGridView1.Columns.Count > 1;
-                if (flag)
+                if (this.dataGridView1.Columns.Count > 1)
                 {
                     this.dataGridView1.Columns[0].Visible = false;
                 }
                 DataGridViewCellStyle dataGridViewCellStyle = new DataGridViewCellStyle();
                 dataGridViewCellStyle.BackColor = Color.FromArgb(255, 230, 230);
-                bool flag2 = this.dataGridView1.Rows.Count > 0;
-                if (flag2)
+                if (this.dataGridView1.Rows.Count > 0)
                 {
                     // Rows are taken in ID order and the first whose minimum width reaches B0 is
                     // highlighted and selected, e.g. with widths 20, 25, 32 and B0 = 24 the 25 row
@@ -69,8 +66,7 @@ namespace Interop.Office.Core
                         // A null or non-numeric "链宽bmin" cell throws, and the catch then shows
                         // the error and leaves the grid without a default pick.
                         double num = Convert.ToDouble(this.dataGridView1.Rows[i].Cells["链宽bmin"].Value);
-                        bool flag3 = num >= this.dbB0;
-                        if (flag3)
+                        if (num >= this.dbB0)
                         {
                             this.dataGridView1.Rows[i].DefaultCellStyle = dataGridViewCellStyle;
                             this.dataGridView1.ClearSelection();
@@ -94,8 +90,7 @@ namespace Interop.Office.Core
         /// </summary>
         private void dataGridView1_Click(object sender, EventArgs e)
         {
-            bool flag = this.dataGridView1.SelectedCells.Count > 0;
-            if (flag)
+            if (this.dataGridView1.SelectedCells.Count > 0)
             {
                 int rowIndex = this.dataGridView1.SelectedCells[0].RowIndex;
                 this.txt_b.Text = this.dataGridView1.Rows[rowIndex].Cells["链宽bmin"].Value.ToString();
@@ -104,8 +99,7 @@ namespace Interop.Office.Core
 
         protected override void Dispose(bool disposing)
         {
-            bool flag = disposing && this.components != null;
-            if (flag)
+            if (disposing && this.components != null)
             {
                 this.components.Dispose();
             }
