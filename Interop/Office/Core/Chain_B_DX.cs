@@ -113,9 +113,9 @@ namespace Interop.Office.Core
                break;
             }
             System.Drawing.Color pixel = bitmap.GetPixel(x, y);
-            int r = (int)pixel.R;
-            int g = (int)pixel.G;
-            int b = (int)pixel.B;
+            int r = pixel.R;
+            int g = pixel.G;
+            int b = pixel.B;
             this.textR.Text = r.ToString();
             this.textG.Text = g.ToString();
             this.textB.Text = b.ToString();
@@ -466,7 +466,7 @@ namespace Interop.Office.Core
                   int loPixel = rowPixels[lo];
                   // Worked example: a value of 2 lies between ticks 1 and 5, at pixels 211 and
                   // 167, so y = 167 + (211 - 167) * (2 - 5) / (1 - 5) = 200.
-                  y = Convert.ToInt16((double)hiPixel + (double)((float)(loPixel - hiPixel) * (value - hiValue) / (loValue - hiValue)));
+                  y = Convert.ToInt16(hiPixel + (double)((loPixel - hiPixel) * (value - hiValue) / (loValue - hiValue)));
                   System.Drawing.Graphics graphics = this.pictureBox1.CreateGraphics();
                   System.Drawing.Pen pen = new System.Drawing.Pen(System.Drawing.Color.Red);
                   graphics.DrawLine(pen, new System.Drawing.Point(54, y), new System.Drawing.Point(471, y));
@@ -496,7 +496,7 @@ namespace Interop.Office.Core
                   float loValue = columnTicks[lo];
                   int hiPixel = columnPixels[hi];
                   int loPixel = columnPixels[lo];
-                  x = Convert.ToInt16((double)hiPixel + (double)((float)(loPixel - hiPixel) * (value - hiValue) / (loValue - hiValue)));
+                  x = Convert.ToInt16(hiPixel + (double)((loPixel - hiPixel) * (value - hiValue) / (loValue - hiValue)));
                   System.Drawing.Graphics graphics2 = this.pictureBox1.CreateGraphics();
                   System.Drawing.Pen pen2 = new System.Drawing.Pen(System.Drawing.Color.Red);
                   graphics2.DrawLine(pen2, new System.Drawing.Point(x, 26), new System.Drawing.Point(x, 277));
@@ -588,7 +588,7 @@ namespace Interop.Office.Core
                   float loValue = rowTicks[lo];
                   int hiPixel = rowPixels[hi];
                   int loPixel = rowPixels[lo];
-                  y = Convert.ToInt16((double)hiPixel + (double)((float)(loPixel - hiPixel) * (value - hiValue) / (loValue - hiValue)));
+                  y = Convert.ToInt16(hiPixel + (double)((loPixel - hiPixel) * (value - hiValue) / (loValue - hiValue)));
                   System.Drawing.Graphics graphics = this.pictureBox1.CreateGraphics();
                   System.Drawing.Pen pen = new System.Drawing.Pen(System.Drawing.Color.Red);
                   graphics.DrawLine(pen, new System.Drawing.Point(54, y), new System.Drawing.Point(471, y));
@@ -615,7 +615,7 @@ namespace Interop.Office.Core
                   float loValue = columnTicks[lo];
                   int hiPixel = columnPixels[hi];
                   int loPixel = columnPixels[lo];
-                  x = Convert.ToInt16((double)hiPixel + (double)((float)(loPixel - hiPixel) * (value - hiValue) / (loValue - hiValue)));
+                  x = Convert.ToInt16(hiPixel + (double)((loPixel - hiPixel) * (value - hiValue) / (loValue - hiValue)));
                   System.Drawing.Graphics graphics2 = this.pictureBox1.CreateGraphics();
                   System.Drawing.Pen pen2 = new System.Drawing.Pen(System.Drawing.Color.Red);
                   graphics2.DrawLine(pen2, new System.Drawing.Point(x, 26), new System.Drawing.Point(x, 277));
@@ -739,7 +739,7 @@ namespace Interop.Office.Core
                   float loValue = rowTicks[lo];
                   int hiPixel = rowPixels[hi];
                   int loPixel = rowPixels[lo];
-                  y = Convert.ToInt16((double)hiPixel + (double)((float)(loPixel - hiPixel) * (value - hiValue) / (loValue - hiValue)));
+                  y = Convert.ToInt16(hiPixel + (double)((loPixel - hiPixel) * (value - hiValue) / (loValue - hiValue)));
                   System.Drawing.Graphics graphics = this.pictureBox1.CreateGraphics();
                   System.Drawing.Pen pen = new System.Drawing.Pen(System.Drawing.Color.Red);
                   graphics.DrawLine(pen, new System.Drawing.Point(54, y), new System.Drawing.Point(428, y));
@@ -766,7 +766,7 @@ namespace Interop.Office.Core
                   float loValue = columnTicks[lo];
                   int hiPixel = columnPixels[hi];
                   int loPixel = columnPixels[lo];
-                  x = Convert.ToInt16((double)hiPixel + (double)((float)(loPixel - hiPixel) * (value - hiValue) / (loValue - hiValue)));
+                  x = Convert.ToInt16(hiPixel + (double)((loPixel - hiPixel) * (value - hiValue) / (loValue - hiValue)));
                   System.Drawing.Graphics graphics2 = this.pictureBox1.CreateGraphics();
                   System.Drawing.Pen pen2 = new System.Drawing.Pen(System.Drawing.Color.Red);
                   graphics2.DrawLine(pen2, new System.Drawing.Point(x, 13), new System.Drawing.Point(x, 569));

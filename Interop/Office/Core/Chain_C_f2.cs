@@ -68,9 +68,9 @@ namespace Interop.Office.Core
                 return;
             }
             System.Drawing.Color pixel = bitmap.GetPixel(x, y);
-            int r = (int)pixel.R;
-            int g = (int)pixel.G;
-            int b = (int)pixel.B;
+            int r = pixel.R;
+            int g = pixel.G;
+            int b = pixel.B;
             this.textR.Text = r.ToString();
             this.textG.Text = g.ToString();
             this.textB.Text = b.ToString();
@@ -161,14 +161,14 @@ namespace Interop.Office.Core
                         int loPixel = teethColumns[lo];
                         // For 25 teeth, between 20 and 30 at pixels 200 and 260: x = 260 + (200 -
                         // 260) * (25 - 30) / (20 - 30) = 230.
-                        int x = Convert.ToInt16((double)hiPixel + (double)((float)(loPixel - hiPixel) * (teeth - hiTeeth) / (loTeeth - hiTeeth)));
+                        int x = Convert.ToInt16(hiPixel + (double)((loPixel - hiPixel) * (teeth - hiTeeth) / (loTeeth - hiTeeth)));
                         System.Drawing.Bitmap bitmap = this.pictureBox1.Image as System.Drawing.Bitmap;
                         if (bitmap != null)
                         {
                             for (int j = 14; j < 345; j++)
                             {
                                 System.Drawing.Color pixel = bitmap.GetPixel(x, j);
-                                int r = (int)pixel.R;
+                                int r = pixel.R;
                                 byte g = pixel.G;
                                 byte b = pixel.B;
                                 if (r > 248)
@@ -195,15 +195,15 @@ namespace Interop.Office.Core
                                             float hiF2 = f2Ticks[k];
                                             float loF2 = f2Ticks[k - 1];
                                             float f2Step = hiF2 - loF2;
-                                            float pixelStep = (float)(hiPixel - loPixel);
-                                            float pixelOffset = (float)(hiPixel - y);
+                                            float pixelStep = hiPixel - loPixel;
+                                            float pixelOffset = hiPixel - y;
                                             // Worked example: y = 150 lies between 1.0 at 182 and
                                             // 1.5 at 119, so f2 = 1.5 - 0.5 * (119 - 150) / (119 -
                                             // 182) ≈ 1.25.
                                             float f2 = hiF2 - f2Step * pixelOffset / pixelStep;
                                             // Rounded to two places because this text is the value
                                             // the caller reads back.
-                                            f2 = (float)System.Math.Round((double)f2, 2);
+                                            f2 = (float)System.Math.Round(f2, 2);
                                             this.txtB_Result.Text = f2.ToString();
                                             break;
                                         }

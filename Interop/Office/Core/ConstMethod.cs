@@ -98,7 +98,7 @@ namespace Interop.Office.Core
 			float[] notFound = new float[2];
 			for(int i = 0; i < bounds.Length; i++)
 			{
-				if(D <= (float)bounds[i])
+				if(D <= bounds[i])
 				{
 					return new float[]
 					{
