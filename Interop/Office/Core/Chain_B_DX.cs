@@ -1,5 +1,4 @@
 using System;
-using Interop.Office.Core;
 
 namespace Interop.Office.Core
 {

@@ -1,5 +1,4 @@
 using System;
-using Interop.Office.Core;
 using System.Windows.Forms;
 
 namespace Interop.Office.Core
@@ -79,7 +78,7 @@ namespace Interop.Office.Core
         {
             // iType is set to 3 in the constructor, so this always calls GetPoint_C. The handler
             // removes itself after 3 moves.
-            if (this.iType != 1 && this.iType != 2 && this.iType == 3)
+            if (this.iType == 3)
             {
                 this.GetPoint_C(this.i_Z1.ToString());
             }
@@ -169,8 +168,6 @@ namespace Interop.Office.Core
                             {
                                 System.Drawing.Color pixel = bitmap.GetPixel(x, j);
                                 int r = pixel.R;
-                                byte g = pixel.G;
-                                byte b = pixel.B;
                                 if (r > 248)
                                 {
                                     int y = j;
