@@ -65,13 +65,13 @@ namespace Interop.Office.Core
                     {
                         // A null or non-numeric "链宽bmin" cell throws, and the catch then shows
                         // the error and leaves the grid without a default pick.
-                        double num = Convert.ToDouble(this.dataGridView1.Rows[i].Cells["链宽bmin"].Value);
-                        if (num >= this.dbB0)
+                        double width = Convert.ToDouble(this.dataGridView1.Rows[i].Cells["链宽bmin"].Value);
+                        if (width >= this.dbB0)
                         {
                             this.dataGridView1.Rows[i].DefaultCellStyle = dataGridViewCellStyle;
                             this.dataGridView1.ClearSelection();
                             this.dataGridView1.Rows[i].Cells[0].Selected = true;
-                            this.txt_b.Text = num.ToString();
+                            this.txt_b.Text = width.ToString();
                             break;
                         }
                     }
