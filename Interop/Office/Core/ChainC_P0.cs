@@ -21,14 +21,13 @@ namespace Interop.Office.Core
             this.strP = P.Trim();
         }
 
-        private void Chain_B_DX_Load(object sender, EventArgs e)
+        private void ChainC_P0_Load(object sender, EventArgs e)
         {
             StringOperate.Big5Convert(this.FindForm());
             this.pictureBox1.Image = Image.FromFile((AllData.StartUpPath + "\\WYX\\chain\\IMG\\ChainC_P0.png").Replace('\\', System.IO.Path.DirectorySeparatorChar));
             // Each pitch string selects the RGB colour of its curve on the chart; an unlisted
             // pitch leaves 0,0,0, so the search matches near-black pixels.
-            bool flag = this.strP == "38.1";
-            if (flag)
+            if (this.strP == "38.1")
             {
                 this.RRR = 92;
                 this.GGG = 40;
@@ -36,8 +35,7 @@ namespace Interop.Office.Core
             }
             else
             {
-                bool flag2 = this.strP == "31.75";
-                if (flag2)
+                if (this.strP == "31.75")
                 {
                     this.RRR = 0;
                     this.GGG = 255;
@@ -45,8 +43,7 @@ namespace Interop.Office.Core
                 }
                 else
                 {
-                    bool flag3 = this.strP == "25.4";
-                    if (flag3)
+                    if (this.strP == "25.4")
                     {
                         this.RRR = 255;
                         this.GGG = 0;
@@ -54,8 +51,7 @@ namespace Interop.Office.Core
                     }
                     else
                     {
-                        bool flag4 = this.strP == "19.05";
-                        if (flag4)
+                        if (this.strP == "19.05")
                         {
                             this.RRR = 0;
                             this.GGG = 128;
@@ -63,8 +59,7 @@ namespace Interop.Office.Core
                         }
                         else
                         {
-                            bool flag5 = this.strP == "15.875";
-                            if (flag5)
+                            if (this.strP == "15.875")
                             {
                                 this.RRR = 128;
                                 this.GGG = 0;
@@ -72,8 +67,7 @@ namespace Interop.Office.Core
                             }
                             else
                             {
-                                bool flag6 = this.strP == "12.7";
-                                if (flag6)
+                                if (this.strP == "12.7")
                                 {
                                     this.RRR = 128;
                                     this.GGG = 128;
@@ -81,8 +75,7 @@ namespace Interop.Office.Core
                                 }
                                 else
                                 {
-                                    bool flag7 = this.strP == "9.525";
-                                    if (flag7)
+                                    if (this.strP == "9.525")
                                     {
                                         this.RRR = 255;
                                         this.GGG = 255;
@@ -107,8 +100,7 @@ namespace Interop.Office.Core
             this.txt_x.Text = x.ToString();
             this.txt_y.Text = y.ToString();
             Bitmap bitmap = (Bitmap)this.pictureBox1.Image;
-            bool flag = bitmap == null;
-            if (!flag)
+            if (bitmap != null)
             {
                 Color pixel = bitmap.GetPixel(x, y);
                 int r = pixel.R;
@@ -128,20 +120,19 @@ namespace Interop.Office.Core
         {
             this.GetPoint_C(this.N1.ToString());
             this.Drawtimes++;
-            bool flag = this.Drawtimes > 10;
-            if (flag)
+            if (this.Drawtimes > 10)
             {
                 this.pictureBox1.MouseMove -= this.pictureBox1_MouseMove;
             }
         }
 
         /// <summary>
-        /// Angle carries the speed n1. Speeds map to pixel columns and power values to pixel rows,
+        /// str_n1 is the speed n1. Speeds map to pixel columns and power values to pixel rows,
         /// both by linear interpolation between calibrated ticks.
         /// </summary>
-        private void GetPoint_C(string Angle)
+        private void GetPoint_C(string str_n1)
         {
-            float[] array = new float[]
+            float[] powerTicks = new float[]
             {
                 0.02f,
                 0.04f,
@@ -157,7 +148,7 @@ namespace Interop.Office.Core
                 1.5f,
                 1.6f
             };
-            int[] array2 = new int[]
+            int[] powerRows = new int[]
             {
                 387,
                 327,
@@ -173,7 +164,7 @@ namespace Interop.Office.Core
                 6,
                 0
             };
-            float[] array3 = new float[]
+            float[] speedTicks = new float[]
             {
                 80f,
                 100f,
@@ -188,7 +179,7 @@ namespace Interop.Office.Core
                 4000f,
                 6000f
             };
-            int[] array4 = new int[]
+            int[] speedColumns = new int[]
             {
                 47,
                 74,
@@ -203,77 +194,73 @@ namespace Interop.Office.Core
                 401,
                 436
             };
-            int num = array3.Length;
+            int speedCount = speedTicks.Length;
             try
             {
-                float num2 = Convert.ToSingle(Angle);
-                int num3 = 1;
-                while (num3 < num)
+                float speed = Convert.ToSingle(str_n1);
+                int tick = 1;
+                while (tick < speedCount)
                 {
                     // Finds the first speed tick after 80 at or above the input, so that 80 itself
                     // lies in the first interval (column 47); a lower speed lies left of the
                     // chart's axis, and speeds above 6000 find nothing.
-                    bool flag = num2 <= array3[num3];
-                    if (flag)
+                    if (speed <= speedTicks[tick])
                     {
-                        int num4 = num3;
-                        int num5 = num3 - 1;
-                        float num6 = array3[num4];
-                        float num7 = array3[num5];
-                        int num8 = array4[num4];
-                        int num9 = array4[num5];
+                        int hi = tick;
+                        int lo = tick - 1;
+                        float hiSpeed = speedTicks[hi];
+                        float loSpeed = speedTicks[lo];
+                        int hiPixel = speedColumns[hi];
+                        int loPixel = speedColumns[lo];
                         // Linear interpolation of the column, e.g. speed 300 between 200→134 and
                         // 400→197 gives 134 + 63·100/200 ≈ 165.
-                        int num10 = Convert.ToInt16((double)(num8 + (num9 - num8) * (num2 - num6) / (num7 - num6)));
+                        int x = Convert.ToInt16((double)(hiPixel + (loPixel - hiPixel) * (speed - hiSpeed) / (loSpeed - hiSpeed)));
                         Bitmap image = (Bitmap)this.pictureBox1.Image;
-                        bool flag2 = image != null;
-                        if (flag2)
+                        if (image != null)
                         {
                             // Scans the column downward from the top and stops at the first pixel
                             // within ±9 of the curve colour in every channel, so the topmost
                             // matching pixel wins.
                             for (int i = 1; i < 387; i++)
                             {
-                                Color pixel = image.GetPixel(num10, i);
-                                int num11 = pixel.R;
-                                int num12 = pixel.G;
-                                int num13 = pixel.B;
-                                bool flag3 = num11 < this.RRR + 10 && num11 > this.RRR - 10 && num12 < this.GGG + 10 && num12 > this.GGG - 10 && num13 < this.BBB + 10 && num13 > this.BBB - 10;
-                                if (flag3)
+                                Color pixel = image.GetPixel(x, i);
+                                int r = pixel.R;
+                                int g = pixel.G;
+                                int b = pixel.B;
+                                if (r < this.RRR + 10 && r > this.RRR - 10 && g < this.GGG + 10 && g > this.GGG - 10 && b < this.BBB + 10 && b > this.BBB - 10)
                                 {
                                     int y = i;
                                     Graphics graphics = this.pictureBox1.CreateGraphics();
                                     // The red lines go down to the x axis at row 387 and left to
                                     // column 47, which mark the chart's origin.
                                     Pen pen = new Pen(Color.Red);
-                                    graphics.DrawLine(pen, new Point(num10, y), new Point(num10, 387));
-                                    graphics.DrawLine(pen, new Point(num10, y), new Point(47, y));
+                                    graphics.DrawLine(pen, new Point(x, y), new Point(x, 387));
+                                    graphics.DrawLine(pen, new Point(x, y), new Point(47, y));
                                     pen.Dispose();
                                     graphics.Dispose();
-                                    int num14 = array.Length;
-                                    for (int j = 0; j < num14; j++)
+                                    int powerCount = powerTicks.Length;
+                                    for (int j = 0; j < powerCount; j++)
                                     {
                                         // Power ticks rise as y falls; the first tick row above y
                                         // brackets it with the previous one. If y lies below row
                                         // 387 no tick matches and P0 is left unset.
-                                        bool flag4 = y > array2[j];
-                                        if (flag4)
+                                        if (y > powerRows[j])
                                         {
-                                            num5 = j - 1;
-                                            num8 = array2[j];
-                                            num9 = array2[j - 1];
-                                            float num15 = array[j];
-                                            float num16 = array[j - 1];
-                                            float num17 = num15 - num16;
-                                            float num18 = num8 - num9;
-                                            float num19 = num8 - y;
+                                            lo = j - 1;
+                                            hiPixel = powerRows[j];
+                                            loPixel = powerRows[j - 1];
+                                            float hiPower = powerTicks[j];
+                                            float loPower = powerTicks[j - 1];
+                                            float powerStep = hiPower - loPower;
+                                            float pixelStep = hiPixel - loPixel;
+                                            float pixelOffset = hiPixel - y;
                                             // Interpolates power between the two ticks and rounds
                                             // it to two decimals, e.g. y = 150 between 0.2 at row
                                             // 171 and 0.4 at row 124 gives 0.4 −
                                             // 0.2·(124−150)/(124−171) ≈ 0.29.
-                                            float num20 = num15 - num17 * num19 / num18;
-                                            num20 = (float)Math.Round(num20, 2);
-                                            this.txt_P0.Text = num20.ToString();
+                                            float p0 = hiPower - powerStep * pixelOffset / pixelStep;
+                                            p0 = (float)Math.Round(p0, 2);
+                                            this.txt_P0.Text = p0.ToString();
                                             break;
                                         }
                                     }
@@ -283,7 +270,7 @@ namespace Interop.Office.Core
                         }
                         break;
                     }
-                    num3++;
+                    tick++;
                 }
             }
             catch
@@ -293,8 +280,7 @@ namespace Interop.Office.Core
 
         protected override void Dispose(bool disposing)
         {
-            bool flag = disposing && this.components != null;
-            if (flag)
+            if (disposing && this.components != null)
             {
                 this.components.Dispose();
             }
@@ -392,7 +378,7 @@ namespace Interop.Office.Core
             this.ShowInTaskbar = false;
             base.StartPosition = FormStartPosition.CenterParent;
             this.Text = "宽度b=1mm时的额定功率曲线图";
-            base.Load += this.Chain_B_DX_Load;
+            base.Load += this.ChainC_P0_Load;
             ((ISupportInitialize)this.pictureBox1).EndInit();
             base.ResumeLayout(false);
             base.PerformLayout();

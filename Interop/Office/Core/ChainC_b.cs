@@ -16,10 +16,10 @@ namespace Interop.Office.Core
         internal ChainC_b(string type, string B0, bool bIsInner)
         {
             this.strType = "";
-            this.bTypeIsInner = "内";
+            this.strGuideType = "内";
             this.InitializeComponent();
             this.strType = type;
-            this.bTypeIsInner = (bIsInner ? "内" : "外");
+            this.strGuideType = (bIsInner ? "内" : "外");
             this.dbB0 = Convert.ToDouble(B0);
         }
 
@@ -30,8 +30,7 @@ namespace Interop.Office.Core
         {
             get
             {
-                bool flag = this.mydb == null;
-                if (flag)
+                if (this.mydb == null)
                 {
                     this.mydb = AllData.getDBMethod(dbnames.chain);
                 }
@@ -39,27 +38,25 @@ namespace Interop.Office.Core
             }
         }
 
-        private void Belt_P_P0_Load(object sender, EventArgs e)
+        private void ChainC_b_Load(object sender, EventArgs e)
         {
             try
             {
                 // Quotes are doubled so a chain number containing ' stays inside the SQL literal;
                 // rows come back in ID order, which the first-fit scan below relies on.
-                DataTable dataTable = this.db.DBTable("select * from [CXL_L] where [链号]='" + (this.strType ?? "").Replace("'", "''") + "' and [导向形式]='" + (this.bTypeIsInner ?? "").Replace("'", "''") + "' order by ID asc");
+                DataTable dataTable = this.db.DBTable("select * from [CXL_L] where [链号]='" + (this.strType ?? "").Replace("'", "''") + "' and [导向形式]='" + (this.strGuideType ?? "").Replace("'", "''") + "' order by ID asc");
                 this.dataGridView1.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.None;
                 this.dataGridView1.DataSource = dataTable;
                 this.dataGridView1.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells;
                 // Column 0 is hidden only when another column remains, so a one-column result
                 // stays visible.
-                bool flag = this.dataGridView1.Columns.Count > 1;
-                if (flag)
+                if (this.dataGridView1.Columns.Count > 1)
                 {
                     this.dataGridView1.Columns[0].Visible = false;
                 }
                 DataGridViewCellStyle dataGridViewCellStyle = new DataGridViewCellStyle();
                 dataGridViewCellStyle.BackColor = Color.FromArgb(255, 230, 230);
-                bool flag2 = this.dataGridView1.Rows.Count > 0;
-                if (flag2)
+                if (this.dataGridView1.Rows.Count > 0)
                 {
                     // Rows are taken in ID order and the first whose minimum width reaches B0 is
                     // highlighted and selected, e.g. with widths 20, 25, 32 and B0 = 24 the 25 row
@@ -68,14 +65,13 @@ namespace Interop.Office.Core
                     {
                         // A null or non-numeric "链宽bmin" cell throws, and the catch then shows
                         // the error and leaves the grid without a default pick.
-                        double num = Convert.ToDouble(this.dataGridView1.Rows[i].Cells["链宽bmin"].Value);
-                        bool flag3 = num >= this.dbB0;
-                        if (flag3)
+                        double width = Convert.ToDouble(this.dataGridView1.Rows[i].Cells["链宽bmin"].Value);
+                        if (width >= this.dbB0)
                         {
                             this.dataGridView1.Rows[i].DefaultCellStyle = dataGridViewCellStyle;
                             this.dataGridView1.ClearSelection();
                             this.dataGridView1.Rows[i].Cells[0].Selected = true;
-                            this.txt_b.Text = num.ToString();
+                            this.txt_b.Text = width.ToString();
                             break;
                         }
                     }
@@ -92,10 +88,9 @@ namespace Interop.Office.Core
         /// Wired to Click, not SelectionChanged, so only a user click copies the row's width into
         /// txt_b.
         /// </summary>
-        private void dataGridView1_SelectionChanged(object sender, EventArgs e)
+        private void dataGridView1_Click(object sender, EventArgs e)
         {
-            bool flag = this.dataGridView1.SelectedCells.Count > 0;
-            if (flag)
+            if (this.dataGridView1.SelectedCells.Count > 0)
             {
                 int rowIndex = this.dataGridView1.SelectedCells[0].RowIndex;
                 this.txt_b.Text = this.dataGridView1.Rows[rowIndex].Cells["链宽bmin"].Value.ToString();
@@ -104,8 +99,7 @@ namespace Interop.Office.Core
 
         protected override void Dispose(bool disposing)
         {
-            bool flag = disposing && this.components != null;
-            if (flag)
+            if (disposing && this.components != null)
             {
                 this.components.Dispose();
             }
@@ -143,7 +137,7 @@ namespace Interop.Office.Core
             this.dataGridView1.RowTemplate.Height = 23;
             this.dataGridView1.Size = new Size(423, 184);
             this.dataGridView1.TabIndex = 3;
-            this.dataGridView1.Click += this.dataGridView1_SelectionChanged;
+            this.dataGridView1.Click += this.dataGridView1_Click;
             this.button1.DialogResult = DialogResult.OK;
             this.button1.Location = new Point(255, 193);
             this.button1.Name = "button1";
@@ -263,7 +257,7 @@ namespace Interop.Office.Core
             this.ShowInTaskbar = false;
             base.StartPosition = FormStartPosition.CenterParent;
             this.Text = "选择带节距Pb";
-            base.Load += this.Belt_P_P0_Load;
+            base.Load += this.ChainC_b_Load;
             ((ISupportInitialize)this.dataGridView1).EndInit();
             base.ResumeLayout(false);
             base.PerformLayout();
@@ -275,7 +269,7 @@ namespace Interop.Office.Core
 
         internal double dbB0;
 
-        internal string bTypeIsInner;
+        internal string strGuideType;
 
         private IContainer components;
 
