@@ -217,7 +217,7 @@ namespace TelvaZa
 		/// Selected diagram: "1" torque, "2" stress, "3" twist angle. The initial "1" matches njtbb
 		/// being checked in the designer.
 		/// </summary>
-		private string abc = "1";
+		private string diagram = "1";
 
 		internal torsion_module()
 		{
@@ -539,7 +539,7 @@ namespace TelvaZa
 							angle3 = 220f - angle3 * angleRange;
 							angle4 = 220f - angle4 * angleRange;
 							angle5 = 220f - angle5 * angleRange;
-							if (this.abc == "1")
+							if (this.diagram == "1")
 							{
 								// Pixel row of the value zero, used for the thin axis line across
 								// the whole box.
@@ -581,7 +581,7 @@ namespace TelvaZa
 								axisY = torque5;
 								graphics.DrawString(Convert.ToString(Math.Round((double)torqueValue5, 3)), font, brush, x, axisY);
 							}
-							else if (this.abc == "2")
+							else if (this.diagram == "2")
 							{
 								axisY = 0f - stressMin;
 								axisY = 220f - axisY * stressRange;
@@ -615,7 +615,7 @@ namespace TelvaZa
 								axisY = stress5;
 								graphics.DrawString(Convert.ToString(Math.Round((double)stressValue5, 3)), font, brush, x, axisY);
 							}
-							else if (this.abc == "3")
+							else if (this.diagram == "3")
 							{
 								axisY = 0f - angleMin;
 								axisY = 220f - axisY * angleRange;
@@ -761,7 +761,7 @@ namespace TelvaZa
 							angle2 = 220f - angle2 * angleRange;
 							angle3 = 220f - angle3 * angleRange;
 							angle4 = 220f - angle4 * angleRange;
-							if (this.abc == "1")
+							if (this.diagram == "1")
 							{
 								axisY = 0f - torqueMin;
 								axisY = 220f - axisY * torqueRange;
@@ -789,7 +789,7 @@ namespace TelvaZa
 								axisY = torque4;
 								graphics.DrawString(Convert.ToString(Math.Round((double)torqueValue4, 3)), font, brush, x, axisY);
 							}
-							else if (this.abc == "2")
+							else if (this.diagram == "2")
 							{
 								axisY = 0f - stressMin;
 								axisY = 220f - axisY * stressRange;
@@ -817,7 +817,7 @@ namespace TelvaZa
 								axisY = stress4;
 								graphics.DrawString(Convert.ToString(Math.Round((double)stressValue4, 3)), font, brush, x, axisY);
 							}
-							else if (this.abc == "3")
+							else if (this.diagram == "3")
 							{
 								axisY = 0f - angleMin;
 								axisY = 220f - axisY * angleRange;
@@ -937,7 +937,7 @@ namespace TelvaZa
 						angle1 = 220f - angle1 * angleRange;
 						angle2 = 220f - angle2 * angleRange;
 						angle3 = 220f - angle3 * angleRange;
-						if (this.abc == "1")
+						if (this.diagram == "1")
 						{
 							axisY = 0f - torqueMin;
 							axisY = 220f - axisY * torqueRange;
@@ -960,7 +960,7 @@ namespace TelvaZa
 							axisY = torque3;
 							graphics.DrawString(Convert.ToString(Math.Round((double)torqueValue3, 3)), font, brush, x, axisY);
 						}
-						else if (this.abc == "2")
+						else if (this.diagram == "2")
 						{
 							axisY = 0f - stressMin;
 							axisY = 220f - axisY * stressRange;
@@ -983,7 +983,7 @@ namespace TelvaZa
 							axisY = stress3;
 							graphics.DrawString(Convert.ToString(Math.Round((double)stressValue3, 3)), font, brush, x, axisY);
 						}
-						else if (this.abc == "3")
+						else if (this.diagram == "3")
 						{
 							axisY = 0f - angleMin;
 							axisY = 220f - axisY * angleRange;
@@ -1081,7 +1081,7 @@ namespace TelvaZa
 					stress2 = 220f - stress2 * stressRange;
 					angle1 = 220f - angle1 * angleRange;
 					angle2 = 220f - angle2 * angleRange;
-					if (this.abc == "1")
+					if (this.diagram == "1")
 					{
 						axisY = 0f - torqueMin;
 						axisY = 220f - axisY * torqueRange;
@@ -1099,7 +1099,7 @@ namespace TelvaZa
 						axisY = torque2;
 						graphics.DrawString(Convert.ToString(Math.Round((double)torqueValue2, 3)), font, brush, x, axisY);
 					}
-					else if (this.abc == "2")
+					else if (this.diagram == "2")
 					{
 						axisY = 0f - stressMin;
 						axisY = 220f - axisY * stressRange;
@@ -1117,7 +1117,7 @@ namespace TelvaZa
 						axisY = stress2;
 						graphics.DrawString(Convert.ToString(Math.Round((double)stressValue2, 3)), font, brush, x, axisY);
 					}
-					else if (this.abc == "3")
+					else if (this.diagram == "3")
 					{
 						axisY = 0f - angleMin;
 						axisY = 220f - axisY * angleRange;
@@ -1179,7 +1179,7 @@ namespace TelvaZa
 					angle1 = 20f;
 					axisY = 220f;
 				}
-				if (this.abc == "1")
+				if (this.diagram == "1")
 				{
 					graphics.DrawLine(pen2, 0f, axisY, 640f, axisY);
 					graphics.DrawString("0", font, brush, x, axisY);
@@ -1190,7 +1190,7 @@ namespace TelvaZa
 					axisY = torque1;
 					graphics.DrawString(Convert.ToString(Math.Round((double)torqueValue1, 3)), font, brush, x, axisY);
 				}
-				else if (this.abc == "2")
+				else if (this.diagram == "2")
 				{
 					graphics.DrawLine(pen2, 0f, axisY, 640f, axisY);
 					graphics.DrawString("0", font, brush, x, axisY);
@@ -1201,7 +1201,7 @@ namespace TelvaZa
 					axisY = stress1;
 					graphics.DrawString(Convert.ToString(Math.Round((double)stressValue1, 3)), font, brush, x, axisY);
 				}
-				else if (this.abc == "3")
+				else if (this.diagram == "3")
 				{
 					graphics.DrawLine(pen2, 0f, axisY, 640f, axisY);
 					graphics.DrawString("0", font, brush, x, axisY);
@@ -1233,24 +1233,24 @@ namespace TelvaZa
 
 		/// <summary>
 		/// The three radio handlers share this body. Each reads all three buttons, so whichever
-		/// handler fires leaves abc matching the checked one. Changing it does not redraw; the new
+		/// handler fires leaves diagram matching the checked one. Changing it does not redraw; the new
 		/// diagram appears on the next Calculate or repaint.
 		/// </summary>
 		private void njtbb_CheckedChanged(object sender, EventArgs e)
 		{
 			if (this.njtbb.Checked)
 			{
-				this.abc = "1";
+				this.diagram = "1";
 				return;
 			}
 			if (this.jltbb.Checked)
 			{
-				this.abc = "2";
+				this.diagram = "2";
 				return;
 			}
 			if (this.zjtbb.Checked)
 			{
-				this.abc = "3";
+				this.diagram = "3";
 			}
 		}
 
@@ -1258,17 +1258,17 @@ namespace TelvaZa
 		{
 			if (this.njtbb.Checked)
 			{
-				this.abc = "1";
+				this.diagram = "1";
 				return;
 			}
 			if (this.jltbb.Checked)
 			{
-				this.abc = "2";
+				this.diagram = "2";
 				return;
 			}
 			if (this.zjtbb.Checked)
 			{
-				this.abc = "3";
+				this.diagram = "3";
 			}
 		}
 
@@ -1276,17 +1276,17 @@ namespace TelvaZa
 		{
 			if (this.njtbb.Checked)
 			{
-				this.abc = "1";
+				this.diagram = "1";
 				return;
 			}
 			if (this.jltbb.Checked)
 			{
-				this.abc = "2";
+				this.diagram = "2";
 				return;
 			}
 			if (this.zjtbb.Checked)
 			{
-				this.abc = "3";
+				this.diagram = "3";
 			}
 		}
 
