@@ -19,7 +19,7 @@ namespace TelvaZa
 		/// true. It is cleared before the boxes are read, so an empty field, the diameter and "0"
 		/// checks and a box holding no number leave it false.
 		/// </summary>
-		private bool first;
+		private bool drawn;
 
 		private IContainer components;
 
@@ -265,10 +265,10 @@ namespace TelvaZa
 			}
 			if (this.l1tt.Text == "" || this.od1tt.Text == "" || this.id1tt.Text == "" || this.tm1tt.Text == "" || this.em1tt.Text == "")
 			{
-				this.first = false;
+				this.drawn = false;
 				return;
 			}
-			this.first = false;
+			this.drawn = false;
 			float outer1 = (float)Convert.ToDouble(this.od1tt.Text);
 			float inner1 = (float)Convert.ToDouble(this.id1tt.Text);
 			// The box holds GPa; multiplying by 1000 gives N/mm², matching torque in N*mm and
@@ -301,7 +301,7 @@ namespace TelvaZa
 			{
 				if (this.l2tt.Text == "" || this.od2tt.Text == "" || this.id2tt.Text == "" || this.tm2tt.Text == "" || this.em2tt.Text == "")
 				{
-					this.first = false;
+					this.drawn = false;
 					return;
 				}
 				float outer2 = (float)Convert.ToDouble(this.od2tt.Text);
@@ -322,7 +322,7 @@ namespace TelvaZa
 				{
 					if (this.l3tt.Text == "" || this.od3tt.Text == "" || this.id3tt.Text == "" || this.tm3tt.Text == "" || this.em3tt.Text == "")
 					{
-						this.first = false;
+						this.drawn = false;
 						return;
 					}
 					float outer3 = (float)Convert.ToDouble(this.od3tt.Text);
@@ -343,7 +343,7 @@ namespace TelvaZa
 					{
 						if (this.l4tt.Text == "" || this.od4tt.Text == "" || this.id4tt.Text == "" || this.tm4tt.Text == "" || this.em4tt.Text == "")
 						{
-							this.first = false;
+							this.drawn = false;
 							return;
 						}
 						float outer4 = (float)Convert.ToDouble(this.od4tt.Text);
@@ -371,7 +371,7 @@ namespace TelvaZa
 							}
 							if (this.l5tt.Text == "" || this.od5tt.Text == "" || this.id5tt.Text == "" || this.tm5tt.Text == "" || this.em5tt.Text == "")
 							{
-								this.first = false;
+								this.drawn = false;
 								return;
 							}
 							float outer5 = (float)Convert.ToDouble(this.od5tt.Text);
@@ -1212,7 +1212,7 @@ namespace TelvaZa
 				}
 			}
 			// Only reached after a full draw.
-			this.first = true;
+			this.drawn = true;
 			}
 		}
 
@@ -1225,7 +1225,7 @@ namespace TelvaZa
 		protected override void OnPaint(PaintEventArgs e)
 		{
 			base.OnPaint(e);
-			if (this.first)
+			if (this.drawn)
 			{
 				this.button2_Click(null, null);
 			}

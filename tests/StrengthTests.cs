@@ -116,7 +116,7 @@ namespace Tests
                 var m = (torsion_module)Application.OpenForms["torsion_module"];
                 Assert.NotNull(m);
                 UI.Click(m, "button2_Click");
-                Assert.True(UI.Get<bool>(m, "first"));
+                Assert.True(UI.Get<bool>(m, "drawn"));
                 m.Close();
             }
         }
