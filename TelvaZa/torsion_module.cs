@@ -278,7 +278,7 @@ namespace TelvaZa
 			float length1 = (float)Convert.ToDouble(this.l1tt.Text);
 			// Polar moment of inertia J = π(D⁴ − d⁴)/32. Example: D = 4, d = 0 gives 8π ≈ 25.13
 			// mm⁴.
-			float polar1 = (float)Convert.ToDouble(Math.PI * (Math.Pow((double)outer1, 4) - Math.Pow((double)inner1, 4)) / 32);
+			float polar1 = (float)(Math.PI * (Math.Pow(outer1, 4) - Math.Pow(inner1, 4)) / 32);
 			// Runs after J is computed but before anything is divided by it; with d >= D, J would
 			// be zero or negative.
 			if (inner1 >= outer1)
@@ -294,7 +294,7 @@ namespace TelvaZa
 			// degrees. With T = 1, L = 4, G = 79000 and J ≈ 25.13 this is about 0.000115°, which
 			// prints as 0 after rounding to three places. With more than one segment it is
 			// replaced once the internal torques are known.
-			float angle1 = (float)Convert.ToDouble(torque1 * length1 / modulus1 / polar1 * 180f / Math.PI);
+			float angle1 = (float)(torque1 * length1 / modulus1 / polar1 * 180f / Math.PI);
 			// Each nested level reads one more segment. Drawing happens only in the branch where
 			// sltt equals the number of segments read.
 			if (this.sltt.Value > 1m)
@@ -309,7 +309,7 @@ namespace TelvaZa
 				float modulus2 = (float)Convert.ToDouble(this.em2tt.Text) * 1000f;
 				float torque2 = (float)Convert.ToDouble(this.tm2tt.Text);
 				float length2 = (float)Convert.ToDouble(this.l2tt.Text);
-				float polar2 = (float)(Math.PI * (Math.Pow((double)outer2, 4) - Math.Pow((double)inner2, 4)) / 32);
+				float polar2 = (float)(Math.PI * (Math.Pow(outer2, 4) - Math.Pow(inner2, 4)) / 32);
 				if (inner2 >= outer2)
 				{
 					return;
@@ -330,7 +330,7 @@ namespace TelvaZa
 					float modulus3 = (float)Convert.ToDouble(this.em3tt.Text) * 1000f;
 					float torque3 = (float)Convert.ToDouble(this.tm3tt.Text);
 					float length3 = (float)Convert.ToDouble(this.l3tt.Text);
-					float polar3 = (float)(Math.PI * (Math.Pow((double)outer3, 4) - Math.Pow((double)inner3, 4)) / 32);
+					float polar3 = (float)(Math.PI * (Math.Pow(outer3, 4) - Math.Pow(inner3, 4)) / 32);
 					if (inner3 >= outer3)
 					{
 						return;
@@ -351,7 +351,7 @@ namespace TelvaZa
 						float modulus4 = (float)Convert.ToDouble(this.em4tt.Text) * 1000f;
 						float torque4 = (float)Convert.ToDouble(this.tm4tt.Text);
 						float length4 = (float)Convert.ToDouble(this.l4tt.Text);
-						float polar4 = (float)(Math.PI * (Math.Pow((double)outer4, 4) - Math.Pow((double)inner4, 4)) / 32);
+						float polar4 = (float)(Math.PI * (Math.Pow(outer4, 4) - Math.Pow(inner4, 4)) / 32);
 						if (inner4 >= outer4)
 						{
 							return;
@@ -379,7 +379,7 @@ namespace TelvaZa
 							float modulus5 = (float)Convert.ToDouble(this.em5tt.Text) * 1000f;
 							float torque5 = (float)Convert.ToDouble(this.tm5tt.Text);
 							float length5 = (float)Convert.ToDouble(this.l5tt.Text);
-							float polar5 = (float)(Math.PI * (Math.Pow((double)outer5, 4) - Math.Pow((double)inner5, 4)) / 32);
+							float polar5 = (float)(Math.PI * (Math.Pow(outer5, 4) - Math.Pow(inner5, 4)) / 32);
 							if (inner5 >= outer5)
 							{
 								return;
@@ -559,27 +559,27 @@ namespace TelvaZa
 								axisY = torque1;
 								// Label at the right end of the segment and at its level, showing
 								// the unscaled value rounded to 3 places.
-								graphics.DrawString(Convert.ToString(Math.Round((double)torqueValue1, 3)), font, brush, x, axisY);
+								graphics.DrawString(Convert.ToString(Math.Round(torqueValue1, 3)), font, brush, x, axisY);
 								graphics.DrawLine(pen, x, axisY, x, torque2);
 								graphics.DrawLine(pen, x, torque2, x + segmentWidth, torque2);
 								x += segmentWidth;
 								axisY = torque2;
-								graphics.DrawString(Convert.ToString(Math.Round((double)torqueValue2, 3)), font, brush, x, axisY);
+								graphics.DrawString(Convert.ToString(Math.Round(torqueValue2, 3)), font, brush, x, axisY);
 								graphics.DrawLine(pen, x, axisY, x, torque3);
 								graphics.DrawLine(pen, x, torque3, x + segmentWidth, torque3);
 								x += segmentWidth;
 								axisY = torque3;
-								graphics.DrawString(Convert.ToString(Math.Round((double)torqueValue3, 3)), font, brush, x, axisY);
+								graphics.DrawString(Convert.ToString(Math.Round(torqueValue3, 3)), font, brush, x, axisY);
 								graphics.DrawLine(pen, x, axisY, x, torque4);
 								graphics.DrawLine(pen, x, torque4, x + segmentWidth, torque4);
 								x += segmentWidth;
 								axisY = torque4;
-								graphics.DrawString(Convert.ToString(Math.Round((double)torqueValue4, 3)), font, brush, x, axisY);
+								graphics.DrawString(Convert.ToString(Math.Round(torqueValue4, 3)), font, brush, x, axisY);
 								graphics.DrawLine(pen, x, axisY, x, torque5);
 								graphics.DrawLine(pen, x, torque5, x + segmentWidth, torque5);
 								x += segmentWidth;
 								axisY = torque5;
-								graphics.DrawString(Convert.ToString(Math.Round((double)torqueValue5, 3)), font, brush, x, axisY);
+								graphics.DrawString(Convert.ToString(Math.Round(torqueValue5, 3)), font, brush, x, axisY);
 							}
 							else if (this.diagram == "2")
 							{
@@ -593,27 +593,27 @@ namespace TelvaZa
 								graphics.DrawLine(pen, x, stress1, x + segmentWidth, stress1);
 								x += segmentWidth;
 								axisY = stress1;
-								graphics.DrawString(Convert.ToString(Math.Round((double)stressValue1, 3)), font, brush, x, axisY);
+								graphics.DrawString(Convert.ToString(Math.Round(stressValue1, 3)), font, brush, x, axisY);
 								graphics.DrawLine(pen, x, axisY, x, stress2);
 								graphics.DrawLine(pen, x, stress2, x + segmentWidth, stress2);
 								x += segmentWidth;
 								axisY = stress2;
-								graphics.DrawString(Convert.ToString(Math.Round((double)stressValue2, 3)), font, brush, x, axisY);
+								graphics.DrawString(Convert.ToString(Math.Round(stressValue2, 3)), font, brush, x, axisY);
 								graphics.DrawLine(pen, x, axisY, x, stress3);
 								graphics.DrawLine(pen, x, stress3, x + segmentWidth, stress3);
 								x += segmentWidth;
 								axisY = stress3;
-								graphics.DrawString(Convert.ToString(Math.Round((double)stressValue3, 3)), font, brush, x, axisY);
+								graphics.DrawString(Convert.ToString(Math.Round(stressValue3, 3)), font, brush, x, axisY);
 								graphics.DrawLine(pen, x, axisY, x, stress4);
 								graphics.DrawLine(pen, x, stress4, x + segmentWidth, stress4);
 								x += segmentWidth;
 								axisY = stress4;
-								graphics.DrawString(Convert.ToString(Math.Round((double)stressValue4, 3)), font, brush, x, axisY);
+								graphics.DrawString(Convert.ToString(Math.Round(stressValue4, 3)), font, brush, x, axisY);
 								graphics.DrawLine(pen, x, axisY, x, stress5);
 								graphics.DrawLine(pen, x, stress5, x + segmentWidth, stress5);
 								x += segmentWidth;
 								axisY = stress5;
-								graphics.DrawString(Convert.ToString(Math.Round((double)stressValue5, 3)), font, brush, x, axisY);
+								graphics.DrawString(Convert.ToString(Math.Round(stressValue5, 3)), font, brush, x, axisY);
 							}
 							else if (this.diagram == "3")
 							{
@@ -627,23 +627,23 @@ namespace TelvaZa
 								graphics.DrawLine(pen, x, axisY, x + segmentWidth, angle1);
 								x += segmentWidth;
 								axisY = angle1;
-								graphics.DrawString(Convert.ToString(Math.Round((double)angleValue1, 3)), font, brush, x, axisY);
+								graphics.DrawString(Convert.ToString(Math.Round(angleValue1, 3)), font, brush, x, axisY);
 								graphics.DrawLine(pen, x, axisY, x + segmentWidth, angle2);
 								axisY = angle2;
 								x += segmentWidth;
-								graphics.DrawString(Convert.ToString(Math.Round((double)angleValue2, 3)), font, brush, x, axisY);
+								graphics.DrawString(Convert.ToString(Math.Round(angleValue2, 3)), font, brush, x, axisY);
 								graphics.DrawLine(pen, x, axisY, x + segmentWidth, angle3);
 								axisY = angle3;
 								x += segmentWidth;
-								graphics.DrawString(Convert.ToString(Math.Round((double)angleValue3, 3)), font, brush, x, axisY);
+								graphics.DrawString(Convert.ToString(Math.Round(angleValue3, 3)), font, brush, x, axisY);
 								graphics.DrawLine(pen, x, axisY, x + segmentWidth, angle4);
 								axisY = angle4;
 								x += segmentWidth;
-								graphics.DrawString(Convert.ToString(Math.Round((double)angleValue4, 3)), font, brush, x, axisY);
+								graphics.DrawString(Convert.ToString(Math.Round(angleValue4, 3)), font, brush, x, axisY);
 								graphics.DrawLine(pen, x, axisY, x + segmentWidth, angle5);
 								axisY = angle5;
 								x += segmentWidth;
-								graphics.DrawString(Convert.ToString(Math.Round((double)angleValue5, 3)), font, brush, x, axisY);
+								graphics.DrawString(Convert.ToString(Math.Round(angleValue5, 3)), font, brush, x, axisY);
 							}
 						}
 						else
@@ -772,22 +772,22 @@ namespace TelvaZa
 								graphics.DrawLine(pen, x, torque1, x + segmentWidth, torque1);
 								x += segmentWidth;
 								axisY = torque1;
-								graphics.DrawString(Convert.ToString(Math.Round((double)torqueValue1, 3)), font, brush, x, axisY);
+								graphics.DrawString(Convert.ToString(Math.Round(torqueValue1, 3)), font, brush, x, axisY);
 								graphics.DrawLine(pen, x, axisY, x, torque2);
 								graphics.DrawLine(pen, x, torque2, x + segmentWidth, torque2);
 								x += segmentWidth;
 								axisY = torque2;
-								graphics.DrawString(Convert.ToString(Math.Round((double)torqueValue2, 3)), font, brush, x, axisY);
+								graphics.DrawString(Convert.ToString(Math.Round(torqueValue2, 3)), font, brush, x, axisY);
 								graphics.DrawLine(pen, x, axisY, x, torque3);
 								graphics.DrawLine(pen, x, torque3, x + segmentWidth, torque3);
 								x += segmentWidth;
 								axisY = torque3;
-								graphics.DrawString(Convert.ToString(Math.Round((double)torqueValue3, 3)), font, brush, x, axisY);
+								graphics.DrawString(Convert.ToString(Math.Round(torqueValue3, 3)), font, brush, x, axisY);
 								graphics.DrawLine(pen, x, axisY, x, torque4);
 								graphics.DrawLine(pen, x, torque4, x + segmentWidth, torque4);
 								x += segmentWidth;
 								axisY = torque4;
-								graphics.DrawString(Convert.ToString(Math.Round((double)torqueValue4, 3)), font, brush, x, axisY);
+								graphics.DrawString(Convert.ToString(Math.Round(torqueValue4, 3)), font, brush, x, axisY);
 							}
 							else if (this.diagram == "2")
 							{
@@ -800,22 +800,22 @@ namespace TelvaZa
 								graphics.DrawLine(pen, x, stress1, x + segmentWidth, stress1);
 								x += segmentWidth;
 								axisY = stress1;
-								graphics.DrawString(Convert.ToString(Math.Round((double)stressValue1, 3)), font, brush, x, axisY);
+								graphics.DrawString(Convert.ToString(Math.Round(stressValue1, 3)), font, brush, x, axisY);
 								graphics.DrawLine(pen, x, axisY, x, stress2);
 								graphics.DrawLine(pen, x, stress2, x + segmentWidth, stress2);
 								x += segmentWidth;
 								axisY = stress2;
-								graphics.DrawString(Convert.ToString(Math.Round((double)stressValue2, 3)), font, brush, x, axisY);
+								graphics.DrawString(Convert.ToString(Math.Round(stressValue2, 3)), font, brush, x, axisY);
 								graphics.DrawLine(pen, x, axisY, x, stress3);
 								graphics.DrawLine(pen, x, stress3, x + segmentWidth, stress3);
 								x += segmentWidth;
 								axisY = stress3;
-								graphics.DrawString(Convert.ToString(Math.Round((double)stressValue3, 3)), font, brush, x, axisY);
+								graphics.DrawString(Convert.ToString(Math.Round(stressValue3, 3)), font, brush, x, axisY);
 								graphics.DrawLine(pen, x, axisY, x, stress4);
 								graphics.DrawLine(pen, x, stress4, x + segmentWidth, stress4);
 								x += segmentWidth;
 								axisY = stress4;
-								graphics.DrawString(Convert.ToString(Math.Round((double)stressValue4, 3)), font, brush, x, axisY);
+								graphics.DrawString(Convert.ToString(Math.Round(stressValue4, 3)), font, brush, x, axisY);
 							}
 							else if (this.diagram == "3")
 							{
@@ -826,19 +826,19 @@ namespace TelvaZa
 								graphics.DrawLine(pen, x, axisY, x + segmentWidth, angle1);
 								x += segmentWidth;
 								axisY = angle1;
-								graphics.DrawString(Convert.ToString(Math.Round((double)angleValue1, 3)), font, brush, x, axisY);
+								graphics.DrawString(Convert.ToString(Math.Round(angleValue1, 3)), font, brush, x, axisY);
 								graphics.DrawLine(pen, x, axisY, x + segmentWidth, angle2);
 								axisY = angle2;
 								x += segmentWidth;
-								graphics.DrawString(Convert.ToString(Math.Round((double)angleValue2, 3)), font, brush, x, axisY);
+								graphics.DrawString(Convert.ToString(Math.Round(angleValue2, 3)), font, brush, x, axisY);
 								graphics.DrawLine(pen, x, axisY, x + segmentWidth, angle3);
 								axisY = angle3;
 								x += segmentWidth;
-								graphics.DrawString(Convert.ToString(Math.Round((double)angleValue3, 3)), font, brush, x, axisY);
+								graphics.DrawString(Convert.ToString(Math.Round(angleValue3, 3)), font, brush, x, axisY);
 								graphics.DrawLine(pen, x, axisY, x + segmentWidth, angle4);
 								axisY = angle4;
 								x += segmentWidth;
-								graphics.DrawString(Convert.ToString(Math.Round((double)angleValue4, 3)), font, brush, x, axisY);
+								graphics.DrawString(Convert.ToString(Math.Round(angleValue4, 3)), font, brush, x, axisY);
 							}
 						}
 					}
@@ -948,17 +948,17 @@ namespace TelvaZa
 							graphics.DrawLine(pen, x, torque1, x + segmentWidth, torque1);
 							x += segmentWidth;
 							axisY = torque1;
-							graphics.DrawString(Convert.ToString(Math.Round((double)torqueValue1, 3)), font, brush, x, axisY);
+							graphics.DrawString(Convert.ToString(Math.Round(torqueValue1, 3)), font, brush, x, axisY);
 							graphics.DrawLine(pen, x, axisY, x, torque2);
 							graphics.DrawLine(pen, x, torque2, x + segmentWidth, torque2);
 							x += segmentWidth;
 							axisY = torque2;
-							graphics.DrawString(Convert.ToString(Math.Round((double)torqueValue2, 3)), font, brush, x, axisY);
+							graphics.DrawString(Convert.ToString(Math.Round(torqueValue2, 3)), font, brush, x, axisY);
 							graphics.DrawLine(pen, x, axisY, x, torque3);
 							graphics.DrawLine(pen, x, torque3, x + segmentWidth, torque3);
 							x += segmentWidth;
 							axisY = torque3;
-							graphics.DrawString(Convert.ToString(Math.Round((double)torqueValue3, 3)), font, brush, x, axisY);
+							graphics.DrawString(Convert.ToString(Math.Round(torqueValue3, 3)), font, brush, x, axisY);
 						}
 						else if (this.diagram == "2")
 						{
@@ -971,17 +971,17 @@ namespace TelvaZa
 							graphics.DrawLine(pen, x, stress1, x + segmentWidth, stress1);
 							x += segmentWidth;
 							axisY = stress1;
-							graphics.DrawString(Convert.ToString(Math.Round((double)stressValue1, 3)), font, brush, x, axisY);
+							graphics.DrawString(Convert.ToString(Math.Round(stressValue1, 3)), font, brush, x, axisY);
 							graphics.DrawLine(pen, x, axisY, x, stress2);
 							graphics.DrawLine(pen, x, stress2, x + segmentWidth, stress2);
 							x += segmentWidth;
 							axisY = stress2;
-							graphics.DrawString(Convert.ToString(Math.Round((double)stressValue2, 3)), font, brush, x, axisY);
+							graphics.DrawString(Convert.ToString(Math.Round(stressValue2, 3)), font, brush, x, axisY);
 							graphics.DrawLine(pen, x, axisY, x, stress3);
 							graphics.DrawLine(pen, x, stress3, x + segmentWidth, stress3);
 							x += segmentWidth;
 							axisY = stress3;
-							graphics.DrawString(Convert.ToString(Math.Round((double)stressValue3, 3)), font, brush, x, axisY);
+							graphics.DrawString(Convert.ToString(Math.Round(stressValue3, 3)), font, brush, x, axisY);
 						}
 						else if (this.diagram == "3")
 						{
@@ -992,15 +992,15 @@ namespace TelvaZa
 							graphics.DrawLine(pen, x, axisY, x + segmentWidth, angle1);
 							x += segmentWidth;
 							axisY = angle1;
-							graphics.DrawString(Convert.ToString(Math.Round((double)angleValue1, 3)), font, brush, x, axisY);
+							graphics.DrawString(Convert.ToString(Math.Round(angleValue1, 3)), font, brush, x, axisY);
 							graphics.DrawLine(pen, x, axisY, x + segmentWidth, angle2);
 							axisY = angle2;
 							x += segmentWidth;
-							graphics.DrawString(Convert.ToString(Math.Round((double)angleValue2, 3)), font, brush, x, axisY);
+							graphics.DrawString(Convert.ToString(Math.Round(angleValue2, 3)), font, brush, x, axisY);
 							graphics.DrawLine(pen, x, axisY, x + segmentWidth, angle3);
 							axisY = angle3;
 							x += segmentWidth;
-							graphics.DrawString(Convert.ToString(Math.Round((double)angleValue3, 3)), font, brush, x, axisY);
+							graphics.DrawString(Convert.ToString(Math.Round(angleValue3, 3)), font, brush, x, axisY);
 						}
 					}
 				}
@@ -1092,12 +1092,12 @@ namespace TelvaZa
 						graphics.DrawLine(pen, x, torque1, x + segmentWidth, torque1);
 						x += segmentWidth;
 						axisY = torque1;
-						graphics.DrawString(Convert.ToString(Math.Round((double)torqueValue1, 3)), font, brush, x, axisY);
+						graphics.DrawString(Convert.ToString(Math.Round(torqueValue1, 3)), font, brush, x, axisY);
 						graphics.DrawLine(pen, x, axisY, x, torque2);
 						graphics.DrawLine(pen, x, torque2, x + segmentWidth, torque2);
 						x += segmentWidth;
 						axisY = torque2;
-						graphics.DrawString(Convert.ToString(Math.Round((double)torqueValue2, 3)), font, brush, x, axisY);
+						graphics.DrawString(Convert.ToString(Math.Round(torqueValue2, 3)), font, brush, x, axisY);
 					}
 					else if (this.diagram == "2")
 					{
@@ -1110,12 +1110,12 @@ namespace TelvaZa
 						graphics.DrawLine(pen, x, stress1, x + segmentWidth, stress1);
 						x += segmentWidth;
 						axisY = stress1;
-						graphics.DrawString(Convert.ToString(Math.Round((double)stressValue1, 3)), font, brush, x, axisY);
+						graphics.DrawString(Convert.ToString(Math.Round(stressValue1, 3)), font, brush, x, axisY);
 						graphics.DrawLine(pen, x, axisY, x, stress2);
 						graphics.DrawLine(pen, x, stress2, x + segmentWidth, stress2);
 						x += segmentWidth;
 						axisY = stress2;
-						graphics.DrawString(Convert.ToString(Math.Round((double)stressValue2, 3)), font, brush, x, axisY);
+						graphics.DrawString(Convert.ToString(Math.Round(stressValue2, 3)), font, brush, x, axisY);
 					}
 					else if (this.diagram == "3")
 					{
@@ -1126,11 +1126,11 @@ namespace TelvaZa
 						graphics.DrawLine(pen, x, axisY, x + segmentWidth, angle1);
 						x += segmentWidth;
 						axisY = angle1;
-						graphics.DrawString(Convert.ToString(Math.Round((double)angleValue1, 3)), font, brush, x, axisY);
+						graphics.DrawString(Convert.ToString(Math.Round(angleValue1, 3)), font, brush, x, axisY);
 						graphics.DrawLine(pen, x, axisY, x + segmentWidth, angle2);
 						x += segmentWidth;
 						axisY = angle2;
-						graphics.DrawString(Convert.ToString(Math.Round((double)angleValue2, 3)), font, brush, x, axisY);
+						graphics.DrawString(Convert.ToString(Math.Round(angleValue2, 3)), font, brush, x, axisY);
 					}
 				}
 			}
@@ -1188,7 +1188,7 @@ namespace TelvaZa
 					graphics.DrawLine(pen, x, torque1, x + segmentWidth, torque1);
 					x += segmentWidth;
 					axisY = torque1;
-					graphics.DrawString(Convert.ToString(Math.Round((double)torqueValue1, 3)), font, brush, x, axisY);
+					graphics.DrawString(Convert.ToString(Math.Round(torqueValue1, 3)), font, brush, x, axisY);
 				}
 				else if (this.diagram == "2")
 				{
@@ -1199,7 +1199,7 @@ namespace TelvaZa
 					graphics.DrawLine(pen, x, stress1, x + segmentWidth, stress1);
 					x += segmentWidth;
 					axisY = stress1;
-					graphics.DrawString(Convert.ToString(Math.Round((double)stressValue1, 3)), font, brush, x, axisY);
+					graphics.DrawString(Convert.ToString(Math.Round(stressValue1, 3)), font, brush, x, axisY);
 				}
 				else if (this.diagram == "3")
 				{
@@ -1208,7 +1208,7 @@ namespace TelvaZa
 					graphics.DrawLine(pen, x, axisY, x + segmentWidth, angle1);
 					x += segmentWidth;
 					axisY = angle1;
-					graphics.DrawString(Convert.ToString(Math.Round((double)angleValue1, 3)), font, brush, x, axisY);
+					graphics.DrawString(Convert.ToString(Math.Round(angleValue1, 3)), font, brush, x, axisY);
 				}
 			}
 			// Only reached after a full draw.
@@ -1306,8 +1306,7 @@ namespace TelvaZa
 		/// </summary>
 		private void comboBox1_SelectedIndexChanged(object sender, EventArgs e)
 		{
-			string text = this.comboBox1.Text;
-			switch (text)
+			switch (this.comboBox1.Text)
 			{
 			case "镍铬钢":
 				this.em1tt.Text = "79.38";
