@@ -491,7 +491,7 @@ namespace TelvaZa
             this.djebb.TabIndex = 28;
             this.djebb.TabStop = true;
             this.djebb.UseVisualStyleBackColor = true;
-            this.djebb.CheckedChanged += new System.EventHandler(this.djenbb_CheckedChanged);
+            this.djebb.CheckedChanged += new System.EventHandler(this.djebb_CheckedChanged);
             // 
             // djett
             // 

@@ -236,7 +236,7 @@ namespace TelvaZa
             if (djoobb.Checked) { djoott.ReadOnly = true; }
             else { djoott.ReadOnly = false; }
         }
-        private void djenbb_CheckedChanged(object sender, EventArgs e)
+        private void djebb_CheckedChanged(object sender, EventArgs e)
         {
             if (djebb.Checked) { djett.ReadOnly = true; }
             else { djett.ReadOnly = false; }
