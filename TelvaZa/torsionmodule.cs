@@ -582,12 +582,10 @@ namespace TelvaZa
                 if (nhptt.Text == "" || nhnntt.Text== "" || nhwtt.Text == "")
                 { return; }
                 nhrrbb.Checked = false; nhtbb.Checked = false;
-                // In this tab, n holds the power read from nhptt and p holds the speed read from
-                // nhnntt. The formulas below follow that naming, for example torque = n·9550/p.
-                n = Convert.ToDouble(nhptt.Text);
-                p = Convert.ToDouble(nhnntt.Text);
+                p = Convert.ToDouble(nhptt.Text);
+                n = Convert.ToDouble(nhnntt.Text);
                 OS = Convert.ToDouble(nhwtt.Text);
-                mm = n * 9550 / p;
+                mm = p * 9550 / n;
                 
                 r = OS * Nr;
                 J = Math.PI * (Math.Pow(OS, 4) - Math.Pow(r, 4)) / 32;
@@ -604,10 +602,10 @@ namespace TelvaZa
                 if (nhptt.Text == "" || nhnntt.Text == "" || nhrrtt.Text == "")
                 { return; }
                 nhwbb.Checked = false; nhtbb.Checked = false;
-                n = Convert.ToDouble(nhptt.Text);
-                p = Convert.ToDouble(nhnntt.Text);
+                p = Convert.ToDouble(nhptt.Text);
+                n = Convert.ToDouble(nhnntt.Text);
                 L = Convert.ToDouble(nhrrtt.Text) / 1000;
-                mm = n * 9550 / p;
+                mm = p * 9550 / n;
 
                 OS = Math.PI * (1 - Math.Pow(Nr, 4));
                 OS = mm * 16 / L / OS;
@@ -629,29 +627,29 @@ namespace TelvaZa
                 if (nhptt.Text == "" || nhttt.Text == "" || nhwtt.Text == "")
                 { return; }
                 nhrrbb.Checked = false; nhnbb.Checked = false;
-                n = Convert.ToDouble(nhptt.Text);
+                p = Convert.ToDouble(nhptt.Text);
                 mm = Convert.ToDouble(nhttt.Text);
                 OS = Convert.ToDouble(nhwtt.Text);
-                p = n * 9550 / mm;
+                n = p * 9550 / mm;
 
                 r = OS * Nr;
                 J = Math.PI * (Math.Pow(OS, 4) - Math.Pow(r, 4)) / 32;
                 s = OS / 2;
                 L = mm * s / J * 1000;
                 L = Math.Round(L, 3);
-                p = Math.Round(p, 3);
+                n = Math.Round(n, 3);
                 nhrrtt.Text = L.ToString();
-                nhnntt.Text = p.ToString();
+                nhnntt.Text = n.ToString();
             }
             else if (nhpbb.Checked && nhtbb.Checked && nhrrbb.Checked)
             {
                 if (nhptt.Text == "" || nhttt.Text == "" || nhrrtt.Text == "")
                 { return; }
                 nhnbb.Checked = false; nhwbb.Checked = false;
-                n = Convert.ToDouble(nhptt.Text);
+                p = Convert.ToDouble(nhptt.Text);
                 mm = Convert.ToDouble(nhttt.Text);
                 L = Convert.ToDouble(nhrrtt.Text) / 1000;
-                p = n * 9550 / mm;
+                n = p * 9550 / mm;
 
                 OS = Math.PI * (1 - Math.Pow(Nr, 4));
                 OS = mm * 16 / L / OS;
@@ -659,9 +657,9 @@ namespace TelvaZa
                 r = OS * Nr;
                 s = OS / 2;
                 J = Math.PI * (Math.Pow(OS, 4) - Math.Pow(r, 4)) / 32;
-                p = Math.Round(p, 3);
+                n = Math.Round(n, 3);
                 OS = Math.Round(OS, 3);
-                nhnntt.Text = p.ToString();
+                nhnntt.Text = n.ToString();
                 if (nhatt.ReadOnly == false)
                 {
                     nhwtt.Text = OS.ToString();
@@ -673,18 +671,18 @@ namespace TelvaZa
                 if (nhptt.Text == "" || nhrrtt.Text == "" || nhwtt.Text == "")
                 { return; }
                 nhnbb.Checked = false; nhtbb.Checked = false;
-                n = Convert.ToDouble(nhptt.Text);
+                p = Convert.ToDouble(nhptt.Text);
                 L = Convert.ToDouble(nhrrtt.Text) / 1000;
                 OS = Convert.ToDouble(nhwtt.Text);
                 r = OS * Nr;
                 J = Math.PI * (Math.Pow(OS, 4) - Math.Pow(r, 4)) / 32;
                 s = OS / 2;
                 mm = L * J / s;
-                p = n * 9550 / mm;
+                n = p * 9550 / mm;
                 
-                p = Math.Round(p, 3);
+                n = Math.Round(n, 3);
                 mm = Math.Round(mm, 3);
-                nhnntt.Text = p.ToString();
+                nhnntt.Text = n.ToString();
                 nhttt.Text = mm.ToString();
                 L = L * 1000;
             }
@@ -693,18 +691,18 @@ namespace TelvaZa
                 if (nhnntt.Text == "" || nhttt.Text == "" || nhwtt.Text == "")
                 { return; }
                 nhrrbb.Checked = false; nhpbb.Checked = false;
-                p = Convert.ToDouble(nhnntt.Text);
+                n = Convert.ToDouble(nhnntt.Text);
                 mm = Convert.ToDouble(nhttt.Text);
                 OS = Convert.ToDouble(nhwtt.Text);
-                n = p * mm / 9550;
+                p = n * mm / 9550;
 
                 r = OS * Nr;
                 J = Math.PI * (Math.Pow(OS, 4) - Math.Pow(r, 4)) / 32;
                 s = OS / 2;
                 L = mm * s / J * 1000;
-                n = Math.Round(n, 3);
+                p = Math.Round(p, 3);
                 L = Math.Round(L, 3);
-                nhptt.Text = n.ToString();
+                nhptt.Text = p.ToString();
                 nhrrtt.Text = L.ToString();
 
             }
@@ -713,10 +711,10 @@ namespace TelvaZa
                 if (nhttt.Text == "" || nhnntt.Text == "" || nhrrtt.Text == "")
                 { return; }
                 nhwbb.Checked = false; nhpbb.Checked = false;
-                p = Convert.ToDouble(nhnntt.Text);
+                n = Convert.ToDouble(nhnntt.Text);
                 mm = Convert.ToDouble(nhttt.Text);
                 L = Convert.ToDouble(nhrrtt.Text) / 1000;
-                n = p * mm / 9550;
+                p = n * mm / 9550;
 
                 OS = Math.PI * (1 - Math.Pow(Nr, 4));
                 OS = mm * 16 / L / OS;
@@ -724,9 +722,9 @@ namespace TelvaZa
                 r = OS * Nr;
                 s = OS / 2;
                 J = Math.PI * (Math.Pow(OS, 4) - Math.Pow(r, 4)) / 32;
-                n = Math.Round(n, 3);
+                p = Math.Round(p, 3);
                 OS = Math.Round(OS, 3);
-                nhptt.Text = n.ToString();
+                nhptt.Text = p.ToString();
                 if (nhatt.ReadOnly == false)
                 {
                     nhwtt.Text = OS.ToString();
@@ -738,18 +736,18 @@ namespace TelvaZa
                 if (nhwtt.Text == "" || nhnntt.Text == "" || nhrrtt.Text == "")
                 { return; }
                 nhpbb.Checked = false; nhtbb.Checked = false;
-                p = Convert.ToDouble(nhnntt.Text);
+                n = Convert.ToDouble(nhnntt.Text);
                 L = Convert.ToDouble(nhrrtt.Text) / 1000;
                 OS = Convert.ToDouble(nhwtt.Text);
                 r = OS * Nr;
                 J = Math.PI * (Math.Pow(OS, 4) - Math.Pow(r, 4)) / 32;
                 s = OS / 2;
                 mm = L * J / s;
-                n = p * mm / 9550;
+                p = n * mm / 9550;
 
-                n = Math.Round(n, 3);
+                p = Math.Round(p, 3);
                 mm = Math.Round(mm, 3);
-                nhptt.Text = n.ToString();
+                nhptt.Text = p.ToString();
                 nhttt.Text = mm.ToString();
                 L = L * 1000;
             }
@@ -763,7 +761,7 @@ namespace TelvaZa
             // Driven shaft through the gear pair. Power passes unchanged, speed scales by driver
             // teeth / meshing teeth, and torque follows from the new speed. Example: 1000 rpm with
             // 12 and 24 teeth gives 500 rpm, and 10 kW then gives 191 N·m.
-            k = n; S = p * cl / cl2; Wb = k * 9550 / S;
+            k = p; S = n * cl / cl2; Wb = k * 9550 / S;
             J = Math.Round(J, 4); S = Math.Round(S, 3); Wb = Math.Round(Wb, 3);
             nhp2tt.Text = k.ToString();
             nhnn2tt.Text = S.ToString();
@@ -838,7 +836,7 @@ namespace TelvaZa
                 return;
             }
             j= Math.Round(j, 3);
-            richTextBox1.Text = "         动力轴\n" + "电机功率P = " + n.ToString() + "kW\n" + "转速n = " + p.ToString() + "rpm\n" +
+            richTextBox1.Text = "         动力轴\n" + "电机功率P = " + p.ToString() + "kW\n" + "转速n = " + n.ToString() + "rpm\n" +
                 "扭矩M = " + mm.ToString() + "N*m\n" + "切应力τ = " + L.ToString() + "MPa\n" + "外径od = " + OS.ToString() + "mm\n" +
                 "内径id = " + r.ToString() + "mm\n" + "转动惯量J = " + J.ToString() + "mm4" + "\n" + "\n" + "         联动轴\n" + "输出功率P = " + k.ToString() + "kW\n" +
                 "转速n = " + S.ToString() + "rpm\n" + "扭矩M = " + Wb.ToString() + "N*m\n" + "切应力τ = " + OS2.ToString() +

@@ -107,6 +107,27 @@ namespace Tests
         }
 
         [Fact]
+        public void Torsion_geared_shaft_carries_power_and_speed_across_the_teeth()
+        {
+            using (var f = UI.Show(new torsionmodule()))
+            {
+                UI.Type(f, "nhptt", "10");
+                UI.Type(f, "nhnntt", "1000");
+                UI.Type(f, "nhwtt", "50");
+                UI.Type(f, "nhntt", "0");
+                UI.Get<NumericUpDown>(f, "cl2tt").Value = 24;
+                UI.Type(f, "nhw2tt", "50");
+                UI.Type(f, "nhn2tt", "0");
+                UI.Click(f, "button5_Click");
+                Assert.Equal("95.5", Text(f, "nhttt"));
+                Assert.Equal("10", Text(f, "nhp2tt"));
+                Assert.Equal("500", Text(f, "nhnn2tt"));
+                Assert.Equal("191", Text(f, "nht2tt"));
+                Assert.Contains("电机功率P = 10kW\n转速n = 1000rpm", Text(f, "richTextBox1"));
+            }
+        }
+
+        [Fact]
         public void Torsion_menu_opens_the_multi_torque_shaft_which_computes()
         {
             using (var f = UI.Show(new torsionmodule()))
