@@ -221,11 +221,11 @@ namespace TelvaZa
             {
                 // The round hole's area πd²/4 is subtracted from a². 9.42477796076938 is 3π, so
                 // 3π·d⁴/16/12 equals the hole's πd⁴/64.
-                M = jun * jun - 3.141592653589793 * hao * hao / 4;
+                M = jun * jun - Math.PI * hao * hao / 4;
                 blah = (Math.Pow(jun, 4) - 9.42477796076938 * Math.Pow(hao, 4) / 16) / 12;
                 // ix is built as √(I/A) in one fraction: I/A = (16a⁴ − 3πd⁴) / (48·(4a² − πd²)).
                 // It takes two steps because the variable first holds the denominator.
-                ix = (4 * jun * jun - 3.141592653589793 * hao * hao) * 48;
+                ix = (4 * jun * jun - Math.PI * hao * hao) * 48;
                 ix = (16 * Math.Pow(jun, 4) - 9.42477796076938 * Math.Pow(hao, 4)) / ix;
                 ix = Math.Sqrt(ix);
                 ing = blah;
@@ -291,8 +291,8 @@ namespace TelvaZa
                 // Hollow circle with outer diameter jun and inner diameter hao. An inner diameter
                 // of 0 gives the solid section. The radius of gyration √(D² + d²)/4 follows from
                 // I/A.
-                M = (jun * jun - hao * hao) * 3.141592653589793 / 4;
-                blah = (Math.Pow(jun, 4) - Math.Pow(hao, 4)) * 3.141592653589793 / 64;
+                M = (jun * jun - hao * hao) * Math.PI / 4;
+                blah = (Math.Pow(jun, 4) - Math.Pow(hao, 4)) * Math.PI / 64;
                 ix = Math.Sqrt(jun * jun + hao * hao) / 4;
                 ing = blah;
                 rin = ix;
@@ -406,8 +406,8 @@ namespace TelvaZa
                 iy1 = Math.Sqrt(iy / M);
                 ing = Math.Min(blah, iy);
                 rin = Math.Min(ix, iy1);
-                wx1 = 3.141592653589793 * jun * jun * jun * (1 - Math.Pow(hao, 4) / Math.Pow(jun, 4)) / 64;
-                yi = 2 * (jun * jun + jun * hao + hao * hao) / 3 / 3.141592653589793 / (jun + hao);
+                wx1 = Math.PI * jun * jun * jun * (1 - Math.Pow(hao, 4) / Math.Pow(jun, 4)) / 64;
+                yi = 2 * (jun * jun + jun * hao + hao * hao) / 3 / Math.PI / (jun + hao);
                 M = Math.Round(M, 4);
                 blah = Math.Round(blah, 4);
                 iy = Math.Round(iy, 4);
@@ -447,12 +447,12 @@ namespace TelvaZa
             }
             else if (xztt.Text == "带横孔圆")//计算带横孔圆截面
             {
-                M = 3.141592653589793 * jun * jun / 4 - jun * hao;
+                M = Math.PI * jun * jun / 4 - jun * hao;
                 // yin is the ratio of hole size to diameter. Both moments scale the full-circle
                 // πD⁴/64 by a factor that falls as the ratio grows.
                 yin = hao / jun;
-                blah = 3.141592653589793 * Math.Pow(jun, 4) * (1 - 1.69 * yin) / 64;
-                iy = 3.141592653589793 * Math.Pow(jun, 4) * (1 - 1.69 * yin * yin * yin) / 64;
+                blah = Math.PI * Math.Pow(jun, 4) * (1 - 1.69 * yin) / 64;
+                iy = Math.PI * Math.Pow(jun, 4) * (1 - 1.69 * yin * yin * yin) / 64;
                 ix = Math.Sqrt(blah / M);
                 iy1 = Math.Sqrt(iy / M);
                 ing = Math.Min(blah, iy);
@@ -461,7 +461,7 @@ namespace TelvaZa
                 ex = ey;
                 wynum = blah / ex;
                 wx1 = iy / ey;
-                wn = 3.141592653589793 * jun * jun * jun * (1 - yin) / 16;
+                wn = Math.PI * jun * jun * jun * (1 - yin) / 16;
                 M = Math.Round(M, 4);
                 blah = Math.Round(blah, 4);
                 iy = Math.Round(iy, 4);
@@ -498,9 +498,9 @@ namespace TelvaZa
                 }
                 hao1 = Convert.ToDouble(cctt.Text);
                 jun1 = Convert.ToDouble(ddtt.Text);
-                M = 3.141592653589793 * (jun * hao - hao1 * jun1);
-                blah = 3.141592653589793 * (jun * hao * hao * hao - hao1 * jun1 * jun1 * jun1) / 4;
-                iy = 3.141592653589793 * (jun * jun * jun * hao - hao1 * hao1 * hao1 * jun1) / 4;
+                M = Math.PI * (jun * hao - hao1 * jun1);
+                blah = Math.PI * (jun * hao * hao * hao - hao1 * jun1 * jun1 * jun1) / 4;
+                iy = Math.PI * (jun * jun * jun * hao - hao1 * hao1 * hao1 * jun1) / 4;
                 ix = Math.Sqrt(blah / M);
                 iy1 = Math.Sqrt(iy / M);
                 ing = Math.Min(blah, iy);
@@ -708,14 +708,14 @@ namespace TelvaZa
                 }
                 hao1 = Convert.ToDouble(cctt.Text);
                 jun1 = Convert.ToDouble(ddtt.Text);
-                M = 3.141592653589793 * jun1 * jun1 / 4 + jun * hao * (hao1 - jun1) / 2;
-                blah = 3.141592653589793 * Math.Pow(jun1, 4) / 64 + hao * jun * (hao1 - jun1) * (hao1 + jun1) * (hao1 + jun1) / 64;
+                M = Math.PI * jun1 * jun1 / 4 + jun * hao * (hao1 - jun1) / 2;
+                blah = Math.PI * Math.Pow(jun1, 4) / 64 + hao * jun * (hao1 - jun1) * (hao1 + jun1) * (hao1 + jun1) / 64;
                 ix = Math.Sqrt(blah / M);
                 ing = blah;
                 rin = ix;
                 ey = hao1 / 2;
                 ex = jun1 / 2;
-                wynum = (3.141592653589793 * Math.Pow(jun1, 4) + hao * jun * (hao1 - jun1) * (hao1 + jun1) * (hao1 + jun1)) / 32 / hao1;
+                wynum = (Math.PI * Math.Pow(jun1, 4) + hao * jun * (hao1 - jun1) * (hao1 + jun1) * (hao1 + jun1)) / 32 / hao1;
                 wn = 2 * wynum;
                 M = Math.Round(M, 4);
                 blah = Math.Round(blah, 4);
@@ -744,7 +744,7 @@ namespace TelvaZa
                 // The angle is entered in degrees and converted to radians, so every Math.Sin
                 // below works in radians. An angle of 0 makes blah and wy2 divide zero by zero and
                 // become NaN.
-                hao = hao * 3.141592653589793 / 180;
+                hao = hao * Math.PI / 180;
                 double den;
                 // den is the chord 2r·sin(α/2) and hua is the arc r·α. Their ratio gives the
                 // centroid distance from the centre: 2r·chord/(3·arc). Example: r = 10, α = 90°
@@ -796,7 +796,7 @@ namespace TelvaZa
                 // In this branch jun is the angle α in degrees, hao the radius r and hao1 the
                 // segment height h. jun is overwritten with radians, which the buckling step never
                 // reads.
-                jun = jun * 3.141592653589793 / 180;
+                jun = jun * Math.PI / 180;
                 // The chord is 2√(h·(2r − h)). The area is the sector area r·arc/2 minus the
                 // triangle chord·(r − h)/2. A height larger than 2r makes the square root NaN.
                 double hi = 2 * Math.Sqrt(hao1 * (2 * hao - hao1));
@@ -844,10 +844,10 @@ namespace TelvaZa
                 hao1 = Convert.ToDouble(cctt.Text);
                 // The angle is in degrees and converted to radians here. The centroid line
                 // converts it back to degrees for its final division.
-                jun = jun * 3.141592653589793 / 180;
+                jun = jun * Math.PI / 180;
                 M = jun * (hao * hao - hao1 * hao1);
                 wx2 = (Math.Pow(hao, 4) - Math.Pow(hao1, 4)) * (2 * jun + Math.Sin(2 * jun)) / 8;
-                wy2 = 38.197 * (hao * hao * hao - hao1 * hao1 * hao1) * Math.Sin(jun) / (hao * hao - hao1 * hao1) /(jun*180/3.141592653589793);
+                wy2 = 38.197 * (hao * hao * hao - hao1 * hao1 * hao1) * Math.Sin(jun) / (hao * hao - hao1 * hao1) /(jun*180/Math.PI);
                 blah = wx2 - M * wy2 * wy2;
                 iy = (Math.Pow(hao, 4) - Math.Pow(hao1, 4)) * (2 * jun - Math.Sin(2 * jun)) / 8;
                 ix = Math.Sqrt(blah / M);
