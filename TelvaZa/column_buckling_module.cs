@@ -71,7 +71,7 @@ namespace TelvaZa
             // before the buckling step, or C# definite assignment will reject the method.
             double bie = 1, liu, ing, rin, hao, jun, M;
 
-            double blah = 1;
+            double Ix = 1;
             double iy = 1;
 
             // The match is on the exact item text of lianjiett. Any text not listed, including
@@ -131,7 +131,7 @@ namespace TelvaZa
                 M = jun * hao;
       
 
-                blah = jun * hao * hao * hao / 12;
+                Ix = jun * hao * hao * hao / 12;
                 iy = jun * jun * jun * hao / 12;
                 // 0.289 is about 1/√12, so for a rectangle i ≈ h/√12. Example: jun = 20, hao = 10
                 // gives A = 200, Ix = 1666.6667, Iy = 6666.6667, ix = 2.89 and iy = 5.78.
@@ -140,7 +140,7 @@ namespace TelvaZa
 
                 // The column buckles about its weakest axis, so the buckling step takes the
                 // smaller of the two moments and the smaller of the two radii.
-                ing = Math.Min(blah, iy);
+                ing = Math.Min(Ix, iy);
                 rin = Math.Min(ix, iy1);
 
                 wynum = jun * hao * hao / 6;
@@ -152,7 +152,7 @@ namespace TelvaZa
                 // and the copies in ing and rin are built from unrounded numbers. Only the
                 // displayed values are rounded.
                 M = Math.Round(M, 4);
-                blah = Math.Round(blah, 4);
+                Ix = Math.Round(Ix, 4);
                 iy = Math.Round(iy, 4);
                 ix = Math.Round(ix, 4);
                 iy1 = Math.Round(iy1, 4);
@@ -164,7 +164,7 @@ namespace TelvaZa
                 richTextBox1.Text += "面积";
                 richTextBox1.Text += "\nA = " + M + "mm2";
                 richTextBox1.Text += "\n惯性矩";
-                richTextBox1.Text += "\nIx = " + blah + "mm4";
+                richTextBox1.Text += "\nIx = " + Ix + "mm4";
                 richTextBox1.Text += "\nIy = " + iy + "mm4";
                 richTextBox1.Text += "\n惯性半径";
                 richTextBox1.Text += "\nix = " + ix + "mm";
@@ -187,9 +187,9 @@ namespace TelvaZa
             else if (xztt.Text == "空心正方形I")//计算空心正方形I截面
             {
                 M = jun * jun - hao * hao;
-                blah = (Math.Pow(jun, 4) - Math.Pow(hao, 4)) / 12;
+                Ix = (Math.Pow(jun, 4) - Math.Pow(hao, 4)) / 12;
                 ix = 0.289 * Math.Sqrt(jun * jun + hao * hao);
-                ing = blah;
+                ing = Ix;
                 rin = ix;
                 wynum = (Math.Pow(jun, 4) - Math.Pow(hao, 4)) / 6 / jun;
                 wx1 = wynum * 0.12 * 6;
@@ -197,7 +197,7 @@ namespace TelvaZa
                 wn = 0.7071 * jun;
 
                 M = Math.Round(M, 4);
-                blah = Math.Round(blah, 4);
+                Ix = Math.Round(Ix, 4);
                 ix = Math.Round(ix, 4);
                 wynum = Math.Round(wynum, 4);
                 wx1 = Math.Round(wx1, 4);
@@ -207,7 +207,7 @@ namespace TelvaZa
                 richTextBox1.Text += "面积";
                 richTextBox1.Text += "\nA = " + M + "mm2";
                 richTextBox1.Text += "\n惯性矩";
-                richTextBox1.Text += "\nIx = " + blah + "mm4";
+                richTextBox1.Text += "\nIx = " + Ix + "mm4";
                 richTextBox1.Text += "\n惯性半径";
                 richTextBox1.Text += "\nix = " + ix + "mm";
                 richTextBox1.Text += "\n抗弯截面系数";
@@ -222,20 +222,20 @@ namespace TelvaZa
                 // The round hole's area πd²/4 is subtracted from a². 9.42477796076938 is 3π, so
                 // 3π·d⁴/16/12 equals the hole's πd⁴/64.
                 M = jun * jun - Math.PI * hao * hao / 4;
-                blah = (Math.Pow(jun, 4) - 9.42477796076938 * Math.Pow(hao, 4) / 16) / 12;
+                Ix = (Math.Pow(jun, 4) - 9.42477796076938 * Math.Pow(hao, 4) / 16) / 12;
                 // ix is built as √(I/A) in one fraction: I/A = (16a⁴ − 3πd⁴) / (48·(4a² − πd²)).
                 // It takes two steps because the variable first holds the denominator.
                 ix = (4 * jun * jun - Math.PI * hao * hao) * 48;
                 ix = (16 * Math.Pow(jun, 4) - 9.42477796076938 * Math.Pow(hao, 4)) / ix;
                 ix = Math.Sqrt(ix);
-                ing = blah;
+                ing = Ix;
                 rin = ix;
 
                 wynum = (Math.Pow(jun, 4) - 9.42477796076938 * Math.Pow(hao, 4) / 16) / 6 / jun;
                 ex = jun / 2;
 
                 M = Math.Round(M, 4);
-                blah = Math.Round(blah, 4);
+                Ix = Math.Round(Ix, 4);
                 ix = Math.Round(ix, 4);
                 wynum = Math.Round(wynum, 4);
                 ex = Math.Round(ex, 4);
@@ -243,7 +243,7 @@ namespace TelvaZa
                 richTextBox1.Text += "面积";
                 richTextBox1.Text += "\nA = " + M + "mm2";
                 richTextBox1.Text += "\n惯性矩";
-                richTextBox1.Text += "\nIx = " + blah + "mm4";
+                richTextBox1.Text += "\nIx = " + Ix + "mm4";
                 richTextBox1.Text += "\n惯性半径";
                 richTextBox1.Text += "\nix = " + ix + "mm";
                 richTextBox1.Text += "\n抗弯截面系数";
@@ -262,15 +262,15 @@ namespace TelvaZa
                     return;
                 }
                 M = 4 * jun * hao;
-                blah = 2 * jun * jun * jun * hao / 3;
+                Ix = 2 * jun * jun * jun * hao / 3;
                 ix = 0.408 * jun;
-                ing = blah;
+                ing = Ix;
                 rin = ix;
                 wynum = 4 * jun * jun * hao / 3;
                 ex = jun / 2;
 
                 M = Math.Round(M, 4);
-                blah = Math.Round(blah, 4);
+                Ix = Math.Round(Ix, 4);
                 ix = Math.Round(ix, 4);
                 wynum = Math.Round(wynum, 4);
                 ex = Math.Round(ex, 4);
@@ -278,7 +278,7 @@ namespace TelvaZa
                 richTextBox1.Text += "面积";
                 richTextBox1.Text += "\nA = " + M + "mm2";
                 richTextBox1.Text += "\n惯性矩";
-                richTextBox1.Text += "\nIx = " + blah + "mm4";
+                richTextBox1.Text += "\nIx = " + Ix + "mm4";
                 richTextBox1.Text += "\n惯性半径";
                 richTextBox1.Text += "\nix = " + ix + "mm";
                 richTextBox1.Text += "\n抗弯截面系数";
@@ -292,20 +292,20 @@ namespace TelvaZa
                 // of 0 gives the solid section. The radius of gyration √(D² + d²)/4 follows from
                 // I/A.
                 M = (jun * jun - hao * hao) * Math.PI / 4;
-                blah = (Math.Pow(jun, 4) - Math.Pow(hao, 4)) * Math.PI / 64;
+                Ix = (Math.Pow(jun, 4) - Math.Pow(hao, 4)) * Math.PI / 64;
                 ix = Math.Sqrt(jun * jun + hao * hao) / 4;
-                ing = blah;
+                ing = Ix;
                 rin = ix;
-                iy = blah;
+                iy = Ix;
                 // The polar moment is twice the axial one. wynum = 2I/D is the same as I/(D/2),
                 // and the torsional modulus wn is twice the bending modulus.
-                iy2 = blah * 2;
+                iy2 = Ix * 2;
                 wynum = iy2 / jun;
                 wn = 2 * wynum;
                 ex = jun / 2;
 
                 M = Math.Round(M, 4);
-                blah = Math.Round(blah, 4);
+                Ix = Math.Round(Ix, 4);
                 iy = Math.Round(iy, 4);
                 ix = Math.Round(ix, 4);
                 iy2 = Math.Round(iy2, 4);
@@ -316,7 +316,7 @@ namespace TelvaZa
                 richTextBox1.Text += "面积";
                 richTextBox1.Text += "\nA = " + M + "mm2";
                 richTextBox1.Text += "\n惯性矩";
-                richTextBox1.Text += "\nIx = " + blah + "mm4";
+                richTextBox1.Text += "\nIx = " + Ix + "mm4";
                 richTextBox1.Text += "\nIy = " + iy + "mm4";
                 richTextBox1.Text += "\n惯性半径";
                 richTextBox1.Text += "\nix = " + ix + "mm";
@@ -338,16 +338,16 @@ namespace TelvaZa
                 hao1 = Convert.ToDouble(cctt.Text);
                 jun1 = Convert.ToDouble(ddtt.Text);
                 M = jun * hao + hao1 * jun1;
-                blah = (jun * hao * hao * hao + hao1 * jun1 * jun1 * jun1) / 12;
-                ix = Math.Sqrt(blah / M);
-                ing = blah;
+                Ix = (jun * hao * hao * hao + hao1 * jun1 * jun1 * jun1) / 12;
+                ix = Math.Sqrt(Ix / M);
+                ing = Ix;
                 rin = ix;
                 wynum = jun * hao * hao * hao + hao1 * jun1 * jun1 * jun1;
                 wynum = wynum / 6 / hao;
                 ex = hao / 2;
 
                 M = Math.Round(M, 4);
-                blah = Math.Round(blah, 4);
+                Ix = Math.Round(Ix, 4);
                 ix = Math.Round(ix, 4);
                 wynum = Math.Round(wynum, 4);
                 ex = Math.Round(ex, 4);
@@ -355,7 +355,7 @@ namespace TelvaZa
                 richTextBox1.Text += "面积";
                 richTextBox1.Text += "\nA = " + M + "mm2";
                 richTextBox1.Text += "\n惯性矩";
-                richTextBox1.Text += "\nIx = " + blah + "mm4";
+                richTextBox1.Text += "\nIx = " + Ix + "mm4";
                 richTextBox1.Text += "\n惯性半径";
                 richTextBox1.Text += "\nix = " + ix + "mm";
                 richTextBox1.Text += "\n抗弯截面系数";
@@ -372,16 +372,16 @@ namespace TelvaZa
                 hao1 = Convert.ToDouble(cctt.Text);
                 jun1 = Convert.ToDouble(ddtt.Text);
                 M = jun * hao - hao1 * jun1;
-                blah = (jun * hao * hao * hao - hao1 * jun1 * jun1 * jun1) / 12;
-                ix = Math.Sqrt(blah / M);
-                ing = blah;
+                Ix = (jun * hao * hao * hao - hao1 * jun1 * jun1 * jun1) / 12;
+                ix = Math.Sqrt(Ix / M);
+                ing = Ix;
                 rin = ix;
                 wynum = jun * hao * hao * hao - hao1 * jun1 * jun1 * jun1;
                 wynum = wynum / 6 / hao;
                 ex = hao / 2;
 
                 M = Math.Round(M, 4);
-                blah = Math.Round(blah, 4);
+                Ix = Math.Round(Ix, 4);
                 ix = Math.Round(ix, 4);
                 wynum = Math.Round(wynum, 4);
                 ex = Math.Round(ex, 4);
@@ -389,7 +389,7 @@ namespace TelvaZa
                 richTextBox1.Text += "面积";
                 richTextBox1.Text += "\nA = " + M + "mm2";
                 richTextBox1.Text += "\n惯性矩";
-                richTextBox1.Text += "\nIx = " + blah + "mm4";
+                richTextBox1.Text += "\nIx = " + Ix + "mm4";
                 richTextBox1.Text += "\n惯性半径";
                 richTextBox1.Text += "\nix = " + ix + "mm";
                 richTextBox1.Text += "\n抗弯截面系数";
@@ -400,16 +400,16 @@ namespace TelvaZa
             else if (xztt.Text == "半圆")//计算半圆截面
             {
                 M = .393 * (jun * jun - hao * hao);
-                blah = .00686 * (Math.Pow(jun, 4) - Math.Pow(hao, 4));
+                Ix = .00686 * (Math.Pow(jun, 4) - Math.Pow(hao, 4));
                 iy = .0245 * (Math.Pow(jun, 4) - Math.Pow(hao, 4));
-                ix = Math.Sqrt(blah / M);
+                ix = Math.Sqrt(Ix / M);
                 iy1 = Math.Sqrt(iy / M);
-                ing = Math.Min(blah, iy);
+                ing = Math.Min(Ix, iy);
                 rin = Math.Min(ix, iy1);
                 wx1 = Math.PI * jun * jun * jun * (1 - Math.Pow(hao, 4) / Math.Pow(jun, 4)) / 64;
                 yi = 2 * (jun * jun + jun * hao + hao * hao) / 3 / Math.PI / (jun + hao);
                 M = Math.Round(M, 4);
-                blah = Math.Round(blah, 4);
+                Ix = Math.Round(Ix, 4);
                 iy = Math.Round(iy, 4);
                 ix = Math.Round(ix, 4);
                 iy1 = Math.Round(iy1, 4);
@@ -419,7 +419,7 @@ namespace TelvaZa
                 richTextBox1.Text += "面积";
                 richTextBox1.Text += "\nA = " + M + "mm2";
                 richTextBox1.Text += "\n惯性矩";
-                richTextBox1.Text += "\nIx = " + blah + "mm4";
+                richTextBox1.Text += "\nIx = " + Ix + "mm4";
                 richTextBox1.Text += "\nIy = " + iy + "mm4";
                 richTextBox1.Text += "\n惯性半径";
                 richTextBox1.Text += "\nix = " + ix + "mm";
@@ -451,19 +451,19 @@ namespace TelvaZa
                 // yin is the ratio of hole size to diameter. Both moments scale the full-circle
                 // πD⁴/64 by a factor that falls as the ratio grows.
                 yin = hao / jun;
-                blah = Math.PI * Math.Pow(jun, 4) * (1 - 1.69 * yin) / 64;
+                Ix = Math.PI * Math.Pow(jun, 4) * (1 - 1.69 * yin) / 64;
                 iy = Math.PI * Math.Pow(jun, 4) * (1 - 1.69 * yin * yin * yin) / 64;
-                ix = Math.Sqrt(blah / M);
+                ix = Math.Sqrt(Ix / M);
                 iy1 = Math.Sqrt(iy / M);
-                ing = Math.Min(blah, iy);
+                ing = Math.Min(Ix, iy);
                 rin = Math.Min(ix, iy1);
                 ey = jun / 2;
                 ex = ey;
-                wynum = blah / ex;
+                wynum = Ix / ex;
                 wx1 = iy / ey;
                 wn = Math.PI * jun * jun * jun * (1 - yin) / 16;
                 M = Math.Round(M, 4);
-                blah = Math.Round(blah, 4);
+                Ix = Math.Round(Ix, 4);
                 iy = Math.Round(iy, 4);
                 ix = Math.Round(ix, 4);
                 iy1 = Math.Round(iy1, 4);
@@ -476,7 +476,7 @@ namespace TelvaZa
                 richTextBox1.Text += "面积";
                 richTextBox1.Text += "\nA = " + M + "mm2";
                 richTextBox1.Text += "\n惯性矩";
-                richTextBox1.Text += "\nIx = " + blah + "mm4";
+                richTextBox1.Text += "\nIx = " + Ix + "mm4";
                 richTextBox1.Text += "\nIy = " + iy + "mm4";
                 richTextBox1.Text += "\n惯性半径";
                 richTextBox1.Text += "\nix = " + ix + "mm";
@@ -499,18 +499,18 @@ namespace TelvaZa
                 hao1 = Convert.ToDouble(cctt.Text);
                 jun1 = Convert.ToDouble(ddtt.Text);
                 M = Math.PI * (jun * hao - hao1 * jun1);
-                blah = Math.PI * (jun * hao * hao * hao - hao1 * jun1 * jun1 * jun1) / 4;
+                Ix = Math.PI * (jun * hao * hao * hao - hao1 * jun1 * jun1 * jun1) / 4;
                 iy = Math.PI * (jun * jun * jun * hao - hao1 * hao1 * hao1 * jun1) / 4;
-                ix = Math.Sqrt(blah / M);
+                ix = Math.Sqrt(Ix / M);
                 iy1 = Math.Sqrt(iy / M);
-                ing = Math.Min(blah, iy);
+                ing = Math.Min(Ix, iy);
                 rin = Math.Min(ix, iy1);
                 ex = hao;
                 ey = jun;
-                wynum = blah / ex;
+                wynum = Ix / ex;
                 wx1 = iy / ey;
                 M = Math.Round(M, 4);
-                blah = Math.Round(blah, 4);
+                Ix = Math.Round(Ix, 4);
                 iy = Math.Round(iy, 4);
                 ix = Math.Round(ix, 4);
                 iy1 = Math.Round(iy1, 4);
@@ -522,7 +522,7 @@ namespace TelvaZa
                 richTextBox1.Text += "面积";
                 richTextBox1.Text += "\nA = " + M + "mm2";
                 richTextBox1.Text += "\n惯性矩";
-                richTextBox1.Text += "\nIx = " + blah + "mm4";
+                richTextBox1.Text += "\nIx = " + Ix + "mm4";
                 richTextBox1.Text += "\nIy = " + iy + "mm4";
                 richTextBox1.Text += "\n惯性半径";
                 richTextBox1.Text += "\nix = " + ix + "mm";
@@ -543,18 +543,18 @@ namespace TelvaZa
                 hao1 = Convert.ToDouble(cctt.Text);
                 jun1 = Convert.ToDouble(ddtt.Text);
                 M = 3.464 * hao * hao;
-                blah = .5413 * jun * jun * jun * jun;
-                iy = blah;
+                Ix = .5413 * jun * jun * jun * jun;
+                iy = Ix;
                 ix = .4566 * jun;
                 iy1 = ix;
-                ing = Math.Min(blah, iy);
+                ing = Math.Min(Ix, iy);
                 rin = Math.Min(ix, iy1);
                 ex = .866 * jun;
                 ey = jun;
                 wynum = .625 * jun * jun * jun;
                 wx1 = .5413 * jun * jun * jun;
                 M = Math.Round(M, 4);
-                blah = Math.Round(blah, 4);
+                Ix = Math.Round(Ix, 4);
                 iy = Math.Round(iy, 4);
                 ix = Math.Round(ix, 4);
                 iy1 = Math.Round(iy1, 4);
@@ -566,7 +566,7 @@ namespace TelvaZa
                 richTextBox1.Text += "面积";
                 richTextBox1.Text += "\nA = " + M + "mm2";
                 richTextBox1.Text += "\n惯性矩";
-                richTextBox1.Text += "\nIx = " + blah + "mm4";
+                richTextBox1.Text += "\nIx = " + Ix + "mm4";
                 richTextBox1.Text += "\nIy = " + iy + "mm4";
                 richTextBox1.Text += "\n惯性半径";
                 richTextBox1.Text += "\nix = " + ix + "mm";
@@ -590,14 +590,14 @@ namespace TelvaZa
                 // then flows into A, ix and the buckling results without any exception.
                 double hi = 2 * Math.Sqrt(jun * jun - hao * hao);
                 M = 8 * hi * hao / 2;
-                blah = .8752 * hao * hao * hao * hao;
+                Ix = .8752 * hao * hao * hao * hao;
                 ix = .621 * hi;
-                ing = blah;
+                ing = Ix;
                 rin = ix;
                 ex = hao;
                 wynum = .691 * jun * jun * jun;
                 M = Math.Round(M, 4);
-                blah = Math.Round(blah, 4);
+                Ix = Math.Round(Ix, 4);
                 ix = Math.Round(ix, 4);
                 wynum = Math.Round(wynum, 4);
                 ex = Math.Round(ex, 4);
@@ -605,7 +605,7 @@ namespace TelvaZa
                 richTextBox1.Text += "面积";
                 richTextBox1.Text += "\nA = " + M + "mm2";
                 richTextBox1.Text += "\n惯性矩";
-                richTextBox1.Text += "\nIx = " + blah + "mm4";
+                richTextBox1.Text += "\nIx = " + Ix + "mm4";
                 richTextBox1.Text += "\n惯性半径";
                 richTextBox1.Text += "\nix = " + ix + "mm";
                 richTextBox1.Text += "\n抗弯截面系数";
@@ -622,14 +622,14 @@ namespace TelvaZa
                 hao1 = Convert.ToDouble(cctt.Text);
                 jun1 = Convert.ToDouble(ddtt.Text);
                 M = hao * jun1 / 2;
-                blah = hao * jun1 * jun1 * jun1 / 36;
+                Ix = hao * jun1 * jun1 * jun1 / 36;
                 // The moment about the axis through the apex is 9·Ix and about the base 3·Ix, so
-                // the two Math.Min calls always leave ing = blah for positive input. Example: b =
+                // the two Math.Min calls always leave ing = Ix for positive input. Example: b =
                 // 6, h = 9 gives Ix = 6 × 729 / 36 = 121.5.
-                wx2 = blah * 9;
-                wx1 = blah * 3;
+                wx2 = Ix * 9;
+                wx1 = Ix * 3;
                 ix = .236 * jun1;
-                ing = Math.Min(blah, wx2);
+                ing = Math.Min(Ix, wx2);
                 ing = Math.Min(ing, wx1);
                 rin = ix;
                 // The centroid sits at 2h/3 from the apex. Example: h = 9 gives 6.
@@ -637,7 +637,7 @@ namespace TelvaZa
                 wn = hao * jun1 * jun1 / 24;
                 wx = hao * jun1 * jun1 / 12;
                 M = Math.Round(M, 4);
-                blah = Math.Round(blah, 4);
+                Ix = Math.Round(Ix, 4);
                 wx2 = Math.Round(wx2, 4);
                 wx1 = Math.Round(wx1, 4);
                 ix = Math.Round(ix, 4);
@@ -648,7 +648,7 @@ namespace TelvaZa
                 richTextBox1.Text += "面积";
                 richTextBox1.Text += "\nA = " + M + "mm2";
                 richTextBox1.Text += "\n惯性矩";
-                richTextBox1.Text += "\nIx = " + blah + "mm4";
+                richTextBox1.Text += "\nIx = " + Ix + "mm4";
                 richTextBox1.Text += "\nIx1 = " + wx2 + "mm4";
                 richTextBox1.Text += "\nIx2 = " + wx1 + "mm4";
                 richTextBox1.Text += "\n惯性半径";
@@ -709,16 +709,16 @@ namespace TelvaZa
                 hao1 = Convert.ToDouble(cctt.Text);
                 jun1 = Convert.ToDouble(ddtt.Text);
                 M = Math.PI * jun1 * jun1 / 4 + jun * hao * (hao1 - jun1) / 2;
-                blah = Math.PI * Math.Pow(jun1, 4) / 64 + hao * jun * (hao1 - jun1) * (hao1 + jun1) * (hao1 + jun1) / 64;
-                ix = Math.Sqrt(blah / M);
-                ing = blah;
+                Ix = Math.PI * Math.Pow(jun1, 4) / 64 + hao * jun * (hao1 - jun1) * (hao1 + jun1) * (hao1 + jun1) / 64;
+                ix = Math.Sqrt(Ix / M);
+                ing = Ix;
                 rin = ix;
                 ey = hao1 / 2;
                 ex = jun1 / 2;
                 wynum = (Math.PI * Math.Pow(jun1, 4) + hao * jun * (hao1 - jun1) * (hao1 + jun1) * (hao1 + jun1)) / 32 / hao1;
                 wn = 2 * wynum;
                 M = Math.Round(M, 4);
-                blah = Math.Round(blah, 4);
+                Ix = Math.Round(Ix, 4);
                 ix = Math.Round(ix, 4);
                 wynum = Math.Round(wynum, 4);
                 wn = Math.Round(wn, 4);
@@ -728,7 +728,7 @@ namespace TelvaZa
                 richTextBox1.Text += "面积";
                 richTextBox1.Text += "\nA = " + M + "mm2";
                 richTextBox1.Text += "\n惯性矩";
-                richTextBox1.Text += "\nIx = " + blah + "mm4";
+                richTextBox1.Text += "\nIx = " + Ix + "mm4";
                 richTextBox1.Text += "\n惯性半径";
                 richTextBox1.Text += "\nix = " + ix + "mm";
                 richTextBox1.Text += "\n抗弯截面系数";
@@ -742,7 +742,7 @@ namespace TelvaZa
             else if (xztt.Text == "扇形")//计算扇形截面
             {               
                 // The angle is entered in degrees and converted to radians, so every Math.Sin
-                // below works in radians. An angle of 0 makes blah and wy2 divide zero by zero and
+                // below works in radians. An angle of 0 makes Ix and wy2 divide zero by zero and
                 // become NaN.
                 hao = hao * Math.PI / 180;
                 double den;
@@ -752,19 +752,19 @@ namespace TelvaZa
                 den=2 * jun * Math.Sin(hao / 2);
                 double hua = jun * hao;
                 M = hao * jun * jun / 2;
-                blah =Math.Pow(jun, 4) * (hao + Math.Sin(hao) - 64 * Math.Sin(hao / 2) * Math.Sin(hao / 2) / 9 / hao) / 8;
+                Ix =Math.Pow(jun, 4) * (hao + Math.Sin(hao) - 64 * Math.Sin(hao / 2) * Math.Sin(hao / 2) / 9 / hao) / 8;
                 wx2 = Math.Pow(jun, 4) * (hao + Math.Sin(hao)) / 8;
                 iy = Math.Pow(jun, 4) * (hao - Math.Sin(hao)) / 8;
-                ix = Math.Sqrt(blah / M);
+                ix = Math.Sqrt(Ix / M);
                 iy1 = Math.Sqrt(iy / M);
-                ing = Math.Min(blah, wx2);
+                ing = Math.Min(Ix, wx2);
                 ing = Math.Min(ing, iy);
                 rin = Math.Min(ix, iy1);
                 wy2 = 2 * jun * den / 3 / hua;
                 // No bending modulus is computed for this shape; the output shows wx as 0.
                 wynum = 0;
                 M = Math.Round(M, 4);
-                blah = Math.Round(blah, 4);
+                Ix = Math.Round(Ix, 4);
                 iy = Math.Round(iy, 4);
                 ix = Math.Round(ix, 4);
                 iy1 = Math.Round(iy1, 4);
@@ -775,7 +775,7 @@ namespace TelvaZa
                 richTextBox1.Text += "面积";
                 richTextBox1.Text += "\nA = " + M + "mm2";
                 richTextBox1.Text += "\n惯性矩";
-                richTextBox1.Text += "\nIx = " + blah + "mm4";
+                richTextBox1.Text += "\nIx = " + Ix + "mm4";
                 richTextBox1.Text += "\nIy = " + iy + "mm4";
                 richTextBox1.Text += "\nIx1 = " + wx2 + "mm4";
                 richTextBox1.Text += "\n惯性半径";
@@ -806,16 +806,16 @@ namespace TelvaZa
                 wy2 = hi * hi * hi / 12 / M;
                 // The parallel-axis theorem moves the moment to the centroidal axis: I = I1 −
                 // A·ys².
-                blah = wx2 - M * wy2 * wy2;
+                Ix = wx2 - M * wy2 * wy2;
                 iy = Math.Pow(hao,4)*(jun - Math.Sin(jun) - 2 * Math.Sin(jun) *Math.Sin(jun / 2) *Math.Sin(jun / 2) / 3) / 8;
-                ix = Math.Sqrt(blah / M);
-                ing = Math.Min(blah, wx2);
+                ix = Math.Sqrt(Ix / M);
+                ing = Math.Min(Ix, wx2);
                 ing = Math.Min(ing, iy);
                 rin = ix;
-                wynum = blah / (hao - wy2);
+                wynum = Ix / (hao - wy2);
 
                 M = Math.Round(M, 4);
-                blah = Math.Round(blah, 4);
+                Ix = Math.Round(Ix, 4);
                 iy = Math.Round(iy, 4);
                 ix = Math.Round(ix, 4);
                 wynum = Math.Round(wynum, 4);
@@ -825,7 +825,7 @@ namespace TelvaZa
                 richTextBox1.Text += "面积";
                 richTextBox1.Text += "\nA = " + M + "mm2";
                 richTextBox1.Text += "\n惯性矩";
-                richTextBox1.Text += "\nIx = " + blah + "mm4";
+                richTextBox1.Text += "\nIx = " + Ix + "mm4";
                 richTextBox1.Text += "\nIy = " + iy + "mm4";
                 richTextBox1.Text += "\nIx1 = " + wx2 + "mm4";
                 richTextBox1.Text += "\n惯性半径";
@@ -848,17 +848,17 @@ namespace TelvaZa
                 M = jun * (hao * hao - hao1 * hao1);
                 wx2 = (Math.Pow(hao, 4) - Math.Pow(hao1, 4)) * (2 * jun + Math.Sin(2 * jun)) / 8;
                 wy2 = 38.197 * (hao * hao * hao - hao1 * hao1 * hao1) * Math.Sin(jun) / (hao * hao - hao1 * hao1) /(jun*180/Math.PI);
-                blah = wx2 - M * wy2 * wy2;
+                Ix = wx2 - M * wy2 * wy2;
                 iy = (Math.Pow(hao, 4) - Math.Pow(hao1, 4)) * (2 * jun - Math.Sin(2 * jun)) / 8;
-                ix = Math.Sqrt(blah / M);
+                ix = Math.Sqrt(Ix / M);
                 iy1 = Math.Sqrt(iy / M);
-                ing = Math.Min(blah, wx2);
+                ing = Math.Min(Ix, wx2);
                 ing = Math.Min(ing, iy);
                 rin = Math.Min(ix, iy1);
                 // No bending modulus is computed for the ring sector; the output shows wx as 0.
                 wynum = 0;
                 M = Math.Round(M, 4);
-                blah = Math.Round(blah, 4);
+                Ix = Math.Round(Ix, 4);
                 iy = Math.Round(iy, 4);
                 ix = Math.Round(ix, 4);
                 iy1 = Math.Round(iy1, 4);
@@ -869,7 +869,7 @@ namespace TelvaZa
                 richTextBox1.Text += "面积";
                 richTextBox1.Text += "\nA = " + M + "mm2";
                 richTextBox1.Text += "\n惯性矩";
-                richTextBox1.Text += "\nIx = " + blah + "mm4";
+                richTextBox1.Text += "\nIx = " + Ix + "mm4";
                 richTextBox1.Text += "\nIy = " + iy + "mm4";
                 richTextBox1.Text += "\nIx1 = " + wx2 + "mm4";
                 richTextBox1.Text += "\n惯性半径";
@@ -891,18 +891,18 @@ namespace TelvaZa
                 // directly. The radius √((H² + Hh + h²)/12) is I/A with the common factor (H − h)
                 // cancelled.
                 M = jun * (hao - hao1);
-                blah = jun * (hao * hao * hao - hao1 * hao1 * hao1) / 12;
+                Ix = jun * (hao * hao * hao - hao1 * hao1 * hao1) / 12;
                 iy = jun * jun * jun * (hao - hao1) / 12;
                 ix = Math.Sqrt((hao * hao + hao * hao1 + hao1 * hao1) / 12);
                 iy1 = .289 * jun;
-                ing = Math.Min(blah, iy);
+                ing = Math.Min(Ix, iy);
                 rin = Math.Min(ix, iy1);
                 ex = hao / 2;
                 ey = jun / 2;
-                wynum = blah / ex;
+                wynum = Ix / ex;
                 wx1 = iy / ey;
                 M = Math.Round(M, 4);
-                blah = Math.Round(blah, 4);
+                Ix = Math.Round(Ix, 4);
                 iy = Math.Round(iy, 4);
                 ix = Math.Round(ix, 4);
                 iy1 = Math.Round(iy1, 4);
@@ -914,7 +914,7 @@ namespace TelvaZa
                 richTextBox1.Text += "面积";
                 richTextBox1.Text += "\nA = " + M + "mm2";
                 richTextBox1.Text += "\n惯性矩";
-                richTextBox1.Text += "\nIx = " + blah + "mm4";
+                richTextBox1.Text += "\nIx = " + Ix + "mm4";
                 richTextBox1.Text += "\nIy = " + iy + "mm4";
                 richTextBox1.Text += "\n惯性半径";
                 richTextBox1.Text += "\nix = " + ix + "mm";
@@ -954,15 +954,15 @@ namespace TelvaZa
                 ex = (B1 * H * H + b * H1 * H1) / 2 / (B1 * H + b * H1);
                 ey = H - ex;
                 M = B * H - b * (ey + h);
-                blah = (B * ex * ex * ex - b * h * h * h + B1 * ey * ey * ey) / 3;
-                ix = Math.Sqrt(blah / M);
-                ing = blah;
+                Ix = (B * ex * ex * ex - b * h * h * h + B1 * ey * ey * ey) / 3;
+                ix = Math.Sqrt(Ix / M);
+                ing = Ix;
                 rin = ix;
-                wynum = blah / ex;
-                wx1 = blah / ey;
+                wynum = Ix / ex;
+                wx1 = Ix / ey;
 
                 M = Math.Round(M, 4);
-                blah = Math.Round(blah, 4);
+                Ix = Math.Round(Ix, 4);
                 ix = Math.Round(ix, 4);
                 wynum = Math.Round(wynum, 4);
                 wx1 = Math.Round(wx1, 4);
@@ -972,7 +972,7 @@ namespace TelvaZa
                 richTextBox1.Text += "面积";
                 richTextBox1.Text += "\nA = " + M + "mm2";
                 richTextBox1.Text += "\n惯性矩";
-                richTextBox1.Text += "\nIx = " + blah + "mm4";
+                richTextBox1.Text += "\nIx = " + Ix + "mm4";
                 richTextBox1.Text += "\n惯性半径";
                 richTextBox1.Text += "\nix = " + ix + "mm";
                 richTextBox1.Text += "\n抗弯截面系数";
@@ -996,7 +996,7 @@ namespace TelvaZa
             E = Convert.ToDouble(emtt.Text);
             // Euler critical load Pc = π²·E·I / (μ·L)², with 9.869604401089358 as π², bie as μ and
             // liu as L. It uses the unrounded ing, because ing was copied before the branch
-            // rounded blah. Example: E = 196000, I = 1666.6667, μ = 0.5, L = 1000 gives 1934442 ×
+            // rounded Ix. Example: E = 196000, I = 1666.6667, μ = 0.5, L = 1000 gives 1934442 ×
             // 1666.6667 / 0.25 / 1e6 ≈ 12896.
             JC = 9.869604401089358 * E * ing / bie / bie / liu / liu;
             JC = Math.Round(JC, 4);
