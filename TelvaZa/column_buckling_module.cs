@@ -143,8 +143,8 @@ namespace TelvaZa
                 ing = Math.Min(Ix, iy);
                 rin = Math.Min(ix, iy1);
 
-                wynum = jun * hao * hao / 6;
-                wxnum = jun * jun * hao / 6;
+                wxnum = jun * hao * hao / 6;
+                wynum = jun * jun * hao / 6;
                 ex = hao / 2;
                 ey = jun / 2;
 
@@ -156,8 +156,8 @@ namespace TelvaZa
                 iy = Math.Round(iy, 4);
                 ix = Math.Round(ix, 4);
                 iy1 = Math.Round(iy1, 4);
-                wynum = Math.Round(wynum, 4);
                 wxnum = Math.Round(wxnum, 4);
+                wynum = Math.Round(wynum, 4);
                 ex = Math.Round(ex, 4);
                 ey = Math.Round(ey, 4);
                 richTextBox1.Text = "";
@@ -170,8 +170,8 @@ namespace TelvaZa
                 richTextBox1.Text += "\nix = " + ix + "mm";
                 richTextBox1.Text += "\niy = " + iy1 + "mm";
                 richTextBox1.Text += "\n抗弯截面系数";
-                richTextBox1.Text += "\nwx = " + wynum;
-                richTextBox1.Text += "\nwy = " + wxnum;
+                richTextBox1.Text += "\nwx = " + wxnum;
+                richTextBox1.Text += "\nwy = " + wynum;
                 richTextBox1.Text += "\n重心S到相应边的距离";
                 richTextBox1.Text += "\nex = " + ex + "mm";
                 richTextBox1.Text += "\ney = " + ey + "mm";
@@ -191,15 +191,15 @@ namespace TelvaZa
                 ix = 0.289 * Math.Sqrt(jun * jun + hao * hao);
                 ing = Ix;
                 rin = ix;
-                wynum = (Math.Pow(jun, 4) - Math.Pow(hao, 4)) / 6 / jun;
-                wx1 = wynum * 0.12 * 6;
+                wxnum = (Math.Pow(jun, 4) - Math.Pow(hao, 4)) / 6 / jun;
+                wx1 = wxnum * 0.12 * 6;
                 ex = jun / 2;
                 wn = 0.7071 * jun;
 
                 M = Math.Round(M, 4);
                 Ix = Math.Round(Ix, 4);
                 ix = Math.Round(ix, 4);
-                wynum = Math.Round(wynum, 4);
+                wxnum = Math.Round(wxnum, 4);
                 wx1 = Math.Round(wx1, 4);
                 ex = Math.Round(ex, 4);
                 wn = Math.Round(wn, 4);
@@ -211,7 +211,7 @@ namespace TelvaZa
                 richTextBox1.Text += "\n惯性半径";
                 richTextBox1.Text += "\nix = " + ix + "mm";
                 richTextBox1.Text += "\n抗弯截面系数";
-                richTextBox1.Text += "\nwx = " + wynum + "mm3";
+                richTextBox1.Text += "\nwx = " + wxnum + "mm3";
                 richTextBox1.Text += "\nwx1 = " + wx1 + "mm3";
                 richTextBox1.Text += "\n重心S到相应边的距离";
                 richTextBox1.Text += "\nex = " + ex + "mm";
@@ -231,13 +231,13 @@ namespace TelvaZa
                 ing = Ix;
                 rin = ix;
 
-                wynum = (Math.Pow(jun, 4) - 9.42477796076938 * Math.Pow(hao, 4) / 16) / 6 / jun;
+                wxnum = (Math.Pow(jun, 4) - 9.42477796076938 * Math.Pow(hao, 4) / 16) / 6 / jun;
                 ex = jun / 2;
 
                 M = Math.Round(M, 4);
                 Ix = Math.Round(Ix, 4);
                 ix = Math.Round(ix, 4);
-                wynum = Math.Round(wynum, 4);
+                wxnum = Math.Round(wxnum, 4);
                 ex = Math.Round(ex, 4);
                 richTextBox1.Text = "";
                 richTextBox1.Text += "面积";
@@ -247,7 +247,7 @@ namespace TelvaZa
                 richTextBox1.Text += "\n惯性半径";
                 richTextBox1.Text += "\nix = " + ix + "mm";
                 richTextBox1.Text += "\n抗弯截面系数";
-                richTextBox1.Text += "\nwx = " + wynum + "mm3";
+                richTextBox1.Text += "\nwx = " + wxnum + "mm3";
                 richTextBox1.Text += "\n重心S到相应边的距离";
                 richTextBox1.Text += "\nex = " + ex + "mm";
             }
@@ -266,13 +266,13 @@ namespace TelvaZa
                 ix = 0.408 * jun;
                 ing = Ix;
                 rin = ix;
-                wynum = 4 * jun * jun * hao / 3;
+                wxnum = 4 * jun * jun * hao / 3;
                 ex = jun / 2;
 
                 M = Math.Round(M, 4);
                 Ix = Math.Round(Ix, 4);
                 ix = Math.Round(ix, 4);
-                wynum = Math.Round(wynum, 4);
+                wxnum = Math.Round(wxnum, 4);
                 ex = Math.Round(ex, 4);
                 richTextBox1.Text = "";
                 richTextBox1.Text += "面积";
@@ -282,7 +282,7 @@ namespace TelvaZa
                 richTextBox1.Text += "\n惯性半径";
                 richTextBox1.Text += "\nix = " + ix + "mm";
                 richTextBox1.Text += "\n抗弯截面系数";
-                richTextBox1.Text += "\nwx = " + wynum + "mm3";
+                richTextBox1.Text += "\nwx = " + wxnum + "mm3";
                 richTextBox1.Text += "\n重心S到相应边的距离";
                 richTextBox1.Text += "\nex = " + ex + "mm";
             }
@@ -297,11 +297,11 @@ namespace TelvaZa
                 ing = Ix;
                 rin = ix;
                 iy = Ix;
-                // The polar moment is twice the axial one. wynum = 2I/D is the same as I/(D/2),
+                // The polar moment is twice the axial one. wxnum = 2I/D is the same as I/(D/2),
                 // and the torsional modulus wn is twice the bending modulus.
                 iy2 = Ix * 2;
-                wynum = iy2 / jun;
-                wn = 2 * wynum;
+                wxnum = iy2 / jun;
+                wn = 2 * wxnum;
                 ex = jun / 2;
 
                 M = Math.Round(M, 4);
@@ -309,7 +309,7 @@ namespace TelvaZa
                 iy = Math.Round(iy, 4);
                 ix = Math.Round(ix, 4);
                 iy2 = Math.Round(iy2, 4);
-                wynum = Math.Round(wynum, 4);
+                wxnum = Math.Round(wxnum, 4);
                 wn = Math.Round(wn, 4);
                 ex = Math.Round(ex, 4);
                 richTextBox1.Text = "";
@@ -323,7 +323,7 @@ namespace TelvaZa
                 richTextBox1.Text += "\n极惯性矩";
                 richTextBox1.Text += "\nimp = " + iy2 + "mm4";
                 richTextBox1.Text += "\n抗弯截面系数";
-                richTextBox1.Text += "\nwx = " + wynum + "mm3";
+                richTextBox1.Text += "\nwx = " + wxnum + "mm3";
                 richTextBox1.Text += "\n抗扭截面系数";
                 richTextBox1.Text += "\nwn = " + wn + "mm3";
                 richTextBox1.Text += "\n重心S到相应边的距离";
@@ -342,14 +342,14 @@ namespace TelvaZa
                 ix = Math.Sqrt(Ix / M);
                 ing = Ix;
                 rin = ix;
-                wynum = jun * hao * hao * hao + hao1 * jun1 * jun1 * jun1;
-                wynum = wynum / 6 / hao;
+                wxnum = jun * hao * hao * hao + hao1 * jun1 * jun1 * jun1;
+                wxnum = wxnum / 6 / hao;
                 ex = hao / 2;
 
                 M = Math.Round(M, 4);
                 Ix = Math.Round(Ix, 4);
                 ix = Math.Round(ix, 4);
-                wynum = Math.Round(wynum, 4);
+                wxnum = Math.Round(wxnum, 4);
                 ex = Math.Round(ex, 4);
                 richTextBox1.Text = "";
                 richTextBox1.Text += "面积";
@@ -359,7 +359,7 @@ namespace TelvaZa
                 richTextBox1.Text += "\n惯性半径";
                 richTextBox1.Text += "\nix = " + ix + "mm";
                 richTextBox1.Text += "\n抗弯截面系数";
-                richTextBox1.Text += "\nwx = " + wynum + "mm3";
+                richTextBox1.Text += "\nwx = " + wxnum + "mm3";
                 richTextBox1.Text += "\n重心S到相应边的距离";
                 richTextBox1.Text += "\nex = " + ex + "mm";
             }
@@ -376,14 +376,14 @@ namespace TelvaZa
                 ix = Math.Sqrt(Ix / M);
                 ing = Ix;
                 rin = ix;
-                wynum = jun * hao * hao * hao - hao1 * jun1 * jun1 * jun1;
-                wynum = wynum / 6 / hao;
+                wxnum = jun * hao * hao * hao - hao1 * jun1 * jun1 * jun1;
+                wxnum = wxnum / 6 / hao;
                 ex = hao / 2;
 
                 M = Math.Round(M, 4);
                 Ix = Math.Round(Ix, 4);
                 ix = Math.Round(ix, 4);
-                wynum = Math.Round(wynum, 4);
+                wxnum = Math.Round(wxnum, 4);
                 ex = Math.Round(ex, 4);
                 richTextBox1.Text = "";
                 richTextBox1.Text += "面积";
@@ -393,7 +393,7 @@ namespace TelvaZa
                 richTextBox1.Text += "\n惯性半径";
                 richTextBox1.Text += "\nix = " + ix + "mm";
                 richTextBox1.Text += "\n抗弯截面系数";
-                richTextBox1.Text += "\nwx = " + wynum + "mm3";
+                richTextBox1.Text += "\nwx = " + wxnum + "mm3";
                 richTextBox1.Text += "\n重心S到相应边的距离";
                 richTextBox1.Text += "\nex = " + ex + "mm";
             }
@@ -435,11 +435,11 @@ namespace TelvaZa
                 }
                 else
                 {
-                    wynum = .0239 * jun * jun * jun;
+                    wxnum = .0239 * jun * jun * jun;
                     ex = .2878 * jun;
                     richTextBox1.Text += "\n抗弯截面系数";
                     richTextBox1.Text += "\nwy = " + wx1 + "mm3";
-                    richTextBox1.Text += "\nwx = " + wynum + "mm";
+                    richTextBox1.Text += "\nwx = " + wxnum + "mm";
                     richTextBox1.Text += "\n重心S到相应边的距离";
                     richTextBox1.Text += "\nys = " + yi + "mm";
                     richTextBox1.Text += "\nex = " + ex + "mm";
@@ -459,7 +459,7 @@ namespace TelvaZa
                 rin = Math.Min(ix, iy1);
                 ey = jun / 2;
                 ex = ey;
-                wynum = Ix / ex;
+                wxnum = Ix / ex;
                 wx1 = iy / ey;
                 wn = Math.PI * jun * jun * jun * (1 - yin) / 16;
                 M = Math.Round(M, 4);
@@ -467,7 +467,7 @@ namespace TelvaZa
                 iy = Math.Round(iy, 4);
                 ix = Math.Round(ix, 4);
                 iy1 = Math.Round(iy1, 4);
-                wynum = Math.Round(wynum, 4);
+                wxnum = Math.Round(wxnum, 4);
                 wx1 = Math.Round(wx1, 4);
                 ex = Math.Round(ex, 4);
                 ey = Math.Round(ey, 4);
@@ -482,7 +482,7 @@ namespace TelvaZa
                 richTextBox1.Text += "\nix = " + ix + "mm";
                 richTextBox1.Text += "\niy = " + iy1 + "mm";
                 richTextBox1.Text += "\n抗弯截面系数";
-                richTextBox1.Text += "\nwx = " + wynum + "mm3";
+                richTextBox1.Text += "\nwx = " + wxnum + "mm3";
                 richTextBox1.Text += "\nwy = " + wx1 + "mm3";
                 richTextBox1.Text += "\n重心S到相应边的距离";
                 richTextBox1.Text += "\nex = " + ex + "mm";
@@ -507,14 +507,14 @@ namespace TelvaZa
                 rin = Math.Min(ix, iy1);
                 ex = hao;
                 ey = jun;
-                wynum = Ix / ex;
+                wxnum = Ix / ex;
                 wx1 = iy / ey;
                 M = Math.Round(M, 4);
                 Ix = Math.Round(Ix, 4);
                 iy = Math.Round(iy, 4);
                 ix = Math.Round(ix, 4);
                 iy1 = Math.Round(iy1, 4);
-                wynum = Math.Round(wynum, 4);
+                wxnum = Math.Round(wxnum, 4);
                 wx1 = Math.Round(wx1, 4);
                 ex = Math.Round(ex, 4);
                 ey = Math.Round(ey, 4);
@@ -528,7 +528,7 @@ namespace TelvaZa
                 richTextBox1.Text += "\nix = " + ix + "mm";
                 richTextBox1.Text += "\niy = " + iy1 + "mm";
                 richTextBox1.Text += "\n抗弯截面系数";
-                richTextBox1.Text += "\nwx = " + wynum + "mm3";
+                richTextBox1.Text += "\nwx = " + wxnum + "mm3";
                 richTextBox1.Text += "\nwy = " + wx1 + "mm3";
                 richTextBox1.Text += "\n重心S到相应边的距离";
                 richTextBox1.Text += "\nex = " + ex + "mm";
@@ -551,14 +551,14 @@ namespace TelvaZa
                 rin = Math.Min(ix, iy1);
                 ex = .866 * jun;
                 ey = jun;
-                wynum = .625 * jun * jun * jun;
+                wxnum = .625 * jun * jun * jun;
                 wx1 = .5413 * jun * jun * jun;
                 M = Math.Round(M, 4);
                 Ix = Math.Round(Ix, 4);
                 iy = Math.Round(iy, 4);
                 ix = Math.Round(ix, 4);
                 iy1 = Math.Round(iy1, 4);
-                wynum = Math.Round(wynum, 4);
+                wxnum = Math.Round(wxnum, 4);
                 wx1 = Math.Round(wx1, 4);
                 ex = Math.Round(ex, 4);
                 ey = Math.Round(ey, 4);
@@ -572,7 +572,7 @@ namespace TelvaZa
                 richTextBox1.Text += "\nix = " + ix + "mm";
                 richTextBox1.Text += "\niy = " + iy1 + "mm";
                 richTextBox1.Text += "\n抗弯截面系数";
-                richTextBox1.Text += "\nwx = " + wynum + "mm3";
+                richTextBox1.Text += "\nwx = " + wxnum + "mm3";
                 richTextBox1.Text += "\nwy = " + wx1 + "mm3";
                 richTextBox1.Text += "\n重心S到相应边的距离";
                 richTextBox1.Text += "\nex = " + ex + "mm";
@@ -595,11 +595,11 @@ namespace TelvaZa
                 ing = Ix;
                 rin = ix;
                 ex = hao;
-                wynum = .691 * jun * jun * jun;
+                wxnum = .691 * jun * jun * jun;
                 M = Math.Round(M, 4);
                 Ix = Math.Round(Ix, 4);
                 ix = Math.Round(ix, 4);
-                wynum = Math.Round(wynum, 4);
+                wxnum = Math.Round(wxnum, 4);
                 ex = Math.Round(ex, 4);
                 richTextBox1.Text = "";
                 richTextBox1.Text += "面积";
@@ -609,7 +609,7 @@ namespace TelvaZa
                 richTextBox1.Text += "\n惯性半径";
                 richTextBox1.Text += "\nix = " + ix + "mm";
                 richTextBox1.Text += "\n抗弯截面系数";
-                richTextBox1.Text += "\nwx = " + wynum + "mm3";
+                richTextBox1.Text += "\nwx = " + wxnum + "mm3";
                 richTextBox1.Text += "\n重心S到相应边的距离";
                 richTextBox1.Text += "\nex = " + ex + "mm";
             }
@@ -715,12 +715,12 @@ namespace TelvaZa
                 rin = ix;
                 ey = hao1 / 2;
                 ex = jun1 / 2;
-                wynum = (Math.PI * Math.Pow(jun1, 4) + hao * jun * (hao1 - jun1) * (hao1 + jun1) * (hao1 + jun1)) / 32 / hao1;
-                wn = 2 * wynum;
+                wxnum = (Math.PI * Math.Pow(jun1, 4) + hao * jun * (hao1 - jun1) * (hao1 + jun1) * (hao1 + jun1)) / 32 / hao1;
+                wn = 2 * wxnum;
                 M = Math.Round(M, 4);
                 Ix = Math.Round(Ix, 4);
                 ix = Math.Round(ix, 4);
-                wynum = Math.Round(wynum, 4);
+                wxnum = Math.Round(wxnum, 4);
                 wn = Math.Round(wn, 4);
                 ex = Math.Round(ex, 4);
                 ey = Math.Round(ey, 4);
@@ -732,7 +732,7 @@ namespace TelvaZa
                 richTextBox1.Text += "\n惯性半径";
                 richTextBox1.Text += "\nix = " + ix + "mm";
                 richTextBox1.Text += "\n抗弯截面系数";
-                richTextBox1.Text += "\nwx = " + wynum + "mm3";
+                richTextBox1.Text += "\nwx = " + wxnum + "mm3";
                 richTextBox1.Text += "\n抗扭截面系数";
                 richTextBox1.Text += "\nwn = " + wn + "mm3";
                 richTextBox1.Text += "\n重心S到相应边的距离";
@@ -762,14 +762,14 @@ namespace TelvaZa
                 rin = Math.Min(ix, iy1);
                 wy2 = 2 * jun * den / 3 / hua;
                 // No bending modulus is computed for this shape; the output shows wx as 0.
-                wynum = 0;
+                wxnum = 0;
                 M = Math.Round(M, 4);
                 Ix = Math.Round(Ix, 4);
                 iy = Math.Round(iy, 4);
                 ix = Math.Round(ix, 4);
                 iy1 = Math.Round(iy1, 4);
                 wx2 = Math.Round(wx2, 4);
-                wynum = Math.Round(wynum, 4);
+                wxnum = Math.Round(wxnum, 4);
                 wy2 = Math.Round(wy2, 4);
                 richTextBox1.Text = "";
                 richTextBox1.Text += "面积";
@@ -782,7 +782,7 @@ namespace TelvaZa
                 richTextBox1.Text += "\nix = " + ix + "mm";
                 richTextBox1.Text += "\niy = " + iy1 + "mm";
                 richTextBox1.Text += "\n抗弯截面系数";
-                richTextBox1.Text += "\nwx = " + wynum + "mm3";
+                richTextBox1.Text += "\nwx = " + wxnum + "mm3";
                 richTextBox1.Text += "\n重心S到相应边的距离";
                 richTextBox1.Text += "\nys = " + wy2 + "mm";
             }
@@ -812,13 +812,13 @@ namespace TelvaZa
                 ing = Math.Min(Ix, wx2);
                 ing = Math.Min(ing, iy);
                 rin = ix;
-                wynum = Ix / (hao - wy2);
+                wxnum = Ix / (hao - wy2);
 
                 M = Math.Round(M, 4);
                 Ix = Math.Round(Ix, 4);
                 iy = Math.Round(iy, 4);
                 ix = Math.Round(ix, 4);
-                wynum = Math.Round(wynum, 4);
+                wxnum = Math.Round(wxnum, 4);
                 wx2 = Math.Round(wx2, 4);
                 wy2 = Math.Round(wy2, 4);
                 richTextBox1.Text = "";
@@ -831,7 +831,7 @@ namespace TelvaZa
                 richTextBox1.Text += "\n惯性半径";
                 richTextBox1.Text += "\nix = " + ix + "mm";
                 richTextBox1.Text += "\n抗弯截面系数";
-                richTextBox1.Text += "\nwx = " + wynum + "mm3";
+                richTextBox1.Text += "\nwx = " + wxnum + "mm3";
                 richTextBox1.Text += "\n重心S到相应边的距离";
                 richTextBox1.Text += "\nys = " + wy2 + "mm";
             }
@@ -856,14 +856,14 @@ namespace TelvaZa
                 ing = Math.Min(ing, iy);
                 rin = Math.Min(ix, iy1);
                 // No bending modulus is computed for the ring sector; the output shows wx as 0.
-                wynum = 0;
+                wxnum = 0;
                 M = Math.Round(M, 4);
                 Ix = Math.Round(Ix, 4);
                 iy = Math.Round(iy, 4);
                 ix = Math.Round(ix, 4);
                 iy1 = Math.Round(iy1, 4);
                 wx2 = Math.Round(wx2, 4);
-                wynum = Math.Round(wynum, 4);
+                wxnum = Math.Round(wxnum, 4);
                 wy2 = Math.Round(wy2, 4);
                 richTextBox1.Text = "";
                 richTextBox1.Text += "面积";
@@ -878,7 +878,7 @@ namespace TelvaZa
                 richTextBox1.Text += "\n重心S到相应边的距离";
                 richTextBox1.Text += "\nys = " + wy2 + "mm";
                 richTextBox1.Text += "\n抗弯截面系数";
-                richTextBox1.Text += "\nwx = " + wynum + "mm3";
+                richTextBox1.Text += "\nwx = " + wxnum + "mm3";
             }
             else if (xztt.Text == "带孔矩形")//计算带孔矩形截面
             {
@@ -899,14 +899,14 @@ namespace TelvaZa
                 rin = Math.Min(ix, iy1);
                 ex = hao / 2;
                 ey = jun / 2;
-                wynum = Ix / ex;
+                wxnum = Ix / ex;
                 wx1 = iy / ey;
                 M = Math.Round(M, 4);
                 Ix = Math.Round(Ix, 4);
                 iy = Math.Round(iy, 4);
                 ix = Math.Round(ix, 4);
                 iy1 = Math.Round(iy1, 4);
-                wynum = Math.Round(wynum, 4);
+                wxnum = Math.Round(wxnum, 4);
                 wx1 = Math.Round(wx1, 4);
                 ex = Math.Round(ex, 4);
                 ey = Math.Round(ey, 4);
@@ -920,7 +920,7 @@ namespace TelvaZa
                 richTextBox1.Text += "\nix = " + ix + "mm";
                 richTextBox1.Text += "\niy = " + iy1 + "mm";
                 richTextBox1.Text += "\n抗弯截面系数";
-                richTextBox1.Text += "\nwx = " + wynum + "mm3";
+                richTextBox1.Text += "\nwx = " + wxnum + "mm3";
                 richTextBox1.Text += "\nwy = " + wx1 + "mm3";
                 richTextBox1.Text += "\n重心S到相应边的距离";
                 richTextBox1.Text += "\nex = " + ex + "mm";
@@ -958,13 +958,13 @@ namespace TelvaZa
                 ix = Math.Sqrt(Ix / M);
                 ing = Ix;
                 rin = ix;
-                wynum = Ix / ex;
+                wxnum = Ix / ex;
                 wx1 = Ix / ey;
 
                 M = Math.Round(M, 4);
                 Ix = Math.Round(Ix, 4);
                 ix = Math.Round(ix, 4);
-                wynum = Math.Round(wynum, 4);
+                wxnum = Math.Round(wxnum, 4);
                 wx1 = Math.Round(wx1, 4);
                 ex = Math.Round(ex, 4);
                 ey = Math.Round(ey, 4);
@@ -976,7 +976,7 @@ namespace TelvaZa
                 richTextBox1.Text += "\n惯性半径";
                 richTextBox1.Text += "\nix = " + ix + "mm";
                 richTextBox1.Text += "\n抗弯截面系数";
-                richTextBox1.Text += "\nwx1 = " + wynum + "mm3";
+                richTextBox1.Text += "\nwx1 = " + wxnum + "mm3";
                 richTextBox1.Text += "\nwx2 = " + wx1 + "mm3";
                 richTextBox1.Text += "\n重心S到相应边的距离";
                 richTextBox1.Text += "\ne1 = " + ex + "mm";
