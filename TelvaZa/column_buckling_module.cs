@@ -1561,8 +1561,7 @@ namespace TelvaZa
             // Selecting a material writes its modulus as text into emtt, where the user can still
             // edit it. Every listed item has a case; the moduli are listed in GPa and written in
             // the N/mm2 of emtt's label.
-            string boli = comboBox1.Text;
-            switch (boli)
+            switch (comboBox1.Text)
             {
                 case "镍铬钢":
                     emtt.Text = "206";
