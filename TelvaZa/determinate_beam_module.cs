@@ -270,24 +270,24 @@ namespace TelvaZa
                     {
                         // The shear steps are drawn at a fixed 10 px regardless of magnitude; only
                         // the labels carry the numbers.
-                        XJgraph.DrawLine(P, X0, Y0, (float)X0, (float)Y0 - 10);
-                        XJgraph.DrawLine(P, X0, (float)Y0 - 10, X0 + (float)l * BL, Y0 - 10);
+                        XJgraph.DrawLine(P, X0, Y0, X0, Y0 - 10);
+                        XJgraph.DrawLine(P, X0, Y0 - 10, X0 + (float)l * BL, Y0 - 10);
                         XJgraph.DrawString(Convert.ToString(Math.Round(n , 4)),
-                            drawFont, drawBrush, (float)X0 + (float)l * BL - 20, (float)Y0 - 10 - 15);
+                            drawFont, drawBrush, X0 + (float)l * BL - 20, Y0 - 10 - 15);
                         XJgraph.DrawLine(P, X0 + (float)l * BL, Y0 - 10, X0 + (float)l * BL, Y0 + 10);
-                        XJgraph.DrawLine(P, (float)X0 + (float)l * BL, Y0 + 10, 270, Y0 + 10);
+                        XJgraph.DrawLine(P, X0 + (float)l * BL, Y0 + 10, 270, Y0 + 10);
                         XJgraph.DrawString(Convert.ToString(Math.Round(o , 4)),
                             drawFont, drawBrush, 230, Y0 + 10);
                         XJgraph.DrawLine(P, 270, Y0 + 10, 270, Y0);
                     }
                     else
                     {
-                        XJgraph.DrawLine(P, X0, Y0, (float)X0, (float)Y0 + 10);
-                        XJgraph.DrawLine(P, X0, (float)Y0 + 10, X0 + (float)l * BL, Y0 + 10);
+                        XJgraph.DrawLine(P, X0, Y0, X0, Y0 + 10);
+                        XJgraph.DrawLine(P, X0, Y0 + 10, X0 + (float)l * BL, Y0 + 10);
                         XJgraph.DrawString(Convert.ToString(Math.Round(n , 4)),
-                            drawFont, drawBrush, (float)X0 + (float)l * BL - 20, (float)Y0 + 10 + 3);
+                            drawFont, drawBrush, X0 + (float)l * BL - 20, Y0 + 10 + 3);
                         XJgraph.DrawLine(P, X0 + (float)l * BL, Y0 + 10, X0 + (float)l * BL, Y0 - 10);
-                        XJgraph.DrawLine(P, (float)X0 + (float)l * BL, Y0 - 10, 270, Y0 - 10);
+                        XJgraph.DrawLine(P, X0 + (float)l * BL, Y0 - 10, 270, Y0 - 10);
                         XJgraph.DrawString(Convert.ToString(Math.Round(o , 4)),
                            drawFont, drawBrush, 230, Y0 - 10);
                         XJgraph.DrawLine(P, 270, Y0 - 10, 270, Y0);
@@ -387,10 +387,10 @@ namespace TelvaZa
 
                     if (c >= 0)
                     {
-                        XJgraph.DrawLine(P, X0, Y0, (float)X0, (float)Y0 - 10);
-                        XJgraph.DrawLine(P, X0, (float)Y0 - 10, X0 + (float)j * BL, Y0 - 10);
+                        XJgraph.DrawLine(P, X0, Y0, X0, Y0 - 10);
+                        XJgraph.DrawLine(P, X0, Y0 - 10, X0 + (float)j * BL, Y0 - 10);
                         XJgraph.DrawString(Convert.ToString(Math.Round(n , 4)),
-                            drawFont, drawBrush, (float)(X0 + (float)j * BL) - 20, (float)Y0 - 10 - 15);
+                            drawFont, drawBrush, X0 + (float)j * BL - 20, Y0 - 10 - 15);
                         // Within the loaded stretch the shear falls linearly, so one straight line
                         // joins the +RA and -RB levels. Both levels are fixed 10-px offsets, not
                         // scaled.
@@ -402,8 +402,8 @@ namespace TelvaZa
                     }
                     else
                     {
-                        XJgraph.DrawLine(P, X0, Y0, (float)X0, (float)Y0 + 10);
-                        XJgraph.DrawLine(P, X0, (float)Y0 + 10, X0 + (float)j * BL, Y0 + 10);
+                        XJgraph.DrawLine(P, X0, Y0, X0, Y0 + 10);
+                        XJgraph.DrawLine(P, X0, Y0 + 10, X0 + (float)j * BL, Y0 + 10);
                         XJgraph.DrawString(Convert.ToString(Math.Round(n , 4)),
                             drawFont, drawBrush, X0 + (float)j * BL - 20, Y0 + 10 + 5);
                         XJgraph.DrawLine(P, X0 + (float)j * BL, Y0 + 10, X0 + (float)(i + j) * BL, Y0 - 10);
@@ -417,7 +417,7 @@ namespace TelvaZa
                     // RA*a + RA^2/(2q). With q = 2 from 200 to 600 on LL = 1000, the crossing is
                     // at x = 440 and M1 = 96000 + 57600 = 153600 N*mm.
                     float M1 = (float)(k * i * m * (j + i * m / 2 / LL) / LL);
-                    BL_W = Convert.ToSingle(Math.Abs((float)M1));
+                    BL_W = Convert.ToSingle(Math.Abs(M1));
                     // Two further candidates, taken at the centre of the load, are also compared.
                     // The largest of the three sets the scale; since M1 is among them, the curve
                     // never passes 45 px. In the example, RA*l = 192000 is the largest.
@@ -674,7 +674,7 @@ namespace TelvaZa
                                 // n still holds the shear from the last mirrored sample, near r =
                                 // 0, so -n puts this label at the height of the right-end shear.
                                 XJgraph.DrawString(Convert.ToString(Math.Round(-k * LL / 4, 2)),
-                                    drawFont, drawBrush, (float)(X0 + LL * BL - 30), (float)Y0 - (float)(-n) * BL_W + 5);
+                                    drawFont, drawBrush, (float)(X0 + LL * BL - 30), Y0 - (float)(-n) * BL_W + 5);
                                 WJgraph.DrawString(Convert.ToString(Math.Round(Mmax, 2)),
                                     drawFont, drawBrush, (float)(X0 + LL / 2 * BL - 20), (float)(Y0 - Mmax * BL_X) - 15);
                             }
@@ -683,7 +683,7 @@ namespace TelvaZa
                                 XJgraph.DrawString(Convert.ToString(Math.Round(k * LL / 4, 2)),
                                     drawFont, drawBrush, X0 - 20, Y0 - (float)(k * LL / 4) * BL_W + 5);
                                 XJgraph.DrawString(Convert.ToString(Math.Round(-k * LL / 4, 2)),
-                                    drawFont, drawBrush, (float)(X0 + LL * BL - 30), (float)Y0 - (float)(-n) * BL_W - 15);
+                                    drawFont, drawBrush, (float)(X0 + LL * BL - 30), Y0 - (float)(-n) * BL_W - 15);
                                 WJgraph.DrawString(Convert.ToString(Math.Round(Mmax, 2)),
                                     drawFont, drawBrush, (float)(X0 + LL / 2 * BL - 20), (float)(Y0 - Mmax * BL_X) + 5);
 
