@@ -16,7 +16,7 @@ namespace TelvaZa
         private void InitializeComponent()
         {
             this.menuStrip1 = new System.Windows.Forms.MenuStrip();
-            this.刚性成员和两杆件ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.多扭矩分析ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.button1 = new System.Windows.Forms.Button();
             this.zttt = new System.Windows.Forms.TextBox();
             this.groupBox1 = new System.Windows.Forms.GroupBox();
@@ -1362,15 +1362,15 @@ namespace TelvaZa
             // menuStrip1
             // 
             this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.刚性成员和两杆件ToolStripMenuItem});
+            this.多扭矩分析ToolStripMenuItem});
             this.menuStrip1.Name = "menuStrip1";
             this.menuStrip1.TabIndex = 25;
             // 
-            // 刚性成员和两杆件ToolStripMenuItem
+            // 多扭矩分析ToolStripMenuItem
             // 
-            this.刚性成员和两杆件ToolStripMenuItem.Name = "刚性成员和两杆件ToolStripMenuItem";
-            this.刚性成员和两杆件ToolStripMenuItem.Text = "多扭矩分析";
-            this.刚性成员和两杆件ToolStripMenuItem.Click += new System.EventHandler(this.刚性成员和两杆件ToolStripMenuItem_Click);
+            this.多扭矩分析ToolStripMenuItem.Name = "多扭矩分析ToolStripMenuItem";
+            this.多扭矩分析ToolStripMenuItem.Text = "多扭矩分析";
+            this.多扭矩分析ToolStripMenuItem.Click += new System.EventHandler(this.多扭矩分析ToolStripMenuItem_Click);
             // 
             // torsionmodule
             // 
@@ -1517,7 +1517,7 @@ namespace TelvaZa
         private System.Windows.Forms.Label label21;
         internal System.Windows.Forms.Panel panel1;
         private System.Windows.Forms.MenuStrip menuStrip1;
-        private System.Windows.Forms.ToolStripMenuItem 刚性成员和两杆件ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem 多扭矩分析ToolStripMenuItem;
         private System.Windows.Forms.GroupBox groupBox2;
         private System.Windows.Forms.CheckBox zndbb;
         private System.Windows.Forms.CheckBox zabb;

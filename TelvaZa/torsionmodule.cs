@@ -12,7 +12,7 @@ namespace TelvaZa
             InitializeComponent();
         }
 
-        private void 刚性成员和两杆件ToolStripMenuItem_Click(object sender, EventArgs e)
+        private void 多扭矩分析ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             // Each click opens a new modeless window, and no reference to it is kept.
             torsion_module a = new torsion_module();
