@@ -15,8 +15,7 @@ namespace TelvaZa
         private void 多扭矩分析ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             // Each click opens a new modeless window, and no reference to it is kept.
-            torsion_module a = new torsion_module();
-            a.Show();
+            new torsion_module().Show();
         }
 
 
