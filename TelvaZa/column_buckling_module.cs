@@ -71,7 +71,7 @@ namespace TelvaZa
             // before the buckling step, or C# definite assignment will reject the method.
             double bie = 1, liu, ing, rin, hao, jun, M;
 
-            double blah = 1;
+            double Ix = 1;
             double iy = 1;
 
             // The match is on the exact item text of lianjiett. Any text not listed, including
@@ -131,7 +131,7 @@ namespace TelvaZa
                 M = jun * hao;
       
 
-                blah = jun * hao * hao * hao / 12;
+                Ix = jun * hao * hao * hao / 12;
                 iy = jun * jun * jun * hao / 12;
                 // 0.289 is about 1/√12, so for a rectangle i ≈ h/√12. Example: jun = 20, hao = 10
                 // gives A = 200, Ix = 1666.6667, Iy = 6666.6667, ix = 2.89 and iy = 5.78.
@@ -140,11 +140,11 @@ namespace TelvaZa
 
                 // The column buckles about its weakest axis, so the buckling step takes the
                 // smaller of the two moments and the smaller of the two radii.
-                ing = Math.Min(blah, iy);
+                ing = Math.Min(Ix, iy);
                 rin = Math.Min(ix, iy1);
 
-                wynum = jun * hao * hao / 6;
-                wxnum = jun * jun * hao / 6;
+                wxnum = jun * hao * hao / 6;
+                wynum = jun * jun * hao / 6;
                 ex = hao / 2;
                 ey = jun / 2;
 
@@ -152,26 +152,26 @@ namespace TelvaZa
                 // and the copies in ing and rin are built from unrounded numbers. Only the
                 // displayed values are rounded.
                 M = Math.Round(M, 4);
-                blah = Math.Round(blah, 4);
+                Ix = Math.Round(Ix, 4);
                 iy = Math.Round(iy, 4);
                 ix = Math.Round(ix, 4);
                 iy1 = Math.Round(iy1, 4);
-                wynum = Math.Round(wynum, 4);
                 wxnum = Math.Round(wxnum, 4);
+                wynum = Math.Round(wynum, 4);
                 ex = Math.Round(ex, 4);
                 ey = Math.Round(ey, 4);
                 richTextBox1.Text = "";
                 richTextBox1.Text += "面积";
                 richTextBox1.Text += "\nA = " + M + "mm2";
                 richTextBox1.Text += "\n惯性矩";
-                richTextBox1.Text += "\nIx = " + blah + "mm4";
+                richTextBox1.Text += "\nIx = " + Ix + "mm4";
                 richTextBox1.Text += "\nIy = " + iy + "mm4";
                 richTextBox1.Text += "\n惯性半径";
                 richTextBox1.Text += "\nix = " + ix + "mm";
                 richTextBox1.Text += "\niy = " + iy1 + "mm";
                 richTextBox1.Text += "\n抗弯截面系数";
-                richTextBox1.Text += "\nwx = " + wynum;
-                richTextBox1.Text += "\nwy = " + wxnum;
+                richTextBox1.Text += "\nwx = " + wxnum;
+                richTextBox1.Text += "\nwy = " + wynum;
                 richTextBox1.Text += "\n重心S到相应边的距离";
                 richTextBox1.Text += "\nex = " + ex + "mm";
                 richTextBox1.Text += "\ney = " + ey + "mm";
@@ -187,19 +187,19 @@ namespace TelvaZa
             else if (xztt.Text == "空心正方形I")//计算空心正方形I截面
             {
                 M = jun * jun - hao * hao;
-                blah = (Math.Pow(jun, 4) - Math.Pow(hao, 4)) / 12;
+                Ix = (Math.Pow(jun, 4) - Math.Pow(hao, 4)) / 12;
                 ix = 0.289 * Math.Sqrt(jun * jun + hao * hao);
-                ing = blah;
+                ing = Ix;
                 rin = ix;
-                wynum = (Math.Pow(jun, 4) - Math.Pow(hao, 4)) / 6 / jun;
-                wx1 = wynum * 0.12 * 6;
+                wxnum = (Math.Pow(jun, 4) - Math.Pow(hao, 4)) / 6 / jun;
+                wx1 = wxnum * 0.12 * 6;
                 ex = jun / 2;
                 wn = 0.7071 * jun;
 
                 M = Math.Round(M, 4);
-                blah = Math.Round(blah, 4);
+                Ix = Math.Round(Ix, 4);
                 ix = Math.Round(ix, 4);
-                wynum = Math.Round(wynum, 4);
+                wxnum = Math.Round(wxnum, 4);
                 wx1 = Math.Round(wx1, 4);
                 ex = Math.Round(ex, 4);
                 wn = Math.Round(wn, 4);
@@ -207,11 +207,11 @@ namespace TelvaZa
                 richTextBox1.Text += "面积";
                 richTextBox1.Text += "\nA = " + M + "mm2";
                 richTextBox1.Text += "\n惯性矩";
-                richTextBox1.Text += "\nIx = " + blah + "mm4";
+                richTextBox1.Text += "\nIx = " + Ix + "mm4";
                 richTextBox1.Text += "\n惯性半径";
                 richTextBox1.Text += "\nix = " + ix + "mm";
                 richTextBox1.Text += "\n抗弯截面系数";
-                richTextBox1.Text += "\nwx = " + wynum + "mm3";
+                richTextBox1.Text += "\nwx = " + wxnum + "mm3";
                 richTextBox1.Text += "\nwx1 = " + wx1 + "mm3";
                 richTextBox1.Text += "\n重心S到相应边的距离";
                 richTextBox1.Text += "\nex = " + ex + "mm";
@@ -221,33 +221,33 @@ namespace TelvaZa
             {
                 // The round hole's area πd²/4 is subtracted from a². 9.42477796076938 is 3π, so
                 // 3π·d⁴/16/12 equals the hole's πd⁴/64.
-                M = jun * jun - 3.141592653589793 * hao * hao / 4;
-                blah = (Math.Pow(jun, 4) - 9.42477796076938 * Math.Pow(hao, 4) / 16) / 12;
+                M = jun * jun - Math.PI * hao * hao / 4;
+                Ix = (Math.Pow(jun, 4) - 9.42477796076938 * Math.Pow(hao, 4) / 16) / 12;
                 // ix is built as √(I/A) in one fraction: I/A = (16a⁴ − 3πd⁴) / (48·(4a² − πd²)).
                 // It takes two steps because the variable first holds the denominator.
-                ix = (4 * jun * jun - 3.141592653589793 * hao * hao) * 48;
+                ix = (4 * jun * jun - Math.PI * hao * hao) * 48;
                 ix = (16 * Math.Pow(jun, 4) - 9.42477796076938 * Math.Pow(hao, 4)) / ix;
                 ix = Math.Sqrt(ix);
-                ing = blah;
+                ing = Ix;
                 rin = ix;
 
-                wynum = (Math.Pow(jun, 4) - 9.42477796076938 * Math.Pow(hao, 4) / 16) / 6 / jun;
+                wxnum = (Math.Pow(jun, 4) - 9.42477796076938 * Math.Pow(hao, 4) / 16) / 6 / jun;
                 ex = jun / 2;
 
                 M = Math.Round(M, 4);
-                blah = Math.Round(blah, 4);
+                Ix = Math.Round(Ix, 4);
                 ix = Math.Round(ix, 4);
-                wynum = Math.Round(wynum, 4);
+                wxnum = Math.Round(wxnum, 4);
                 ex = Math.Round(ex, 4);
                 richTextBox1.Text = "";
                 richTextBox1.Text += "面积";
                 richTextBox1.Text += "\nA = " + M + "mm2";
                 richTextBox1.Text += "\n惯性矩";
-                richTextBox1.Text += "\nIx = " + blah + "mm4";
+                richTextBox1.Text += "\nIx = " + Ix + "mm4";
                 richTextBox1.Text += "\n惯性半径";
                 richTextBox1.Text += "\nix = " + ix + "mm";
                 richTextBox1.Text += "\n抗弯截面系数";
-                richTextBox1.Text += "\nwx = " + wynum + "mm3";
+                richTextBox1.Text += "\nwx = " + wxnum + "mm3";
                 richTextBox1.Text += "\n重心S到相应边的距离";
                 richTextBox1.Text += "\nex = " + ex + "mm";
             }
@@ -262,27 +262,27 @@ namespace TelvaZa
                     return;
                 }
                 M = 4 * jun * hao;
-                blah = 2 * jun * jun * jun * hao / 3;
+                Ix = 2 * jun * jun * jun * hao / 3;
                 ix = 0.408 * jun;
-                ing = blah;
+                ing = Ix;
                 rin = ix;
-                wynum = 4 * jun * jun * hao / 3;
+                wxnum = 4 * jun * jun * hao / 3;
                 ex = jun / 2;
 
                 M = Math.Round(M, 4);
-                blah = Math.Round(blah, 4);
+                Ix = Math.Round(Ix, 4);
                 ix = Math.Round(ix, 4);
-                wynum = Math.Round(wynum, 4);
+                wxnum = Math.Round(wxnum, 4);
                 ex = Math.Round(ex, 4);
                 richTextBox1.Text = "";
                 richTextBox1.Text += "面积";
                 richTextBox1.Text += "\nA = " + M + "mm2";
                 richTextBox1.Text += "\n惯性矩";
-                richTextBox1.Text += "\nIx = " + blah + "mm4";
+                richTextBox1.Text += "\nIx = " + Ix + "mm4";
                 richTextBox1.Text += "\n惯性半径";
                 richTextBox1.Text += "\nix = " + ix + "mm";
                 richTextBox1.Text += "\n抗弯截面系数";
-                richTextBox1.Text += "\nwx = " + wynum + "mm3";
+                richTextBox1.Text += "\nwx = " + wxnum + "mm3";
                 richTextBox1.Text += "\n重心S到相应边的距离";
                 richTextBox1.Text += "\nex = " + ex + "mm";
             }
@@ -291,39 +291,39 @@ namespace TelvaZa
                 // Hollow circle with outer diameter jun and inner diameter hao. An inner diameter
                 // of 0 gives the solid section. The radius of gyration √(D² + d²)/4 follows from
                 // I/A.
-                M = (jun * jun - hao * hao) * 3.141592653589793 / 4;
-                blah = (Math.Pow(jun, 4) - Math.Pow(hao, 4)) * 3.141592653589793 / 64;
+                M = (jun * jun - hao * hao) * Math.PI / 4;
+                Ix = (Math.Pow(jun, 4) - Math.Pow(hao, 4)) * Math.PI / 64;
                 ix = Math.Sqrt(jun * jun + hao * hao) / 4;
-                ing = blah;
+                ing = Ix;
                 rin = ix;
-                iy = blah;
-                // The polar moment is twice the axial one. wynum = 2I/D is the same as I/(D/2),
+                iy = Ix;
+                // The polar moment is twice the axial one. wxnum = 2I/D is the same as I/(D/2),
                 // and the torsional modulus wn is twice the bending modulus.
-                iy2 = blah * 2;
-                wynum = iy2 / jun;
-                wn = 2 * wynum;
+                iy2 = Ix * 2;
+                wxnum = iy2 / jun;
+                wn = 2 * wxnum;
                 ex = jun / 2;
 
                 M = Math.Round(M, 4);
-                blah = Math.Round(blah, 4);
+                Ix = Math.Round(Ix, 4);
                 iy = Math.Round(iy, 4);
                 ix = Math.Round(ix, 4);
                 iy2 = Math.Round(iy2, 4);
-                wynum = Math.Round(wynum, 4);
+                wxnum = Math.Round(wxnum, 4);
                 wn = Math.Round(wn, 4);
                 ex = Math.Round(ex, 4);
                 richTextBox1.Text = "";
                 richTextBox1.Text += "面积";
                 richTextBox1.Text += "\nA = " + M + "mm2";
                 richTextBox1.Text += "\n惯性矩";
-                richTextBox1.Text += "\nIx = " + blah + "mm4";
+                richTextBox1.Text += "\nIx = " + Ix + "mm4";
                 richTextBox1.Text += "\nIy = " + iy + "mm4";
                 richTextBox1.Text += "\n惯性半径";
                 richTextBox1.Text += "\nix = " + ix + "mm";
                 richTextBox1.Text += "\n极惯性矩";
                 richTextBox1.Text += "\nimp = " + iy2 + "mm4";
                 richTextBox1.Text += "\n抗弯截面系数";
-                richTextBox1.Text += "\nwx = " + wynum + "mm3";
+                richTextBox1.Text += "\nwx = " + wxnum + "mm3";
                 richTextBox1.Text += "\n抗扭截面系数";
                 richTextBox1.Text += "\nwn = " + wn + "mm3";
                 richTextBox1.Text += "\n重心S到相应边的距离";
@@ -338,28 +338,28 @@ namespace TelvaZa
                 hao1 = Convert.ToDouble(cctt.Text);
                 jun1 = Convert.ToDouble(ddtt.Text);
                 M = jun * hao + hao1 * jun1;
-                blah = (jun * hao * hao * hao + hao1 * jun1 * jun1 * jun1) / 12;
-                ix = Math.Sqrt(blah / M);
-                ing = blah;
+                Ix = (jun * hao * hao * hao + hao1 * jun1 * jun1 * jun1) / 12;
+                ix = Math.Sqrt(Ix / M);
+                ing = Ix;
                 rin = ix;
-                wynum = jun * hao * hao * hao + hao1 * jun1 * jun1 * jun1;
-                wynum = wynum / 6 / hao;
+                wxnum = jun * hao * hao * hao + hao1 * jun1 * jun1 * jun1;
+                wxnum = wxnum / 6 / hao;
                 ex = hao / 2;
 
                 M = Math.Round(M, 4);
-                blah = Math.Round(blah, 4);
+                Ix = Math.Round(Ix, 4);
                 ix = Math.Round(ix, 4);
-                wynum = Math.Round(wynum, 4);
+                wxnum = Math.Round(wxnum, 4);
                 ex = Math.Round(ex, 4);
                 richTextBox1.Text = "";
                 richTextBox1.Text += "面积";
                 richTextBox1.Text += "\nA = " + M + "mm2";
                 richTextBox1.Text += "\n惯性矩";
-                richTextBox1.Text += "\nIx = " + blah + "mm4";
+                richTextBox1.Text += "\nIx = " + Ix + "mm4";
                 richTextBox1.Text += "\n惯性半径";
                 richTextBox1.Text += "\nix = " + ix + "mm";
                 richTextBox1.Text += "\n抗弯截面系数";
-                richTextBox1.Text += "\nwx = " + wynum + "mm3";
+                richTextBox1.Text += "\nwx = " + wxnum + "mm3";
                 richTextBox1.Text += "\n重心S到相应边的距离";
                 richTextBox1.Text += "\nex = " + ex + "mm";
             }
@@ -372,44 +372,44 @@ namespace TelvaZa
                 hao1 = Convert.ToDouble(cctt.Text);
                 jun1 = Convert.ToDouble(ddtt.Text);
                 M = jun * hao - hao1 * jun1;
-                blah = (jun * hao * hao * hao - hao1 * jun1 * jun1 * jun1) / 12;
-                ix = Math.Sqrt(blah / M);
-                ing = blah;
+                Ix = (jun * hao * hao * hao - hao1 * jun1 * jun1 * jun1) / 12;
+                ix = Math.Sqrt(Ix / M);
+                ing = Ix;
                 rin = ix;
-                wynum = jun * hao * hao * hao - hao1 * jun1 * jun1 * jun1;
-                wynum = wynum / 6 / hao;
+                wxnum = jun * hao * hao * hao - hao1 * jun1 * jun1 * jun1;
+                wxnum = wxnum / 6 / hao;
                 ex = hao / 2;
 
                 M = Math.Round(M, 4);
-                blah = Math.Round(blah, 4);
+                Ix = Math.Round(Ix, 4);
                 ix = Math.Round(ix, 4);
-                wynum = Math.Round(wynum, 4);
+                wxnum = Math.Round(wxnum, 4);
                 ex = Math.Round(ex, 4);
                 richTextBox1.Text = "";
                 richTextBox1.Text += "面积";
                 richTextBox1.Text += "\nA = " + M + "mm2";
                 richTextBox1.Text += "\n惯性矩";
-                richTextBox1.Text += "\nIx = " + blah + "mm4";
+                richTextBox1.Text += "\nIx = " + Ix + "mm4";
                 richTextBox1.Text += "\n惯性半径";
                 richTextBox1.Text += "\nix = " + ix + "mm";
                 richTextBox1.Text += "\n抗弯截面系数";
-                richTextBox1.Text += "\nwx = " + wynum + "mm3";
+                richTextBox1.Text += "\nwx = " + wxnum + "mm3";
                 richTextBox1.Text += "\n重心S到相应边的距离";
                 richTextBox1.Text += "\nex = " + ex + "mm";
             }
             else if (xztt.Text == "半圆")//计算半圆截面
             {
                 M = .393 * (jun * jun - hao * hao);
-                blah = .00686 * (Math.Pow(jun, 4) - Math.Pow(hao, 4));
+                Ix = .00686 * (Math.Pow(jun, 4) - Math.Pow(hao, 4));
                 iy = .0245 * (Math.Pow(jun, 4) - Math.Pow(hao, 4));
-                ix = Math.Sqrt(blah / M);
+                ix = Math.Sqrt(Ix / M);
                 iy1 = Math.Sqrt(iy / M);
-                ing = Math.Min(blah, iy);
+                ing = Math.Min(Ix, iy);
                 rin = Math.Min(ix, iy1);
-                wx1 = 3.141592653589793 * jun * jun * jun * (1 - Math.Pow(hao, 4) / Math.Pow(jun, 4)) / 64;
-                yi = 2 * (jun * jun + jun * hao + hao * hao) / 3 / 3.141592653589793 / (jun + hao);
+                wx1 = Math.PI * jun * jun * jun * (1 - Math.Pow(hao, 4) / Math.Pow(jun, 4)) / 64;
+                yi = 2 * (jun * jun + jun * hao + hao * hao) / 3 / Math.PI / (jun + hao);
                 M = Math.Round(M, 4);
-                blah = Math.Round(blah, 4);
+                Ix = Math.Round(Ix, 4);
                 iy = Math.Round(iy, 4);
                 ix = Math.Round(ix, 4);
                 iy1 = Math.Round(iy1, 4);
@@ -419,7 +419,7 @@ namespace TelvaZa
                 richTextBox1.Text += "面积";
                 richTextBox1.Text += "\nA = " + M + "mm2";
                 richTextBox1.Text += "\n惯性矩";
-                richTextBox1.Text += "\nIx = " + blah + "mm4";
+                richTextBox1.Text += "\nIx = " + Ix + "mm4";
                 richTextBox1.Text += "\nIy = " + iy + "mm4";
                 richTextBox1.Text += "\n惯性半径";
                 richTextBox1.Text += "\nix = " + ix + "mm";
@@ -435,11 +435,11 @@ namespace TelvaZa
                 }
                 else
                 {
-                    wynum = .0239 * jun * jun * jun;
+                    wxnum = .0239 * jun * jun * jun;
                     ex = .2878 * jun;
                     richTextBox1.Text += "\n抗弯截面系数";
                     richTextBox1.Text += "\nwy = " + wx1 + "mm3";
-                    richTextBox1.Text += "\nwx = " + wynum + "mm";
+                    richTextBox1.Text += "\nwx = " + wxnum + "mm";
                     richTextBox1.Text += "\n重心S到相应边的距离";
                     richTextBox1.Text += "\nys = " + yi + "mm";
                     richTextBox1.Text += "\nex = " + ex + "mm";
@@ -447,27 +447,27 @@ namespace TelvaZa
             }
             else if (xztt.Text == "带横孔圆")//计算带横孔圆截面
             {
-                M = 3.141592653589793 * jun * jun / 4 - jun * hao;
+                M = Math.PI * jun * jun / 4 - jun * hao;
                 // yin is the ratio of hole size to diameter. Both moments scale the full-circle
                 // πD⁴/64 by a factor that falls as the ratio grows.
                 yin = hao / jun;
-                blah = 3.141592653589793 * Math.Pow(jun, 4) * (1 - 1.69 * yin) / 64;
-                iy = 3.141592653589793 * Math.Pow(jun, 4) * (1 - 1.69 * yin * yin * yin) / 64;
-                ix = Math.Sqrt(blah / M);
+                Ix = Math.PI * Math.Pow(jun, 4) * (1 - 1.69 * yin) / 64;
+                iy = Math.PI * Math.Pow(jun, 4) * (1 - 1.69 * yin * yin * yin) / 64;
+                ix = Math.Sqrt(Ix / M);
                 iy1 = Math.Sqrt(iy / M);
-                ing = Math.Min(blah, iy);
+                ing = Math.Min(Ix, iy);
                 rin = Math.Min(ix, iy1);
                 ey = jun / 2;
                 ex = ey;
-                wynum = blah / ex;
+                wxnum = Ix / ex;
                 wx1 = iy / ey;
-                wn = 3.141592653589793 * jun * jun * jun * (1 - yin) / 16;
+                wn = Math.PI * jun * jun * jun * (1 - yin) / 16;
                 M = Math.Round(M, 4);
-                blah = Math.Round(blah, 4);
+                Ix = Math.Round(Ix, 4);
                 iy = Math.Round(iy, 4);
                 ix = Math.Round(ix, 4);
                 iy1 = Math.Round(iy1, 4);
-                wynum = Math.Round(wynum, 4);
+                wxnum = Math.Round(wxnum, 4);
                 wx1 = Math.Round(wx1, 4);
                 ex = Math.Round(ex, 4);
                 ey = Math.Round(ey, 4);
@@ -476,13 +476,13 @@ namespace TelvaZa
                 richTextBox1.Text += "面积";
                 richTextBox1.Text += "\nA = " + M + "mm2";
                 richTextBox1.Text += "\n惯性矩";
-                richTextBox1.Text += "\nIx = " + blah + "mm4";
+                richTextBox1.Text += "\nIx = " + Ix + "mm4";
                 richTextBox1.Text += "\nIy = " + iy + "mm4";
                 richTextBox1.Text += "\n惯性半径";
                 richTextBox1.Text += "\nix = " + ix + "mm";
                 richTextBox1.Text += "\niy = " + iy1 + "mm";
                 richTextBox1.Text += "\n抗弯截面系数";
-                richTextBox1.Text += "\nwx = " + wynum + "mm3";
+                richTextBox1.Text += "\nwx = " + wxnum + "mm3";
                 richTextBox1.Text += "\nwy = " + wx1 + "mm3";
                 richTextBox1.Text += "\n重心S到相应边的距离";
                 richTextBox1.Text += "\nex = " + ex + "mm";
@@ -498,23 +498,23 @@ namespace TelvaZa
                 }
                 hao1 = Convert.ToDouble(cctt.Text);
                 jun1 = Convert.ToDouble(ddtt.Text);
-                M = 3.141592653589793 * (jun * hao - hao1 * jun1);
-                blah = 3.141592653589793 * (jun * hao * hao * hao - hao1 * jun1 * jun1 * jun1) / 4;
-                iy = 3.141592653589793 * (jun * jun * jun * hao - hao1 * hao1 * hao1 * jun1) / 4;
-                ix = Math.Sqrt(blah / M);
+                M = Math.PI * (jun * hao - hao1 * jun1);
+                Ix = Math.PI * (jun * hao * hao * hao - hao1 * jun1 * jun1 * jun1) / 4;
+                iy = Math.PI * (jun * jun * jun * hao - hao1 * hao1 * hao1 * jun1) / 4;
+                ix = Math.Sqrt(Ix / M);
                 iy1 = Math.Sqrt(iy / M);
-                ing = Math.Min(blah, iy);
+                ing = Math.Min(Ix, iy);
                 rin = Math.Min(ix, iy1);
                 ex = hao;
                 ey = jun;
-                wynum = blah / ex;
+                wxnum = Ix / ex;
                 wx1 = iy / ey;
                 M = Math.Round(M, 4);
-                blah = Math.Round(blah, 4);
+                Ix = Math.Round(Ix, 4);
                 iy = Math.Round(iy, 4);
                 ix = Math.Round(ix, 4);
                 iy1 = Math.Round(iy1, 4);
-                wynum = Math.Round(wynum, 4);
+                wxnum = Math.Round(wxnum, 4);
                 wx1 = Math.Round(wx1, 4);
                 ex = Math.Round(ex, 4);
                 ey = Math.Round(ey, 4);
@@ -522,13 +522,13 @@ namespace TelvaZa
                 richTextBox1.Text += "面积";
                 richTextBox1.Text += "\nA = " + M + "mm2";
                 richTextBox1.Text += "\n惯性矩";
-                richTextBox1.Text += "\nIx = " + blah + "mm4";
+                richTextBox1.Text += "\nIx = " + Ix + "mm4";
                 richTextBox1.Text += "\nIy = " + iy + "mm4";
                 richTextBox1.Text += "\n惯性半径";
                 richTextBox1.Text += "\nix = " + ix + "mm";
                 richTextBox1.Text += "\niy = " + iy1 + "mm";
                 richTextBox1.Text += "\n抗弯截面系数";
-                richTextBox1.Text += "\nwx = " + wynum + "mm3";
+                richTextBox1.Text += "\nwx = " + wxnum + "mm3";
                 richTextBox1.Text += "\nwy = " + wx1 + "mm3";
                 richTextBox1.Text += "\n重心S到相应边的距离";
                 richTextBox1.Text += "\nex = " + ex + "mm";
@@ -543,22 +543,22 @@ namespace TelvaZa
                 hao1 = Convert.ToDouble(cctt.Text);
                 jun1 = Convert.ToDouble(ddtt.Text);
                 M = 3.464 * hao * hao;
-                blah = .5413 * jun * jun * jun * jun;
-                iy = blah;
+                Ix = .5413 * jun * jun * jun * jun;
+                iy = Ix;
                 ix = .4566 * jun;
                 iy1 = ix;
-                ing = Math.Min(blah, iy);
+                ing = Math.Min(Ix, iy);
                 rin = Math.Min(ix, iy1);
                 ex = .866 * jun;
                 ey = jun;
-                wynum = .625 * jun * jun * jun;
+                wxnum = .625 * jun * jun * jun;
                 wx1 = .5413 * jun * jun * jun;
                 M = Math.Round(M, 4);
-                blah = Math.Round(blah, 4);
+                Ix = Math.Round(Ix, 4);
                 iy = Math.Round(iy, 4);
                 ix = Math.Round(ix, 4);
                 iy1 = Math.Round(iy1, 4);
-                wynum = Math.Round(wynum, 4);
+                wxnum = Math.Round(wxnum, 4);
                 wx1 = Math.Round(wx1, 4);
                 ex = Math.Round(ex, 4);
                 ey = Math.Round(ey, 4);
@@ -566,13 +566,13 @@ namespace TelvaZa
                 richTextBox1.Text += "面积";
                 richTextBox1.Text += "\nA = " + M + "mm2";
                 richTextBox1.Text += "\n惯性矩";
-                richTextBox1.Text += "\nIx = " + blah + "mm4";
+                richTextBox1.Text += "\nIx = " + Ix + "mm4";
                 richTextBox1.Text += "\nIy = " + iy + "mm4";
                 richTextBox1.Text += "\n惯性半径";
                 richTextBox1.Text += "\nix = " + ix + "mm";
                 richTextBox1.Text += "\niy = " + iy1 + "mm";
                 richTextBox1.Text += "\n抗弯截面系数";
-                richTextBox1.Text += "\nwx = " + wynum + "mm3";
+                richTextBox1.Text += "\nwx = " + wxnum + "mm3";
                 richTextBox1.Text += "\nwy = " + wx1 + "mm3";
                 richTextBox1.Text += "\n重心S到相应边的距离";
                 richTextBox1.Text += "\nex = " + ex + "mm";
@@ -590,26 +590,26 @@ namespace TelvaZa
                 // then flows into A, ix and the buckling results without any exception.
                 double hi = 2 * Math.Sqrt(jun * jun - hao * hao);
                 M = 8 * hi * hao / 2;
-                blah = .8752 * hao * hao * hao * hao;
+                Ix = .8752 * hao * hao * hao * hao;
                 ix = .621 * hi;
-                ing = blah;
+                ing = Ix;
                 rin = ix;
                 ex = hao;
-                wynum = .691 * jun * jun * jun;
+                wxnum = .691 * jun * jun * jun;
                 M = Math.Round(M, 4);
-                blah = Math.Round(blah, 4);
+                Ix = Math.Round(Ix, 4);
                 ix = Math.Round(ix, 4);
-                wynum = Math.Round(wynum, 4);
+                wxnum = Math.Round(wxnum, 4);
                 ex = Math.Round(ex, 4);
                 richTextBox1.Text = "";
                 richTextBox1.Text += "面积";
                 richTextBox1.Text += "\nA = " + M + "mm2";
                 richTextBox1.Text += "\n惯性矩";
-                richTextBox1.Text += "\nIx = " + blah + "mm4";
+                richTextBox1.Text += "\nIx = " + Ix + "mm4";
                 richTextBox1.Text += "\n惯性半径";
                 richTextBox1.Text += "\nix = " + ix + "mm";
                 richTextBox1.Text += "\n抗弯截面系数";
-                richTextBox1.Text += "\nwx = " + wynum + "mm3";
+                richTextBox1.Text += "\nwx = " + wxnum + "mm3";
                 richTextBox1.Text += "\n重心S到相应边的距离";
                 richTextBox1.Text += "\nex = " + ex + "mm";
             }
@@ -622,14 +622,14 @@ namespace TelvaZa
                 hao1 = Convert.ToDouble(cctt.Text);
                 jun1 = Convert.ToDouble(ddtt.Text);
                 M = hao * jun1 / 2;
-                blah = hao * jun1 * jun1 * jun1 / 36;
+                Ix = hao * jun1 * jun1 * jun1 / 36;
                 // The moment about the axis through the apex is 9·Ix and about the base 3·Ix, so
-                // the two Math.Min calls always leave ing = blah for positive input. Example: b =
+                // the two Math.Min calls always leave ing = Ix for positive input. Example: b =
                 // 6, h = 9 gives Ix = 6 × 729 / 36 = 121.5.
-                wx2 = blah * 9;
-                wx1 = blah * 3;
+                wx2 = Ix * 9;
+                wx1 = Ix * 3;
                 ix = .236 * jun1;
-                ing = Math.Min(blah, wx2);
+                ing = Math.Min(Ix, wx2);
                 ing = Math.Min(ing, wx1);
                 rin = ix;
                 // The centroid sits at 2h/3 from the apex. Example: h = 9 gives 6.
@@ -637,7 +637,7 @@ namespace TelvaZa
                 wn = hao * jun1 * jun1 / 24;
                 wx = hao * jun1 * jun1 / 12;
                 M = Math.Round(M, 4);
-                blah = Math.Round(blah, 4);
+                Ix = Math.Round(Ix, 4);
                 wx2 = Math.Round(wx2, 4);
                 wx1 = Math.Round(wx1, 4);
                 ix = Math.Round(ix, 4);
@@ -648,7 +648,7 @@ namespace TelvaZa
                 richTextBox1.Text += "面积";
                 richTextBox1.Text += "\nA = " + M + "mm2";
                 richTextBox1.Text += "\n惯性矩";
-                richTextBox1.Text += "\nIx = " + blah + "mm4";
+                richTextBox1.Text += "\nIx = " + Ix + "mm4";
                 richTextBox1.Text += "\nIx1 = " + wx2 + "mm4";
                 richTextBox1.Text += "\nIx2 = " + wx1 + "mm4";
                 richTextBox1.Text += "\n惯性半径";
@@ -708,19 +708,19 @@ namespace TelvaZa
                 }
                 hao1 = Convert.ToDouble(cctt.Text);
                 jun1 = Convert.ToDouble(ddtt.Text);
-                M = 3.141592653589793 * jun1 * jun1 / 4 + jun * hao * (hao1 - jun1) / 2;
-                blah = 3.141592653589793 * Math.Pow(jun1, 4) / 64 + hao * jun * (hao1 - jun1) * (hao1 + jun1) * (hao1 + jun1) / 64;
-                ix = Math.Sqrt(blah / M);
-                ing = blah;
+                M = Math.PI * jun1 * jun1 / 4 + jun * hao * (hao1 - jun1) / 2;
+                Ix = Math.PI * Math.Pow(jun1, 4) / 64 + hao * jun * (hao1 - jun1) * (hao1 + jun1) * (hao1 + jun1) / 64;
+                ix = Math.Sqrt(Ix / M);
+                ing = Ix;
                 rin = ix;
                 ey = hao1 / 2;
                 ex = jun1 / 2;
-                wynum = (3.141592653589793 * Math.Pow(jun1, 4) + hao * jun * (hao1 - jun1) * (hao1 + jun1) * (hao1 + jun1)) / 32 / hao1;
-                wn = 2 * wynum;
+                wxnum = (Math.PI * Math.Pow(jun1, 4) + hao * jun * (hao1 - jun1) * (hao1 + jun1) * (hao1 + jun1)) / 32 / hao1;
+                wn = 2 * wxnum;
                 M = Math.Round(M, 4);
-                blah = Math.Round(blah, 4);
+                Ix = Math.Round(Ix, 4);
                 ix = Math.Round(ix, 4);
-                wynum = Math.Round(wynum, 4);
+                wxnum = Math.Round(wxnum, 4);
                 wn = Math.Round(wn, 4);
                 ex = Math.Round(ex, 4);
                 ey = Math.Round(ey, 4);
@@ -728,11 +728,11 @@ namespace TelvaZa
                 richTextBox1.Text += "面积";
                 richTextBox1.Text += "\nA = " + M + "mm2";
                 richTextBox1.Text += "\n惯性矩";
-                richTextBox1.Text += "\nIx = " + blah + "mm4";
+                richTextBox1.Text += "\nIx = " + Ix + "mm4";
                 richTextBox1.Text += "\n惯性半径";
                 richTextBox1.Text += "\nix = " + ix + "mm";
                 richTextBox1.Text += "\n抗弯截面系数";
-                richTextBox1.Text += "\nwx = " + wynum + "mm3";
+                richTextBox1.Text += "\nwx = " + wxnum + "mm3";
                 richTextBox1.Text += "\n抗扭截面系数";
                 richTextBox1.Text += "\nwn = " + wn + "mm3";
                 richTextBox1.Text += "\n重心S到相应边的距离";
@@ -742,9 +742,9 @@ namespace TelvaZa
             else if (xztt.Text == "扇形")//计算扇形截面
             {               
                 // The angle is entered in degrees and converted to radians, so every Math.Sin
-                // below works in radians. An angle of 0 makes blah and wy2 divide zero by zero and
+                // below works in radians. An angle of 0 makes Ix and wy2 divide zero by zero and
                 // become NaN.
-                hao = hao * 3.141592653589793 / 180;
+                hao = hao * Math.PI / 180;
                 double den;
                 // den is the chord 2r·sin(α/2) and hua is the arc r·α. Their ratio gives the
                 // centroid distance from the centre: 2r·chord/(3·arc). Example: r = 10, α = 90°
@@ -752,37 +752,37 @@ namespace TelvaZa
                 den=2 * jun * Math.Sin(hao / 2);
                 double hua = jun * hao;
                 M = hao * jun * jun / 2;
-                blah =Math.Pow(jun, 4) * (hao + Math.Sin(hao) - 64 * Math.Sin(hao / 2) * Math.Sin(hao / 2) / 9 / hao) / 8;
+                Ix =Math.Pow(jun, 4) * (hao + Math.Sin(hao) - 64 * Math.Sin(hao / 2) * Math.Sin(hao / 2) / 9 / hao) / 8;
                 wx2 = Math.Pow(jun, 4) * (hao + Math.Sin(hao)) / 8;
                 iy = Math.Pow(jun, 4) * (hao - Math.Sin(hao)) / 8;
-                ix = Math.Sqrt(blah / M);
+                ix = Math.Sqrt(Ix / M);
                 iy1 = Math.Sqrt(iy / M);
-                ing = Math.Min(blah, wx2);
+                ing = Math.Min(Ix, wx2);
                 ing = Math.Min(ing, iy);
                 rin = Math.Min(ix, iy1);
                 wy2 = 2 * jun * den / 3 / hua;
                 // No bending modulus is computed for this shape; the output shows wx as 0.
-                wynum = 0;
+                wxnum = 0;
                 M = Math.Round(M, 4);
-                blah = Math.Round(blah, 4);
+                Ix = Math.Round(Ix, 4);
                 iy = Math.Round(iy, 4);
                 ix = Math.Round(ix, 4);
                 iy1 = Math.Round(iy1, 4);
                 wx2 = Math.Round(wx2, 4);
-                wynum = Math.Round(wynum, 4);
+                wxnum = Math.Round(wxnum, 4);
                 wy2 = Math.Round(wy2, 4);
                 richTextBox1.Text = "";
                 richTextBox1.Text += "面积";
                 richTextBox1.Text += "\nA = " + M + "mm2";
                 richTextBox1.Text += "\n惯性矩";
-                richTextBox1.Text += "\nIx = " + blah + "mm4";
+                richTextBox1.Text += "\nIx = " + Ix + "mm4";
                 richTextBox1.Text += "\nIy = " + iy + "mm4";
                 richTextBox1.Text += "\nIx1 = " + wx2 + "mm4";
                 richTextBox1.Text += "\n惯性半径";
                 richTextBox1.Text += "\nix = " + ix + "mm";
                 richTextBox1.Text += "\niy = " + iy1 + "mm";
                 richTextBox1.Text += "\n抗弯截面系数";
-                richTextBox1.Text += "\nwx = " + wynum + "mm3";
+                richTextBox1.Text += "\nwx = " + wxnum + "mm3";
                 richTextBox1.Text += "\n重心S到相应边的距离";
                 richTextBox1.Text += "\nys = " + wy2 + "mm";
             }
@@ -796,7 +796,7 @@ namespace TelvaZa
                 // In this branch jun is the angle α in degrees, hao the radius r and hao1 the
                 // segment height h. jun is overwritten with radians, which the buckling step never
                 // reads.
-                jun = jun * 3.141592653589793 / 180;
+                jun = jun * Math.PI / 180;
                 // The chord is 2√(h·(2r − h)). The area is the sector area r·arc/2 minus the
                 // triangle chord·(r − h)/2. A height larger than 2r makes the square root NaN.
                 double hi = 2 * Math.Sqrt(hao1 * (2 * hao - hao1));
@@ -806,32 +806,32 @@ namespace TelvaZa
                 wy2 = hi * hi * hi / 12 / M;
                 // The parallel-axis theorem moves the moment to the centroidal axis: I = I1 −
                 // A·ys².
-                blah = wx2 - M * wy2 * wy2;
+                Ix = wx2 - M * wy2 * wy2;
                 iy = Math.Pow(hao,4)*(jun - Math.Sin(jun) - 2 * Math.Sin(jun) *Math.Sin(jun / 2) *Math.Sin(jun / 2) / 3) / 8;
-                ix = Math.Sqrt(blah / M);
-                ing = Math.Min(blah, wx2);
+                ix = Math.Sqrt(Ix / M);
+                ing = Math.Min(Ix, wx2);
                 ing = Math.Min(ing, iy);
                 rin = ix;
-                wynum = blah / (hao - wy2);
+                wxnum = Ix / (hao - wy2);
 
                 M = Math.Round(M, 4);
-                blah = Math.Round(blah, 4);
+                Ix = Math.Round(Ix, 4);
                 iy = Math.Round(iy, 4);
                 ix = Math.Round(ix, 4);
-                wynum = Math.Round(wynum, 4);
+                wxnum = Math.Round(wxnum, 4);
                 wx2 = Math.Round(wx2, 4);
                 wy2 = Math.Round(wy2, 4);
                 richTextBox1.Text = "";
                 richTextBox1.Text += "面积";
                 richTextBox1.Text += "\nA = " + M + "mm2";
                 richTextBox1.Text += "\n惯性矩";
-                richTextBox1.Text += "\nIx = " + blah + "mm4";
+                richTextBox1.Text += "\nIx = " + Ix + "mm4";
                 richTextBox1.Text += "\nIy = " + iy + "mm4";
                 richTextBox1.Text += "\nIx1 = " + wx2 + "mm4";
                 richTextBox1.Text += "\n惯性半径";
                 richTextBox1.Text += "\nix = " + ix + "mm";
                 richTextBox1.Text += "\n抗弯截面系数";
-                richTextBox1.Text += "\nwx = " + wynum + "mm3";
+                richTextBox1.Text += "\nwx = " + wxnum + "mm3";
                 richTextBox1.Text += "\n重心S到相应边的距离";
                 richTextBox1.Text += "\nys = " + wy2 + "mm";
             }
@@ -844,32 +844,32 @@ namespace TelvaZa
                 hao1 = Convert.ToDouble(cctt.Text);
                 // The angle is in degrees and converted to radians here. The centroid line
                 // converts it back to degrees for its final division.
-                jun = jun * 3.141592653589793 / 180;
+                jun = jun * Math.PI / 180;
                 M = jun * (hao * hao - hao1 * hao1);
                 wx2 = (Math.Pow(hao, 4) - Math.Pow(hao1, 4)) * (2 * jun + Math.Sin(2 * jun)) / 8;
-                wy2 = 38.197 * (hao * hao * hao - hao1 * hao1 * hao1) * Math.Sin(jun) / (hao * hao - hao1 * hao1) /(jun*180/3.141592653589793);
-                blah = wx2 - M * wy2 * wy2;
+                wy2 = 38.197 * (hao * hao * hao - hao1 * hao1 * hao1) * Math.Sin(jun) / (hao * hao - hao1 * hao1) /(jun*180/Math.PI);
+                Ix = wx2 - M * wy2 * wy2;
                 iy = (Math.Pow(hao, 4) - Math.Pow(hao1, 4)) * (2 * jun - Math.Sin(2 * jun)) / 8;
-                ix = Math.Sqrt(blah / M);
+                ix = Math.Sqrt(Ix / M);
                 iy1 = Math.Sqrt(iy / M);
-                ing = Math.Min(blah, wx2);
+                ing = Math.Min(Ix, wx2);
                 ing = Math.Min(ing, iy);
                 rin = Math.Min(ix, iy1);
                 // No bending modulus is computed for the ring sector; the output shows wx as 0.
-                wynum = 0;
+                wxnum = 0;
                 M = Math.Round(M, 4);
-                blah = Math.Round(blah, 4);
+                Ix = Math.Round(Ix, 4);
                 iy = Math.Round(iy, 4);
                 ix = Math.Round(ix, 4);
                 iy1 = Math.Round(iy1, 4);
                 wx2 = Math.Round(wx2, 4);
-                wynum = Math.Round(wynum, 4);
+                wxnum = Math.Round(wxnum, 4);
                 wy2 = Math.Round(wy2, 4);
                 richTextBox1.Text = "";
                 richTextBox1.Text += "面积";
                 richTextBox1.Text += "\nA = " + M + "mm2";
                 richTextBox1.Text += "\n惯性矩";
-                richTextBox1.Text += "\nIx = " + blah + "mm4";
+                richTextBox1.Text += "\nIx = " + Ix + "mm4";
                 richTextBox1.Text += "\nIy = " + iy + "mm4";
                 richTextBox1.Text += "\nIx1 = " + wx2 + "mm4";
                 richTextBox1.Text += "\n惯性半径";
@@ -878,7 +878,7 @@ namespace TelvaZa
                 richTextBox1.Text += "\n重心S到相应边的距离";
                 richTextBox1.Text += "\nys = " + wy2 + "mm";
                 richTextBox1.Text += "\n抗弯截面系数";
-                richTextBox1.Text += "\nwx = " + wynum + "mm3";
+                richTextBox1.Text += "\nwx = " + wxnum + "mm3";
             }
             else if (xztt.Text == "带孔矩形")//计算带孔矩形截面
             {
@@ -891,22 +891,22 @@ namespace TelvaZa
                 // directly. The radius √((H² + Hh + h²)/12) is I/A with the common factor (H − h)
                 // cancelled.
                 M = jun * (hao - hao1);
-                blah = jun * (hao * hao * hao - hao1 * hao1 * hao1) / 12;
+                Ix = jun * (hao * hao * hao - hao1 * hao1 * hao1) / 12;
                 iy = jun * jun * jun * (hao - hao1) / 12;
                 ix = Math.Sqrt((hao * hao + hao * hao1 + hao1 * hao1) / 12);
                 iy1 = .289 * jun;
-                ing = Math.Min(blah, iy);
+                ing = Math.Min(Ix, iy);
                 rin = Math.Min(ix, iy1);
                 ex = hao / 2;
                 ey = jun / 2;
-                wynum = blah / ex;
+                wxnum = Ix / ex;
                 wx1 = iy / ey;
                 M = Math.Round(M, 4);
-                blah = Math.Round(blah, 4);
+                Ix = Math.Round(Ix, 4);
                 iy = Math.Round(iy, 4);
                 ix = Math.Round(ix, 4);
                 iy1 = Math.Round(iy1, 4);
-                wynum = Math.Round(wynum, 4);
+                wxnum = Math.Round(wxnum, 4);
                 wx1 = Math.Round(wx1, 4);
                 ex = Math.Round(ex, 4);
                 ey = Math.Round(ey, 4);
@@ -914,13 +914,13 @@ namespace TelvaZa
                 richTextBox1.Text += "面积";
                 richTextBox1.Text += "\nA = " + M + "mm2";
                 richTextBox1.Text += "\n惯性矩";
-                richTextBox1.Text += "\nIx = " + blah + "mm4";
+                richTextBox1.Text += "\nIx = " + Ix + "mm4";
                 richTextBox1.Text += "\nIy = " + iy + "mm4";
                 richTextBox1.Text += "\n惯性半径";
                 richTextBox1.Text += "\nix = " + ix + "mm";
                 richTextBox1.Text += "\niy = " + iy1 + "mm";
                 richTextBox1.Text += "\n抗弯截面系数";
-                richTextBox1.Text += "\nwx = " + wynum + "mm3";
+                richTextBox1.Text += "\nwx = " + wxnum + "mm3";
                 richTextBox1.Text += "\nwy = " + wx1 + "mm3";
                 richTextBox1.Text += "\n重心S到相应边的距离";
                 richTextBox1.Text += "\nex = " + ex + "mm";
@@ -954,17 +954,17 @@ namespace TelvaZa
                 ex = (B1 * H * H + b * H1 * H1) / 2 / (B1 * H + b * H1);
                 ey = H - ex;
                 M = B * H - b * (ey + h);
-                blah = (B * ex * ex * ex - b * h * h * h + B1 * ey * ey * ey) / 3;
-                ix = Math.Sqrt(blah / M);
-                ing = blah;
+                Ix = (B * ex * ex * ex - b * h * h * h + B1 * ey * ey * ey) / 3;
+                ix = Math.Sqrt(Ix / M);
+                ing = Ix;
                 rin = ix;
-                wynum = blah / ex;
-                wx1 = blah / ey;
+                wxnum = Ix / ex;
+                wx1 = Ix / ey;
 
                 M = Math.Round(M, 4);
-                blah = Math.Round(blah, 4);
+                Ix = Math.Round(Ix, 4);
                 ix = Math.Round(ix, 4);
-                wynum = Math.Round(wynum, 4);
+                wxnum = Math.Round(wxnum, 4);
                 wx1 = Math.Round(wx1, 4);
                 ex = Math.Round(ex, 4);
                 ey = Math.Round(ey, 4);
@@ -972,11 +972,11 @@ namespace TelvaZa
                 richTextBox1.Text += "面积";
                 richTextBox1.Text += "\nA = " + M + "mm2";
                 richTextBox1.Text += "\n惯性矩";
-                richTextBox1.Text += "\nIx = " + blah + "mm4";
+                richTextBox1.Text += "\nIx = " + Ix + "mm4";
                 richTextBox1.Text += "\n惯性半径";
                 richTextBox1.Text += "\nix = " + ix + "mm";
                 richTextBox1.Text += "\n抗弯截面系数";
-                richTextBox1.Text += "\nwx1 = " + wynum + "mm3";
+                richTextBox1.Text += "\nwx1 = " + wxnum + "mm3";
                 richTextBox1.Text += "\nwx2 = " + wx1 + "mm3";
                 richTextBox1.Text += "\n重心S到相应边的距离";
                 richTextBox1.Text += "\ne1 = " + ex + "mm";
@@ -996,7 +996,7 @@ namespace TelvaZa
             E = Convert.ToDouble(emtt.Text);
             // Euler critical load Pc = π²·E·I / (μ·L)², with 9.869604401089358 as π², bie as μ and
             // liu as L. It uses the unrounded ing, because ing was copied before the branch
-            // rounded blah. Example: E = 196000, I = 1666.6667, μ = 0.5, L = 1000 gives 1934442 ×
+            // rounded Ix. Example: E = 196000, I = 1666.6667, μ = 0.5, L = 1000 gives 1934442 ×
             // 1666.6667 / 0.25 / 1e6 ≈ 12896.
             JC = 9.869604401089358 * E * ing / bie / bie / liu / liu;
             JC = Math.Round(JC, 4);
@@ -1561,8 +1561,7 @@ namespace TelvaZa
             // Selecting a material writes its modulus as text into emtt, where the user can still
             // edit it. Every listed item has a case; the moduli are listed in GPa and written in
             // the N/mm2 of emtt's label.
-            string boli = comboBox1.Text;
-            switch (boli)
+            switch (comboBox1.Text)
             {
                 case "镍铬钢":
                     emtt.Text = "206";

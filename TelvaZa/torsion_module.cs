@@ -19,7 +19,7 @@ namespace TelvaZa
 		/// true. It is cleared before the boxes are read, so an empty field, the diameter and "0"
 		/// checks and a box holding no number leave it false.
 		/// </summary>
-		private bool first;
+		private bool drawn;
 
 		private IContainer components;
 
@@ -217,7 +217,7 @@ namespace TelvaZa
 		/// Selected diagram: "1" torque, "2" stress, "3" twist angle. The initial "1" matches njtbb
 		/// being checked in the designer.
 		/// </summary>
-		private string abc = "1";
+		private string diagram = "1";
 
 		internal torsion_module()
 		{
@@ -265,10 +265,10 @@ namespace TelvaZa
 			}
 			if (this.l1tt.Text == "" || this.od1tt.Text == "" || this.id1tt.Text == "" || this.tm1tt.Text == "" || this.em1tt.Text == "")
 			{
-				this.first = false;
+				this.drawn = false;
 				return;
 			}
-			this.first = false;
+			this.drawn = false;
 			float outer1 = (float)Convert.ToDouble(this.od1tt.Text);
 			float inner1 = (float)Convert.ToDouble(this.id1tt.Text);
 			// The box holds GPa; multiplying by 1000 gives N/mm², matching torque in N*mm and
@@ -278,7 +278,7 @@ namespace TelvaZa
 			float length1 = (float)Convert.ToDouble(this.l1tt.Text);
 			// Polar moment of inertia J = π(D⁴ − d⁴)/32. Example: D = 4, d = 0 gives 8π ≈ 25.13
 			// mm⁴.
-			float polar1 = (float)Convert.ToDouble(Math.PI * (Math.Pow((double)outer1, 4) - Math.Pow((double)inner1, 4)) / 32);
+			float polar1 = (float)(Math.PI * (Math.Pow(outer1, 4) - Math.Pow(inner1, 4)) / 32);
 			// Runs after J is computed but before anything is divided by it; with d >= D, J would
 			// be zero or negative.
 			if (inner1 >= outer1)
@@ -294,14 +294,14 @@ namespace TelvaZa
 			// degrees. With T = 1, L = 4, G = 79000 and J ≈ 25.13 this is about 0.000115°, which
 			// prints as 0 after rounding to three places. With more than one segment it is
 			// replaced once the internal torques are known.
-			float angle1 = (float)Convert.ToDouble(torque1 * length1 / modulus1 / polar1 * 180f / Math.PI);
+			float angle1 = (float)(torque1 * length1 / modulus1 / polar1 * 180f / Math.PI);
 			// Each nested level reads one more segment. Drawing happens only in the branch where
 			// sltt equals the number of segments read.
 			if (this.sltt.Value > 1m)
 			{
 				if (this.l2tt.Text == "" || this.od2tt.Text == "" || this.id2tt.Text == "" || this.tm2tt.Text == "" || this.em2tt.Text == "")
 				{
-					this.first = false;
+					this.drawn = false;
 					return;
 				}
 				float outer2 = (float)Convert.ToDouble(this.od2tt.Text);
@@ -309,7 +309,7 @@ namespace TelvaZa
 				float modulus2 = (float)Convert.ToDouble(this.em2tt.Text) * 1000f;
 				float torque2 = (float)Convert.ToDouble(this.tm2tt.Text);
 				float length2 = (float)Convert.ToDouble(this.l2tt.Text);
-				float polar2 = (float)(Math.PI * (Math.Pow((double)outer2, 4) - Math.Pow((double)inner2, 4)) / 32);
+				float polar2 = (float)(Math.PI * (Math.Pow(outer2, 4) - Math.Pow(inner2, 4)) / 32);
 				if (inner2 >= outer2)
 				{
 					return;
@@ -322,7 +322,7 @@ namespace TelvaZa
 				{
 					if (this.l3tt.Text == "" || this.od3tt.Text == "" || this.id3tt.Text == "" || this.tm3tt.Text == "" || this.em3tt.Text == "")
 					{
-						this.first = false;
+						this.drawn = false;
 						return;
 					}
 					float outer3 = (float)Convert.ToDouble(this.od3tt.Text);
@@ -330,7 +330,7 @@ namespace TelvaZa
 					float modulus3 = (float)Convert.ToDouble(this.em3tt.Text) * 1000f;
 					float torque3 = (float)Convert.ToDouble(this.tm3tt.Text);
 					float length3 = (float)Convert.ToDouble(this.l3tt.Text);
-					float polar3 = (float)(Math.PI * (Math.Pow((double)outer3, 4) - Math.Pow((double)inner3, 4)) / 32);
+					float polar3 = (float)(Math.PI * (Math.Pow(outer3, 4) - Math.Pow(inner3, 4)) / 32);
 					if (inner3 >= outer3)
 					{
 						return;
@@ -343,7 +343,7 @@ namespace TelvaZa
 					{
 						if (this.l4tt.Text == "" || this.od4tt.Text == "" || this.id4tt.Text == "" || this.tm4tt.Text == "" || this.em4tt.Text == "")
 						{
-							this.first = false;
+							this.drawn = false;
 							return;
 						}
 						float outer4 = (float)Convert.ToDouble(this.od4tt.Text);
@@ -351,7 +351,7 @@ namespace TelvaZa
 						float modulus4 = (float)Convert.ToDouble(this.em4tt.Text) * 1000f;
 						float torque4 = (float)Convert.ToDouble(this.tm4tt.Text);
 						float length4 = (float)Convert.ToDouble(this.l4tt.Text);
-						float polar4 = (float)(Math.PI * (Math.Pow((double)outer4, 4) - Math.Pow((double)inner4, 4)) / 32);
+						float polar4 = (float)(Math.PI * (Math.Pow(outer4, 4) - Math.Pow(inner4, 4)) / 32);
 						if (inner4 >= outer4)
 						{
 							return;
@@ -371,7 +371,7 @@ namespace TelvaZa
 							}
 							if (this.l5tt.Text == "" || this.od5tt.Text == "" || this.id5tt.Text == "" || this.tm5tt.Text == "" || this.em5tt.Text == "")
 							{
-								this.first = false;
+								this.drawn = false;
 								return;
 							}
 							float outer5 = (float)Convert.ToDouble(this.od5tt.Text);
@@ -379,7 +379,7 @@ namespace TelvaZa
 							float modulus5 = (float)Convert.ToDouble(this.em5tt.Text) * 1000f;
 							float torque5 = (float)Convert.ToDouble(this.tm5tt.Text);
 							float length5 = (float)Convert.ToDouble(this.l5tt.Text);
-							float polar5 = (float)(Math.PI * (Math.Pow((double)outer5, 4) - Math.Pow((double)inner5, 4)) / 32);
+							float polar5 = (float)(Math.PI * (Math.Pow(outer5, 4) - Math.Pow(inner5, 4)) / 32);
 							if (inner5 >= outer5)
 							{
 								return;
@@ -539,7 +539,7 @@ namespace TelvaZa
 							angle3 = 220f - angle3 * angleRange;
 							angle4 = 220f - angle4 * angleRange;
 							angle5 = 220f - angle5 * angleRange;
-							if (this.abc == "1")
+							if (this.diagram == "1")
 							{
 								// Pixel row of the value zero, used for the thin axis line across
 								// the whole box.
@@ -559,29 +559,29 @@ namespace TelvaZa
 								axisY = torque1;
 								// Label at the right end of the segment and at its level, showing
 								// the unscaled value rounded to 3 places.
-								graphics.DrawString(Convert.ToString(Math.Round((double)torqueValue1, 3)), font, brush, x, axisY);
+								graphics.DrawString(Convert.ToString(Math.Round(torqueValue1, 3)), font, brush, x, axisY);
 								graphics.DrawLine(pen, x, axisY, x, torque2);
 								graphics.DrawLine(pen, x, torque2, x + segmentWidth, torque2);
 								x += segmentWidth;
 								axisY = torque2;
-								graphics.DrawString(Convert.ToString(Math.Round((double)torqueValue2, 3)), font, brush, x, axisY);
+								graphics.DrawString(Convert.ToString(Math.Round(torqueValue2, 3)), font, brush, x, axisY);
 								graphics.DrawLine(pen, x, axisY, x, torque3);
 								graphics.DrawLine(pen, x, torque3, x + segmentWidth, torque3);
 								x += segmentWidth;
 								axisY = torque3;
-								graphics.DrawString(Convert.ToString(Math.Round((double)torqueValue3, 3)), font, brush, x, axisY);
+								graphics.DrawString(Convert.ToString(Math.Round(torqueValue3, 3)), font, brush, x, axisY);
 								graphics.DrawLine(pen, x, axisY, x, torque4);
 								graphics.DrawLine(pen, x, torque4, x + segmentWidth, torque4);
 								x += segmentWidth;
 								axisY = torque4;
-								graphics.DrawString(Convert.ToString(Math.Round((double)torqueValue4, 3)), font, brush, x, axisY);
+								graphics.DrawString(Convert.ToString(Math.Round(torqueValue4, 3)), font, brush, x, axisY);
 								graphics.DrawLine(pen, x, axisY, x, torque5);
 								graphics.DrawLine(pen, x, torque5, x + segmentWidth, torque5);
 								x += segmentWidth;
 								axisY = torque5;
-								graphics.DrawString(Convert.ToString(Math.Round((double)torqueValue5, 3)), font, brush, x, axisY);
+								graphics.DrawString(Convert.ToString(Math.Round(torqueValue5, 3)), font, brush, x, axisY);
 							}
-							else if (this.abc == "2")
+							else if (this.diagram == "2")
 							{
 								axisY = 0f - stressMin;
 								axisY = 220f - axisY * stressRange;
@@ -593,29 +593,29 @@ namespace TelvaZa
 								graphics.DrawLine(pen, x, stress1, x + segmentWidth, stress1);
 								x += segmentWidth;
 								axisY = stress1;
-								graphics.DrawString(Convert.ToString(Math.Round((double)stressValue1, 3)), font, brush, x, axisY);
+								graphics.DrawString(Convert.ToString(Math.Round(stressValue1, 3)), font, brush, x, axisY);
 								graphics.DrawLine(pen, x, axisY, x, stress2);
 								graphics.DrawLine(pen, x, stress2, x + segmentWidth, stress2);
 								x += segmentWidth;
 								axisY = stress2;
-								graphics.DrawString(Convert.ToString(Math.Round((double)stressValue2, 3)), font, brush, x, axisY);
+								graphics.DrawString(Convert.ToString(Math.Round(stressValue2, 3)), font, brush, x, axisY);
 								graphics.DrawLine(pen, x, axisY, x, stress3);
 								graphics.DrawLine(pen, x, stress3, x + segmentWidth, stress3);
 								x += segmentWidth;
 								axisY = stress3;
-								graphics.DrawString(Convert.ToString(Math.Round((double)stressValue3, 3)), font, brush, x, axisY);
+								graphics.DrawString(Convert.ToString(Math.Round(stressValue3, 3)), font, brush, x, axisY);
 								graphics.DrawLine(pen, x, axisY, x, stress4);
 								graphics.DrawLine(pen, x, stress4, x + segmentWidth, stress4);
 								x += segmentWidth;
 								axisY = stress4;
-								graphics.DrawString(Convert.ToString(Math.Round((double)stressValue4, 3)), font, brush, x, axisY);
+								graphics.DrawString(Convert.ToString(Math.Round(stressValue4, 3)), font, brush, x, axisY);
 								graphics.DrawLine(pen, x, axisY, x, stress5);
 								graphics.DrawLine(pen, x, stress5, x + segmentWidth, stress5);
 								x += segmentWidth;
 								axisY = stress5;
-								graphics.DrawString(Convert.ToString(Math.Round((double)stressValue5, 3)), font, brush, x, axisY);
+								graphics.DrawString(Convert.ToString(Math.Round(stressValue5, 3)), font, brush, x, axisY);
 							}
-							else if (this.abc == "3")
+							else if (this.diagram == "3")
 							{
 								axisY = 0f - angleMin;
 								axisY = 220f - axisY * angleRange;
@@ -627,23 +627,23 @@ namespace TelvaZa
 								graphics.DrawLine(pen, x, axisY, x + segmentWidth, angle1);
 								x += segmentWidth;
 								axisY = angle1;
-								graphics.DrawString(Convert.ToString(Math.Round((double)angleValue1, 3)), font, brush, x, axisY);
+								graphics.DrawString(Convert.ToString(Math.Round(angleValue1, 3)), font, brush, x, axisY);
 								graphics.DrawLine(pen, x, axisY, x + segmentWidth, angle2);
 								axisY = angle2;
 								x += segmentWidth;
-								graphics.DrawString(Convert.ToString(Math.Round((double)angleValue2, 3)), font, brush, x, axisY);
+								graphics.DrawString(Convert.ToString(Math.Round(angleValue2, 3)), font, brush, x, axisY);
 								graphics.DrawLine(pen, x, axisY, x + segmentWidth, angle3);
 								axisY = angle3;
 								x += segmentWidth;
-								graphics.DrawString(Convert.ToString(Math.Round((double)angleValue3, 3)), font, brush, x, axisY);
+								graphics.DrawString(Convert.ToString(Math.Round(angleValue3, 3)), font, brush, x, axisY);
 								graphics.DrawLine(pen, x, axisY, x + segmentWidth, angle4);
 								axisY = angle4;
 								x += segmentWidth;
-								graphics.DrawString(Convert.ToString(Math.Round((double)angleValue4, 3)), font, brush, x, axisY);
+								graphics.DrawString(Convert.ToString(Math.Round(angleValue4, 3)), font, brush, x, axisY);
 								graphics.DrawLine(pen, x, axisY, x + segmentWidth, angle5);
 								axisY = angle5;
 								x += segmentWidth;
-								graphics.DrawString(Convert.ToString(Math.Round((double)angleValue5, 3)), font, brush, x, axisY);
+								graphics.DrawString(Convert.ToString(Math.Round(angleValue5, 3)), font, brush, x, axisY);
 							}
 						}
 						else
@@ -761,7 +761,7 @@ namespace TelvaZa
 							angle2 = 220f - angle2 * angleRange;
 							angle3 = 220f - angle3 * angleRange;
 							angle4 = 220f - angle4 * angleRange;
-							if (this.abc == "1")
+							if (this.diagram == "1")
 							{
 								axisY = 0f - torqueMin;
 								axisY = 220f - axisY * torqueRange;
@@ -772,24 +772,24 @@ namespace TelvaZa
 								graphics.DrawLine(pen, x, torque1, x + segmentWidth, torque1);
 								x += segmentWidth;
 								axisY = torque1;
-								graphics.DrawString(Convert.ToString(Math.Round((double)torqueValue1, 3)), font, brush, x, axisY);
+								graphics.DrawString(Convert.ToString(Math.Round(torqueValue1, 3)), font, brush, x, axisY);
 								graphics.DrawLine(pen, x, axisY, x, torque2);
 								graphics.DrawLine(pen, x, torque2, x + segmentWidth, torque2);
 								x += segmentWidth;
 								axisY = torque2;
-								graphics.DrawString(Convert.ToString(Math.Round((double)torqueValue2, 3)), font, brush, x, axisY);
+								graphics.DrawString(Convert.ToString(Math.Round(torqueValue2, 3)), font, brush, x, axisY);
 								graphics.DrawLine(pen, x, axisY, x, torque3);
 								graphics.DrawLine(pen, x, torque3, x + segmentWidth, torque3);
 								x += segmentWidth;
 								axisY = torque3;
-								graphics.DrawString(Convert.ToString(Math.Round((double)torqueValue3, 3)), font, brush, x, axisY);
+								graphics.DrawString(Convert.ToString(Math.Round(torqueValue3, 3)), font, brush, x, axisY);
 								graphics.DrawLine(pen, x, axisY, x, torque4);
 								graphics.DrawLine(pen, x, torque4, x + segmentWidth, torque4);
 								x += segmentWidth;
 								axisY = torque4;
-								graphics.DrawString(Convert.ToString(Math.Round((double)torqueValue4, 3)), font, brush, x, axisY);
+								graphics.DrawString(Convert.ToString(Math.Round(torqueValue4, 3)), font, brush, x, axisY);
 							}
-							else if (this.abc == "2")
+							else if (this.diagram == "2")
 							{
 								axisY = 0f - stressMin;
 								axisY = 220f - axisY * stressRange;
@@ -800,24 +800,24 @@ namespace TelvaZa
 								graphics.DrawLine(pen, x, stress1, x + segmentWidth, stress1);
 								x += segmentWidth;
 								axisY = stress1;
-								graphics.DrawString(Convert.ToString(Math.Round((double)stressValue1, 3)), font, brush, x, axisY);
+								graphics.DrawString(Convert.ToString(Math.Round(stressValue1, 3)), font, brush, x, axisY);
 								graphics.DrawLine(pen, x, axisY, x, stress2);
 								graphics.DrawLine(pen, x, stress2, x + segmentWidth, stress2);
 								x += segmentWidth;
 								axisY = stress2;
-								graphics.DrawString(Convert.ToString(Math.Round((double)stressValue2, 3)), font, brush, x, axisY);
+								graphics.DrawString(Convert.ToString(Math.Round(stressValue2, 3)), font, brush, x, axisY);
 								graphics.DrawLine(pen, x, axisY, x, stress3);
 								graphics.DrawLine(pen, x, stress3, x + segmentWidth, stress3);
 								x += segmentWidth;
 								axisY = stress3;
-								graphics.DrawString(Convert.ToString(Math.Round((double)stressValue3, 3)), font, brush, x, axisY);
+								graphics.DrawString(Convert.ToString(Math.Round(stressValue3, 3)), font, brush, x, axisY);
 								graphics.DrawLine(pen, x, axisY, x, stress4);
 								graphics.DrawLine(pen, x, stress4, x + segmentWidth, stress4);
 								x += segmentWidth;
 								axisY = stress4;
-								graphics.DrawString(Convert.ToString(Math.Round((double)stressValue4, 3)), font, brush, x, axisY);
+								graphics.DrawString(Convert.ToString(Math.Round(stressValue4, 3)), font, brush, x, axisY);
 							}
-							else if (this.abc == "3")
+							else if (this.diagram == "3")
 							{
 								axisY = 0f - angleMin;
 								axisY = 220f - axisY * angleRange;
@@ -826,19 +826,19 @@ namespace TelvaZa
 								graphics.DrawLine(pen, x, axisY, x + segmentWidth, angle1);
 								x += segmentWidth;
 								axisY = angle1;
-								graphics.DrawString(Convert.ToString(Math.Round((double)angleValue1, 3)), font, brush, x, axisY);
+								graphics.DrawString(Convert.ToString(Math.Round(angleValue1, 3)), font, brush, x, axisY);
 								graphics.DrawLine(pen, x, axisY, x + segmentWidth, angle2);
 								axisY = angle2;
 								x += segmentWidth;
-								graphics.DrawString(Convert.ToString(Math.Round((double)angleValue2, 3)), font, brush, x, axisY);
+								graphics.DrawString(Convert.ToString(Math.Round(angleValue2, 3)), font, brush, x, axisY);
 								graphics.DrawLine(pen, x, axisY, x + segmentWidth, angle3);
 								axisY = angle3;
 								x += segmentWidth;
-								graphics.DrawString(Convert.ToString(Math.Round((double)angleValue3, 3)), font, brush, x, axisY);
+								graphics.DrawString(Convert.ToString(Math.Round(angleValue3, 3)), font, brush, x, axisY);
 								graphics.DrawLine(pen, x, axisY, x + segmentWidth, angle4);
 								axisY = angle4;
 								x += segmentWidth;
-								graphics.DrawString(Convert.ToString(Math.Round((double)angleValue4, 3)), font, brush, x, axisY);
+								graphics.DrawString(Convert.ToString(Math.Round(angleValue4, 3)), font, brush, x, axisY);
 							}
 						}
 					}
@@ -937,7 +937,7 @@ namespace TelvaZa
 						angle1 = 220f - angle1 * angleRange;
 						angle2 = 220f - angle2 * angleRange;
 						angle3 = 220f - angle3 * angleRange;
-						if (this.abc == "1")
+						if (this.diagram == "1")
 						{
 							axisY = 0f - torqueMin;
 							axisY = 220f - axisY * torqueRange;
@@ -948,19 +948,19 @@ namespace TelvaZa
 							graphics.DrawLine(pen, x, torque1, x + segmentWidth, torque1);
 							x += segmentWidth;
 							axisY = torque1;
-							graphics.DrawString(Convert.ToString(Math.Round((double)torqueValue1, 3)), font, brush, x, axisY);
+							graphics.DrawString(Convert.ToString(Math.Round(torqueValue1, 3)), font, brush, x, axisY);
 							graphics.DrawLine(pen, x, axisY, x, torque2);
 							graphics.DrawLine(pen, x, torque2, x + segmentWidth, torque2);
 							x += segmentWidth;
 							axisY = torque2;
-							graphics.DrawString(Convert.ToString(Math.Round((double)torqueValue2, 3)), font, brush, x, axisY);
+							graphics.DrawString(Convert.ToString(Math.Round(torqueValue2, 3)), font, brush, x, axisY);
 							graphics.DrawLine(pen, x, axisY, x, torque3);
 							graphics.DrawLine(pen, x, torque3, x + segmentWidth, torque3);
 							x += segmentWidth;
 							axisY = torque3;
-							graphics.DrawString(Convert.ToString(Math.Round((double)torqueValue3, 3)), font, brush, x, axisY);
+							graphics.DrawString(Convert.ToString(Math.Round(torqueValue3, 3)), font, brush, x, axisY);
 						}
-						else if (this.abc == "2")
+						else if (this.diagram == "2")
 						{
 							axisY = 0f - stressMin;
 							axisY = 220f - axisY * stressRange;
@@ -971,19 +971,19 @@ namespace TelvaZa
 							graphics.DrawLine(pen, x, stress1, x + segmentWidth, stress1);
 							x += segmentWidth;
 							axisY = stress1;
-							graphics.DrawString(Convert.ToString(Math.Round((double)stressValue1, 3)), font, brush, x, axisY);
+							graphics.DrawString(Convert.ToString(Math.Round(stressValue1, 3)), font, brush, x, axisY);
 							graphics.DrawLine(pen, x, axisY, x, stress2);
 							graphics.DrawLine(pen, x, stress2, x + segmentWidth, stress2);
 							x += segmentWidth;
 							axisY = stress2;
-							graphics.DrawString(Convert.ToString(Math.Round((double)stressValue2, 3)), font, brush, x, axisY);
+							graphics.DrawString(Convert.ToString(Math.Round(stressValue2, 3)), font, brush, x, axisY);
 							graphics.DrawLine(pen, x, axisY, x, stress3);
 							graphics.DrawLine(pen, x, stress3, x + segmentWidth, stress3);
 							x += segmentWidth;
 							axisY = stress3;
-							graphics.DrawString(Convert.ToString(Math.Round((double)stressValue3, 3)), font, brush, x, axisY);
+							graphics.DrawString(Convert.ToString(Math.Round(stressValue3, 3)), font, brush, x, axisY);
 						}
-						else if (this.abc == "3")
+						else if (this.diagram == "3")
 						{
 							axisY = 0f - angleMin;
 							axisY = 220f - axisY * angleRange;
@@ -992,15 +992,15 @@ namespace TelvaZa
 							graphics.DrawLine(pen, x, axisY, x + segmentWidth, angle1);
 							x += segmentWidth;
 							axisY = angle1;
-							graphics.DrawString(Convert.ToString(Math.Round((double)angleValue1, 3)), font, brush, x, axisY);
+							graphics.DrawString(Convert.ToString(Math.Round(angleValue1, 3)), font, brush, x, axisY);
 							graphics.DrawLine(pen, x, axisY, x + segmentWidth, angle2);
 							axisY = angle2;
 							x += segmentWidth;
-							graphics.DrawString(Convert.ToString(Math.Round((double)angleValue2, 3)), font, brush, x, axisY);
+							graphics.DrawString(Convert.ToString(Math.Round(angleValue2, 3)), font, brush, x, axisY);
 							graphics.DrawLine(pen, x, axisY, x + segmentWidth, angle3);
 							axisY = angle3;
 							x += segmentWidth;
-							graphics.DrawString(Convert.ToString(Math.Round((double)angleValue3, 3)), font, brush, x, axisY);
+							graphics.DrawString(Convert.ToString(Math.Round(angleValue3, 3)), font, brush, x, axisY);
 						}
 					}
 				}
@@ -1081,7 +1081,7 @@ namespace TelvaZa
 					stress2 = 220f - stress2 * stressRange;
 					angle1 = 220f - angle1 * angleRange;
 					angle2 = 220f - angle2 * angleRange;
-					if (this.abc == "1")
+					if (this.diagram == "1")
 					{
 						axisY = 0f - torqueMin;
 						axisY = 220f - axisY * torqueRange;
@@ -1092,14 +1092,14 @@ namespace TelvaZa
 						graphics.DrawLine(pen, x, torque1, x + segmentWidth, torque1);
 						x += segmentWidth;
 						axisY = torque1;
-						graphics.DrawString(Convert.ToString(Math.Round((double)torqueValue1, 3)), font, brush, x, axisY);
+						graphics.DrawString(Convert.ToString(Math.Round(torqueValue1, 3)), font, brush, x, axisY);
 						graphics.DrawLine(pen, x, axisY, x, torque2);
 						graphics.DrawLine(pen, x, torque2, x + segmentWidth, torque2);
 						x += segmentWidth;
 						axisY = torque2;
-						graphics.DrawString(Convert.ToString(Math.Round((double)torqueValue2, 3)), font, brush, x, axisY);
+						graphics.DrawString(Convert.ToString(Math.Round(torqueValue2, 3)), font, brush, x, axisY);
 					}
-					else if (this.abc == "2")
+					else if (this.diagram == "2")
 					{
 						axisY = 0f - stressMin;
 						axisY = 220f - axisY * stressRange;
@@ -1110,14 +1110,14 @@ namespace TelvaZa
 						graphics.DrawLine(pen, x, stress1, x + segmentWidth, stress1);
 						x += segmentWidth;
 						axisY = stress1;
-						graphics.DrawString(Convert.ToString(Math.Round((double)stressValue1, 3)), font, brush, x, axisY);
+						graphics.DrawString(Convert.ToString(Math.Round(stressValue1, 3)), font, brush, x, axisY);
 						graphics.DrawLine(pen, x, axisY, x, stress2);
 						graphics.DrawLine(pen, x, stress2, x + segmentWidth, stress2);
 						x += segmentWidth;
 						axisY = stress2;
-						graphics.DrawString(Convert.ToString(Math.Round((double)stressValue2, 3)), font, brush, x, axisY);
+						graphics.DrawString(Convert.ToString(Math.Round(stressValue2, 3)), font, brush, x, axisY);
 					}
-					else if (this.abc == "3")
+					else if (this.diagram == "3")
 					{
 						axisY = 0f - angleMin;
 						axisY = 220f - axisY * angleRange;
@@ -1126,11 +1126,11 @@ namespace TelvaZa
 						graphics.DrawLine(pen, x, axisY, x + segmentWidth, angle1);
 						x += segmentWidth;
 						axisY = angle1;
-						graphics.DrawString(Convert.ToString(Math.Round((double)angleValue1, 3)), font, brush, x, axisY);
+						graphics.DrawString(Convert.ToString(Math.Round(angleValue1, 3)), font, brush, x, axisY);
 						graphics.DrawLine(pen, x, axisY, x + segmentWidth, angle2);
 						x += segmentWidth;
 						axisY = angle2;
-						graphics.DrawString(Convert.ToString(Math.Round((double)angleValue2, 3)), font, brush, x, axisY);
+						graphics.DrawString(Convert.ToString(Math.Round(angleValue2, 3)), font, brush, x, axisY);
 					}
 				}
 			}
@@ -1179,7 +1179,7 @@ namespace TelvaZa
 					angle1 = 20f;
 					axisY = 220f;
 				}
-				if (this.abc == "1")
+				if (this.diagram == "1")
 				{
 					graphics.DrawLine(pen2, 0f, axisY, 640f, axisY);
 					graphics.DrawString("0", font, brush, x, axisY);
@@ -1188,9 +1188,9 @@ namespace TelvaZa
 					graphics.DrawLine(pen, x, torque1, x + segmentWidth, torque1);
 					x += segmentWidth;
 					axisY = torque1;
-					graphics.DrawString(Convert.ToString(Math.Round((double)torqueValue1, 3)), font, brush, x, axisY);
+					graphics.DrawString(Convert.ToString(Math.Round(torqueValue1, 3)), font, brush, x, axisY);
 				}
-				else if (this.abc == "2")
+				else if (this.diagram == "2")
 				{
 					graphics.DrawLine(pen2, 0f, axisY, 640f, axisY);
 					graphics.DrawString("0", font, brush, x, axisY);
@@ -1199,20 +1199,20 @@ namespace TelvaZa
 					graphics.DrawLine(pen, x, stress1, x + segmentWidth, stress1);
 					x += segmentWidth;
 					axisY = stress1;
-					graphics.DrawString(Convert.ToString(Math.Round((double)stressValue1, 3)), font, brush, x, axisY);
+					graphics.DrawString(Convert.ToString(Math.Round(stressValue1, 3)), font, brush, x, axisY);
 				}
-				else if (this.abc == "3")
+				else if (this.diagram == "3")
 				{
 					graphics.DrawLine(pen2, 0f, axisY, 640f, axisY);
 					graphics.DrawString("0", font, brush, x, axisY);
 					graphics.DrawLine(pen, x, axisY, x + segmentWidth, angle1);
 					x += segmentWidth;
 					axisY = angle1;
-					graphics.DrawString(Convert.ToString(Math.Round((double)angleValue1, 3)), font, brush, x, axisY);
+					graphics.DrawString(Convert.ToString(Math.Round(angleValue1, 3)), font, brush, x, axisY);
 				}
 			}
 			// Only reached after a full draw.
-			this.first = true;
+			this.drawn = true;
 			}
 		}
 
@@ -1225,7 +1225,7 @@ namespace TelvaZa
 		protected override void OnPaint(PaintEventArgs e)
 		{
 			base.OnPaint(e);
-			if (this.first)
+			if (this.drawn)
 			{
 				this.button2_Click(null, null);
 			}
@@ -1233,24 +1233,24 @@ namespace TelvaZa
 
 		/// <summary>
 		/// The three radio handlers share this body. Each reads all three buttons, so whichever
-		/// handler fires leaves abc matching the checked one. Changing it does not redraw; the new
+		/// handler fires leaves diagram matching the checked one. Changing it does not redraw; the new
 		/// diagram appears on the next Calculate or repaint.
 		/// </summary>
 		private void njtbb_CheckedChanged(object sender, EventArgs e)
 		{
 			if (this.njtbb.Checked)
 			{
-				this.abc = "1";
+				this.diagram = "1";
 				return;
 			}
 			if (this.jltbb.Checked)
 			{
-				this.abc = "2";
+				this.diagram = "2";
 				return;
 			}
 			if (this.zjtbb.Checked)
 			{
-				this.abc = "3";
+				this.diagram = "3";
 			}
 		}
 
@@ -1258,17 +1258,17 @@ namespace TelvaZa
 		{
 			if (this.njtbb.Checked)
 			{
-				this.abc = "1";
+				this.diagram = "1";
 				return;
 			}
 			if (this.jltbb.Checked)
 			{
-				this.abc = "2";
+				this.diagram = "2";
 				return;
 			}
 			if (this.zjtbb.Checked)
 			{
-				this.abc = "3";
+				this.diagram = "3";
 			}
 		}
 
@@ -1276,17 +1276,17 @@ namespace TelvaZa
 		{
 			if (this.njtbb.Checked)
 			{
-				this.abc = "1";
+				this.diagram = "1";
 				return;
 			}
 			if (this.jltbb.Checked)
 			{
-				this.abc = "2";
+				this.diagram = "2";
 				return;
 			}
 			if (this.zjtbb.Checked)
 			{
-				this.abc = "3";
+				this.diagram = "3";
 			}
 		}
 
@@ -1306,8 +1306,7 @@ namespace TelvaZa
 		/// </summary>
 		private void comboBox1_SelectedIndexChanged(object sender, EventArgs e)
 		{
-			string text = this.comboBox1.Text;
-			switch (text)
+			switch (this.comboBox1.Text)
 			{
 			case "镍铬钢":
 				this.em1tt.Text = "79.38";
