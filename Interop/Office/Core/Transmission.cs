@@ -9,13 +9,13 @@ namespace Interop.Office.Core
         {
             get
             {
-                if (zzadefine == null)//<summary> zzadefine </summary>
-                    zzadefine = new aDeFine();
+                if (m_aDefine == null)//<summary> m_aDefine </summary>
+                    m_aDefine = new aDeFine();
                  
-                return zzadefine;
+                return m_aDefine;
             }
         }
-        private aDeFine zzadefine = null;//<summary> zzadefine </summary>
+        private aDeFine m_aDefine = null;//<summary> m_aDefine </summary>
         //'机构结构参数
 
         internal double i = 2f;//<summary> 传动比 </summary>
