@@ -10,16 +10,16 @@ namespace Interop.Office.Core.S {
         /// <summary>
         /// Shared by all instances of this form; starts out null.
         /// </summary>
-        private static frmExpert_1 zzfrmexpert = null;
+        private static frmExpert_1 gearForm = null;
 
         /// <summary>The gear form CPnl15 fills in and calculates with; created on first use.</summary>
         internal static frmExpert_1 frmGear
         {
             get
             {
-                if (zzfrmexpert == null)
-                    zzfrmexpert = new frmExpert_1();
-                return zzfrmexpert;
+                if (gearForm == null)
+                    gearForm = new frmExpert_1();
+                return gearForm;
             }
         }
 
