@@ -65,7 +65,7 @@ namespace Tests
             using (var f = UI.Show(new DisplayTable("parts", db)))
             {
                 Select(f, 1);
-                UI.Click(f, "toolStripButton1_Click");
+                UI.Click(f, "toolAddRow_Click");
                 Assert.Equal(4L, db.FirstValue("select count(*) from parts"));
                 Assert.Equal(2L, db.FirstValue("select count(*) from parts where name='b' and d=2.5"));
 
@@ -73,7 +73,7 @@ namespace Tests
                 Assert.Equal("x", db.FirstValue("select name from parts where ID=1"));
 
                 Select(f, 0);
-                UI.Click(f, "toolStripButton2_Click");
+                UI.Click(f, "toolDeleteRow_Click");
                 Assert.Equal(0L, db.FirstValue("select count(*) from parts where ID=1"));
                 Assert.Equal(3, Grid(f).Rows.Count);
             }
@@ -97,7 +97,7 @@ namespace Tests
             Assert.Equal(before.Rows.Cast<DataRow>().SelectMany(r => r.ItemArray),
                 after.Rows.Cast<DataRow>().SelectMany(r => r.ItemArray));
             using (var f = UI.Show(new DisplayTable("parts", db)))
-                UI.Click(f, "toolStripButton1_Click");
+                UI.Click(f, "toolAddRow_Click");
             Assert.Equal(4L, db.FirstValue("select max(ID) from parts"));
         }
 
@@ -138,14 +138,14 @@ namespace Tests
             using (var f = UI.Show(new DisplayTable("parts", db)))
             {
                 TypeSql(f, "select * from tb where d > 2");
-                UI.Click(f, "toolStripButton2_Click_1");
+                UI.Click(f, "toolExcuteSql_Click");
                 Assert.Equal(2, Grid(f).Rows.Count);
 
                 TypeSql(f, "update table set d = 0");
-                Assert.Equal(new[] { "受影响的行数:3" }, UI.Answering(() => UI.Click(f, "toolStripButton2_Click_1")));
+                Assert.Equal(new[] { "受影响的行数:3" }, UI.Answering(() => UI.Click(f, "toolExcuteSql_Click")));
 
                 TypeSql(f, "alter table tb alter column name varchar(50) null");
-                Exception e = Assert.ThrowsAny<Exception>(() => UI.Click(f, "toolStripButton2_Click_1"));
+                Exception e = Assert.ThrowsAny<Exception>(() => UI.Click(f, "toolExcuteSql_Click"));
                 Assert.Contains("syntax error", e.Message);
             }
         }
@@ -183,7 +183,7 @@ namespace Tests
             using (var f = UI.Show(new DisplayTable("Chain_D_Material", chain)))
             {
                 TypeSql(f, "select 热处理, 齿面硬度, 应用范围 from Chain_D_Material");
-                UI.Click(f, "toolStripButton2_Click_1");
+                UI.Click(f, "toolExcuteSql_Click");
                 Assert.Equal("应用范围", UI.Get<string>(f, "IDColName"));
                 Assert.Empty(UI.Answering(() => Grid(f).Rows[0].Cells["齿面硬度"].Value = "x"));
                 Assert.Equal(1L, chain.FirstValue("select count(*) from Chain_D_Material where 齿面硬度='x'"));

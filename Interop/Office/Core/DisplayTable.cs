@@ -24,7 +24,7 @@ namespace  Interop.Office.Core
         internal ToolStrip toolStripMgr;
         internal ToolStrip toolStripMD;
         private ToolStripButton toolbtnLoadTables;
-        private ToolStripComboBox toolcmb1;
+        private ToolStripComboBox toolcmbTables;
         private ToolStripTextBox tooltxtSql;
         private ToolStripButton toolExcuteSql;
         private ToolStripButton btnLoadTable;
@@ -224,7 +224,7 @@ namespace  Interop.Office.Core
             this.Height = 100 + wfm.getDGVDataAreaHeight(dgvMain, 800, 200);
 
         }
-        private void toolStripButton1_Click(object sender, EventArgs e)
+        private void toolAddRow_Click(object sender, EventArgs e)
         {
             // A grid not bound to a DataTable only gets an empty unbound row; nothing is written
             // to the database.
@@ -416,7 +416,7 @@ namespace  Interop.Office.Core
             }
         }
 
-        private void toolStripButton2_Click(object sender,EventArgs e)
+        private void toolDeleteRow_Click(object sender,EventArgs e)
         {
             if (dgvMain.SelectedRows.Count <= 0) return;
             if (IDColName == "")
@@ -689,13 +689,13 @@ namespace  Interop.Office.Core
             }
         }
 
-        private void toolStripButton1_Click_1(object sender, EventArgs e)
+        private void toolbtnLoadTables_Click(object sender, EventArgs e)
         {
-            toolcmb1.Items.Clear();
+            toolcmbTables.Items.Clear();
             ArrayList al = db.GetAllTableNames();
             foreach (object o in al)
             {
-                toolcmb1.Items.Add(o.ToString());
+                toolcmbTables.Items.Add(o.ToString());
             }
             this.toolStripMgr .Enabled = true;
             // Loading the table list unlocks all row and column editing, whatever restrictions the
@@ -706,9 +706,9 @@ namespace  Interop.Office.Core
             this.toolAddCol.Enabled = this.toolDeleteCol.Enabled = true;
         }
 
-        private void toolStripComboBox1_SelectedIndexChanged(object sender, EventArgs e)
+        private void toolcmbTables_SelectedIndexChanged(object sender, EventArgs e)
         {
-            string str = toolcmb1.SelectedItem.ToString();
+            string str = toolcmbTables.SelectedItem.ToString();
             // The key column, query and header map of the previous table are cleared so they do
             // not carry over to the new one.
             tbName = str;
@@ -718,7 +718,7 @@ namespace  Interop.Office.Core
             Refresh2();
         }
 
-        private void toolStripButton2_Click_1(object sender, EventArgs e)
+        private void toolExcuteSql_Click(object sender, EventArgs e)
         {
             // " tb " and " table " stand for the current table name; they are matched only with a
             // space on both sides. SELECT statements are shown in the grid, anything else is
@@ -900,7 +900,7 @@ namespace  Interop.Office.Core
             this.toolExcuteTxtSql = new System.Windows.Forms.ToolStripButton();
             this.toolStripMD = new System.Windows.Forms.ToolStrip();
             this.toolbtnLoadTables = new System.Windows.Forms.ToolStripButton();
-            this.toolcmb1 = new System.Windows.Forms.ToolStripComboBox();
+            this.toolcmbTables = new System.Windows.Forms.ToolStripComboBox();
             this.tooltxtSql = new System.Windows.Forms.ToolStripTextBox();
             this.toolExcuteSql = new System.Windows.Forms.ToolStripButton();
             this.toolCreateMinMax = new System.Windows.Forms.ToolStripButton();
@@ -944,7 +944,7 @@ namespace  Interop.Office.Core
             this.新建行ToolStripMenuItem.Name = "新建行ToolStripMenuItem";
             this.新建行ToolStripMenuItem.Size = new System.Drawing.Size(152, 22);
             this.新建行ToolStripMenuItem.Text = "新建行";
-            this.新建行ToolStripMenuItem.Click += new System.EventHandler(this.toolStripButton1_Click);
+            this.新建行ToolStripMenuItem.Click += new System.EventHandler(this.toolAddRow_Click);
             // 
             // toolStripSeparator4
             // 
@@ -957,7 +957,7 @@ namespace  Interop.Office.Core
             this.toolDeleteRow.Name = "toolDeleteRow";
             this.toolDeleteRow.Size = new System.Drawing.Size(152, 22);
             this.toolDeleteRow.Text = "删除行";
-            this.toolDeleteRow.Click += new System.EventHandler(this.toolStripButton2_Click);
+            this.toolDeleteRow.Click += new System.EventHandler(this.toolDeleteRow_Click);
             // 
             // toolDeleteCol
             // 
@@ -1008,7 +1008,7 @@ namespace  Interop.Office.Core
             this.toolAddRow.Name = "toolAddRow";
             this.toolAddRow.Size = new System.Drawing.Size(64, 22);
             this.toolAddRow.Text = "新建行";
-            this.toolAddRow.Click += new System.EventHandler(this.toolStripButton1_Click);
+            this.toolAddRow.Click += new System.EventHandler(this.toolAddRow_Click);
             // 
             // toolStripSeparator1
             // 
@@ -1106,7 +1106,7 @@ namespace  Interop.Office.Core
             // 
             this.toolStripMD.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.toolbtnLoadTables,
-            this.toolcmb1,
+            this.toolcmbTables,
             this.tooltxtSql,
             this.toolExcuteSql,
             this.toolCreateMinMax});
@@ -1123,16 +1123,16 @@ namespace  Interop.Office.Core
             this.toolbtnLoadTables.Name = "toolbtnLoadTables";
             this.toolbtnLoadTables.Size = new System.Drawing.Size(88, 22);
             this.toolbtnLoadTables.Text = "加载所有表";
-            this.toolbtnLoadTables.Click += new System.EventHandler(this.toolStripButton1_Click_1);
+            this.toolbtnLoadTables.Click += new System.EventHandler(this.toolbtnLoadTables_Click);
             // 
-            // toolcmb1
+            // toolcmbTables
             // 
-            this.toolcmb1.DropDownHeight = 240;
-            this.toolcmb1.DropDownWidth = 200;
-            this.toolcmb1.IntegralHeight = false;
-            this.toolcmb1.Name = "toolcmb1";
-            this.toolcmb1.Size = new System.Drawing.Size(121, 25);
-            this.toolcmb1.SelectedIndexChanged += new System.EventHandler(this.toolStripComboBox1_SelectedIndexChanged);
+            this.toolcmbTables.DropDownHeight = 240;
+            this.toolcmbTables.DropDownWidth = 200;
+            this.toolcmbTables.IntegralHeight = false;
+            this.toolcmbTables.Name = "toolcmbTables";
+            this.toolcmbTables.Size = new System.Drawing.Size(121, 25);
+            this.toolcmbTables.SelectedIndexChanged += new System.EventHandler(this.toolcmbTables_SelectedIndexChanged);
             // 
             // tooltxtSql
             // 
@@ -1147,7 +1147,7 @@ namespace  Interop.Office.Core
             this.toolExcuteSql.Name = "toolExcuteSql";
             this.toolExcuteSql.Size = new System.Drawing.Size(70, 22);
             this.toolExcuteSql.Text = "执行Sql";
-            this.toolExcuteSql.Click += new System.EventHandler(this.toolStripButton2_Click_1);
+            this.toolExcuteSql.Click += new System.EventHandler(this.toolExcuteSql_Click);
             // 
             // toolCreateMinMax
             // 
