@@ -108,7 +108,7 @@ namespace Tests
             using (var f = UI.Show(new DisplayTable("parts", db)))
             {
                 Grid(f).CurrentCell = Grid(f).Rows[3].Cells["d"];
-                UI.Click(f, "toolStripButton3_Click");
+                UI.Click(f, "toolRefresh_Click");
                 Assert.Equal(3, Grid(f).Columns.Count);
                 Assert.Equal(4, Grid(f).Rows.Count);
             }

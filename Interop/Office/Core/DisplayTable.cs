@@ -32,8 +32,8 @@ namespace  Interop.Office.Core
         private ToolStripButton toolAddID20Col;
         private ContextMenuStrip contextMenu1;
         private ToolStripMenuItem 设此列为主键ToolStripMenuItem;
-        private ToolStripSeparator toolRefresh;
-        private ToolStripButton toolStripButton3;
+        private ToolStripSeparator toolStripSeparator5;
+        private ToolStripButton toolRefresh;
         private ToolStripButton toolExcuteTxtSql;
         private ToolStripMenuItem 新建行ToolStripMenuItem;
         private ToolStripSeparator toolStripSeparator4;
@@ -88,7 +88,7 @@ namespace  Interop.Office.Core
             }
         }
 
-        private void toolStripButton3_Click(object sender, EventArgs e)
+        private void toolRefresh_Click(object sender, EventArgs e)
         {
             Refresh2();
         }
@@ -895,8 +895,8 @@ namespace  Interop.Office.Core
             this.toolStripSeparator2 = new System.Windows.Forms.ToolStripSeparator();
             this.btnSaveTable = new System.Windows.Forms.ToolStripButton();
             this.btnLoadTable = new System.Windows.Forms.ToolStripButton();
-            this.toolRefresh = new System.Windows.Forms.ToolStripSeparator();
-            this.toolStripButton3 = new System.Windows.Forms.ToolStripButton();
+            this.toolStripSeparator5 = new System.Windows.Forms.ToolStripSeparator();
+            this.toolRefresh = new System.Windows.Forms.ToolStripButton();
             this.toolExcuteTxtSql = new System.Windows.Forms.ToolStripButton();
             this.toolStripMD = new System.Windows.Forms.ToolStrip();
             this.toolbtnLoadTables = new System.Windows.Forms.ToolStripButton();
@@ -992,8 +992,8 @@ namespace  Interop.Office.Core
             this.toolStripSeparator2,
             this.btnSaveTable,
             this.btnLoadTable,
+            this.toolStripSeparator5,
             this.toolRefresh,
-            this.toolStripButton3,
             this.toolExcuteTxtSql});
             this.toolStripMgr.Location = new System.Drawing.Point(0, 25);
             this.toolStripMgr.Name = "toolStripMgr";
@@ -1079,19 +1079,19 @@ namespace  Interop.Office.Core
             this.btnLoadTable.Text = "还原表";
             this.btnLoadTable.Click += new System.EventHandler(this.btnLoadTable_Click);
             // 
+            // toolStripSeparator5
+            // 
+            this.toolStripSeparator5.Name = "toolStripSeparator5";
+            this.toolStripSeparator5.Size = new System.Drawing.Size(6, 25);
+            // 
             // toolRefresh
             // 
+            this.toolRefresh.Image = global::AxisDesign.Properties.Resources.refresh;
+            this.toolRefresh.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.toolRefresh.Name = "toolRefresh";
-            this.toolRefresh.Size = new System.Drawing.Size(6, 25);
-            // 
-            // toolStripButton3
-            // 
-            this.toolStripButton3.Image = global::AxisDesign.Properties.Resources.refresh;
-            this.toolStripButton3.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.toolStripButton3.Name = "toolStripButton3";
-            this.toolStripButton3.Size = new System.Drawing.Size(52, 22);
-            this.toolStripButton3.Text = "刷新";
-            this.toolStripButton3.Click += new System.EventHandler(this.toolStripButton3_Click);
+            this.toolRefresh.Size = new System.Drawing.Size(52, 22);
+            this.toolRefresh.Text = "刷新";
+            this.toolRefresh.Click += new System.EventHandler(this.toolRefresh_Click);
             // 
             // toolExcuteTxtSql
             // 
