@@ -77,7 +77,7 @@ namespace  Interop.Office.Core
             {
                 toolAddCol.Enabled = toolDeleteCol.Enabled = false;
             }
-            Refresh2();
+            RefreshTable();
             if (Title.Length == 0)
             {
                 this.Text = tbName;
@@ -90,9 +90,9 @@ namespace  Interop.Office.Core
 
         private void toolRefresh_Click(object sender, EventArgs e)
         {
-            Refresh2();
+            RefreshTable();
         }
-        private void Refresh2()
+        private void RefreshTable()
         {
             if (tbName.Length == 0) return;
             // Mono's grid fails to leave a current cell whose column is cleared, and writes the
@@ -403,7 +403,7 @@ namespace  Interop.Office.Core
             // old index is reselected, which is not necessarily the copy.
             if (ret==1)
             {
-                this.Refresh2();
+                this.RefreshTable();
                 if (CopyRowIndex >=0)
                 {
                     dgvMain.ClearSelection();
@@ -437,7 +437,7 @@ namespace  Interop.Office.Core
             }
             if (AllCount > 0)
             {
-                Refresh2();
+                RefreshTable();
             }
             else
             {
@@ -543,7 +543,7 @@ namespace  Interop.Office.Core
             }
             string strExc = "ALTER TABLE [" + tbName + "] ADD [" + strCol + "]" + strExpr;
             int ret = db.Excute(strExc);
-            Refresh2();
+            RefreshTable();
         }
 
         /// <summary>
@@ -555,7 +555,7 @@ namespace  Interop.Office.Core
             if (dgvMain.Columns.Contains("ID20"))
             {
                 db.Excute("alter table [" + tbName + "] drop column [ID20]");
-                Refresh2();
+                RefreshTable();
             }
             toolTxtColName.Text = "ID20";
             toolcmbTypeList.Text = "自动增加";
@@ -581,7 +581,7 @@ namespace  Interop.Office.Core
             {
                 string strExc = "ALTER TABLE [" + tbName + "] DROP COLUMN [" + ColName + "]";
                 int ret = db.Excute(strExc);
-                Refresh2();
+                RefreshTable();
             }
         }
 
@@ -715,7 +715,7 @@ namespace  Interop.Office.Core
             this.IDColName = "";
             this.Sql = "";
             htColumnNames =null;
-            Refresh2();
+            RefreshTable();
         }
 
         private void toolExcuteSql_Click(object sender, EventArgs e)
@@ -728,7 +728,7 @@ namespace  Interop.Office.Core
             if (strSql.ToLower().TrimStart().StartsWith("select"))
             {
                 Sql = strSql;
-                Refresh2();
+                RefreshTable();
             }
             else
             {
@@ -862,7 +862,7 @@ namespace  Interop.Office.Core
             {
                 db.Excute("alter table [" + LengthTable + "] drop column [weight]");
             }
-            Refresh2();
+            RefreshTable();
         }
 
         protected override void Dispose(bool disposing)
