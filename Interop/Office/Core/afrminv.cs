@@ -8,7 +8,7 @@ namespace Interop.Office.Core
 {
 	internal class afrminv : Form
 	{
-		private Button Button2;
+		private Button btnExit;
 
 		private Button btnConvert;
 
@@ -143,7 +143,7 @@ namespace Interop.Office.Core
 			}
 		}
 
-		private void Button2_Click(object sender, EventArgs e)
+		private void btnExit_Click(object sender, EventArgs e)
 		{
 			base.Dispose();
 		}
@@ -160,7 +160,7 @@ namespace Interop.Office.Core
 
 		private void InitializeComponent()
 		{
-			this.Button2 = new Button();
+			this.btnExit = new Button();
 			this.btnConvert = new Button();
 			this.txtInv = new TextBox();
 			this.txtRadian = new TextBox();
@@ -169,12 +169,12 @@ namespace Interop.Office.Core
 			this.radioRadian = new RadioButton();
 			this.radioAngle = new RadioButton();
 			base.SuspendLayout();
-			this.Button2.Location = new Point(283, 138);
-			this.Button2.Name = "Button2";
-			this.Button2.Size = new Size(71, 24);
-			this.Button2.TabIndex = 16;
-			this.Button2.Text = "退出(&X)";
-			this.Button2.Click += new EventHandler(this.Button2_Click);
+			this.btnExit.Location = new Point(283, 138);
+			this.btnExit.Name = "btnExit";
+			this.btnExit.Size = new Size(71, 24);
+			this.btnExit.TabIndex = 16;
+			this.btnExit.Text = "退出(&X)";
+			this.btnExit.Click += new EventHandler(this.btnExit_Click);
 			this.btnConvert.Location = new Point(199, 138);
 			this.btnConvert.Name = "btnConvert";
 			this.btnConvert.Size = new Size(70, 24);
@@ -218,7 +218,7 @@ namespace Interop.Office.Core
 			base.AutoScaleDimensions = new SizeF(6f, 12f);
 			base.AutoScaleMode = AutoScaleMode.Font;
 			base.ClientSize = new Size(376, 176);
-			base.Controls.Add(this.Button2);
+			base.Controls.Add(this.btnExit);
 			base.Controls.Add(this.btnConvert);
 			base.Controls.Add(this.txtInv);
 			base.Controls.Add(this.txtRadian);
