@@ -97,8 +97,8 @@ namespace Interop.Office.Core
             Row("公法线长度 W (mm)", g1.SpanMeasurement, g2.SpanMeasurement);
             Row("单个齿距偏差 fpt (mm)", g1.PitchToleranceText, g2.PitchToleranceText);
             Row("齿距累积偏差 Fpk (mm)", g1.PitchToleranceSpanText, g2.PitchToleranceSpanText);
-            Row("齿距累积总偏差 Fp (mm)", g1.ProfileToleranceText, g2.ProfileToleranceText);
-            Row("齿廓总偏差 Fα (mm)", g1.ProfileFormToleranceText, g2.ProfileFormToleranceText);
+            Row("齿距累积总偏差 Fp (mm)", g1.CumulativePitchToleranceText, g2.CumulativePitchToleranceText);
+            Row("齿廓总偏差 Fα (mm)", g1.TotalProfileToleranceText, g2.TotalProfileToleranceText);
             Row("螺旋线总偏差 Fβ (mm)", g1.HelixToleranceText, g2.HelixToleranceText);
             Row("径向跳动 Fr (mm)", g1.RunoutToleranceText, g2.RunoutToleranceText);
             Row("中心距 a (mm)", Trans.Aw, "");

@@ -624,7 +624,7 @@ namespace Interop.Office.Core
             }
         }
 
-        internal string ProfileToleranceText
+        internal string CumulativePitchToleranceText
         {
             get
             {
@@ -642,7 +642,7 @@ namespace Interop.Office.Core
             }
         }
 
-        internal string ProfileFormToleranceText
+        internal string TotalProfileToleranceText
         {
             get
             {
@@ -693,7 +693,7 @@ namespace Interop.Office.Core
             }
         }
 
-        internal string ToothWidthToleranceText
+        internal string ToothTangentialToleranceText
         {
             get
             {
@@ -737,7 +737,7 @@ namespace Interop.Office.Core
             }
         }
 
-        internal string HelixFormDeviationText
+        internal string ProfileSlopeDeviationText
         {
             get
             {
@@ -802,7 +802,7 @@ namespace Interop.Office.Core
             }
         }
 
-        internal string ToothWidthDeviationText
+        internal string ToothRadialToleranceText
         {
             get
             {
@@ -820,7 +820,7 @@ namespace Interop.Office.Core
             }
         }
 
-        internal string WidthVariationToleranceText
+        internal string TotalRadialToleranceText
         {
             get
             {
