@@ -837,7 +837,7 @@ namespace Interop.Office.Core
                 return this.Fb;
             }
         }
-        internal double HelixBaseToleranceValue
+        internal double AxisParallelismXValue
         {
             get
             {
@@ -855,7 +855,7 @@ namespace Interop.Office.Core
                 return this.Fb / 2.0;
             }
         }
-        internal double HelixHalfToleranceValue
+        internal double AxisParallelismYValue
         {
             get
             {
