@@ -23,7 +23,7 @@ namespace Interop.Office.Core
         internal bool bDirRight = true;
         internal double AddendumCoefficient = 1.0;
         internal double TipClearanceCoefficient = 0.25;
-        internal double PitchFormPosition = 0.38;
+        internal double RootFilletRadiusCoefficient = 0.38;
         internal double PressureAngle = 0.3490658503988659;
         internal double beta = 0.0;
         internal double Width = 0.03;
@@ -42,7 +42,7 @@ namespace Interop.Office.Core
         internal double x { get { return ProfileShiftCoefficient; } set { ProfileShiftCoefficient = value; } }
         internal double hax { get { return AddendumCoefficient; } set { AddendumCoefficient = value; } }
         internal double cx { get { return TipClearanceCoefficient; } set { TipClearanceCoefficient = value; } }
-        internal double pfp { get { return PitchFormPosition; } set { PitchFormPosition = value; } }
+        internal double pfp { get { return RootFilletRadiusCoefficient; } set { RootFilletRadiusCoefficient = value; } }
         internal double alf { get { return PressureAngle; } set { PressureAngle = value; } }
         internal double alf_t { get { return TransverseProfileAngle; } }
         internal double Dn { get { return NormalPitchDiameter; } }
@@ -865,9 +865,9 @@ namespace Interop.Office.Core
             }
         }
 
-        internal void CalculatePitchFormPosition()
+        internal void CalculateRootFilletRadiusCoefficient()
         {
-            this.PitchFormPosition = PitchFormPosition = Math.Round((this.TipClearanceCoefficient / (1.0 - Math.Sin(this.PressureAngle))), 2);
+            this.RootFilletRadiusCoefficient = RootFilletRadiusCoefficient = Math.Round((this.TipClearanceCoefficient / (1.0 - Math.Sin(this.PressureAngle))), 2);
         }
     }
 }
