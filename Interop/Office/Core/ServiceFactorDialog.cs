@@ -84,7 +84,7 @@ namespace Interop.Office.Core
 				// TrackBar1 accepts 0 to 20. A stored value outside that range throws, the catch
 				// below reports it, and the option choices made above stay. Setting a new value
 				// raises ValueChanged, which recomputes txtKA.
-				TrackBar1.Value = (int) sKaValue;
+				TrackBar1.Value = sKaValue;
 			}
 			catch (Exception ex) {
 				StringOperate.Alert(ex.Message);

@@ -412,7 +412,7 @@ namespace Interop.Office.Core
             {
                 // This is the distance from the rack tip to the datum line, reduced by the fillet.
                 // It serves as the minimum-shift reference in Xa, Xb and Xc.
-                return (double)(Hc + C - Pfp * (1d - Math.Sin(G1.alf)));
+                return (Hc + C - Pfp * (1d - Math.Sin(G1.alf)));
             }
         }
         internal double Xa1//<summary> 变位系数 </summary>
@@ -438,7 +438,7 @@ namespace Interop.Office.Core
         internal double Xb2//<summary> 变位系数 </summary>
         {
             get{
-                return Convert.ToSingle(m_ha0 - G2.Zv * Math.Pow(Math.Sin(Convert.ToDouble(G1.alf)),2) / 2);                        
+                return Convert.ToSingle(m_ha0 - G2.Zv * Math.Pow(Math.Sin(G1.alf),2) / 2);                        
             }
         }
         internal double Xc1//<summary> 变位系数 </summary>
@@ -628,11 +628,11 @@ namespace Interop.Office.Core
                     break;
                 case 4:
                     //CB至GH  
-                    X1 = (double)(0.02 * (30 - Z1)) + X / 2;
+                    X1 = 0.02 * (30 - Z1) + X / 2;
                     X2 = X - X1;
                     break;
                 case 5://GH至CB
-                    X1 = (double)(0.02 * (30 - Z1)) + X / 2;
+                    X1 = 0.02 * (30 - Z1) + X / 2;
                     X2 = X - X1;
                     break;
             }
@@ -1507,9 +1507,9 @@ namespace Interop.Office.Core
                 // of this method, so no strength result is updated and Pass keeps its previous
                 // value.
                 Epf = Convert.ToSingle(G1.sFpt.Replace("±", "")) * 1000;
-                double A = -0.5048 * (Math.Log(Z1)) - 1.144 * (Math.Log(M)) + 2.852 * (Math.Log((double)Epf)) + 3.3199999332427979d;
+                double A = -0.5048 * (Math.Log(Z1)) - 1.144 * (Math.Log(M)) + 2.852 * (Math.Log(Epf)) + 3.3199999332427979d;
                 Epf = Convert.ToSingle(G2.sFpt.Replace("±", "")) * 1000;
-                double A2 = -0.5048 * (Math.Log(Z2)) - 1.144 * (Math.Log(M)) + 2.852 * (Math.Log((double)Epf)) + 3.3199999332427979d;
+                double A2 = -0.5048 * (Math.Log(Z2)) - 1.144 * (Math.Log(M)) + 2.852 * (Math.Log(Epf)) + 3.3199999332427979d;
                 A = Math.Max(A, A2);
                 // A is rounded to a whole number and the larger of the two gears' values is used,
                 // so the dynamic factor is driven by the worse gear. Below 5, A - 5 is negative

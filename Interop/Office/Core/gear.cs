@@ -258,7 +258,7 @@ namespace Interop.Office.Core
             get
             {
                 // zv = z / (cos²βb·cos β), rounded to 3 places. With β = 0 it equals ToothCount.
-                return (double)Math.Round(this.ToothCount / (Math.Pow(Math.Cos(this.HelixBaseAngle), 2.0) * Math.Cos(this.beta)), 3);
+                return Math.Round(this.ToothCount / (Math.Pow(Math.Cos(this.HelixBaseAngle), 2.0) * Math.Cos(this.beta)), 3);
             }
         }
 
@@ -400,7 +400,7 @@ namespace Interop.Office.Core
         {
             get
             {
-                return 3.1415926535897931 / (double)this.ToothCount - this.Syt / this.Dy1;
+                return 3.1415926535897931 / this.ToothCount - this.Syt / this.Dy1;
             }
         }
 
@@ -416,17 +416,17 @@ namespace Interop.Office.Core
                 {
                     // ToothCount is a float. Non-integer values never give a zero remainder, so
                     // they take the odd branch.
-                    if (Math.IEEERemainder((double)this.ToothCount, 2.0) == 0.0)
+                    if (Math.IEEERemainder(this.ToothCount, 2.0) == 0.0)
                     {
-                        return this.TransverseModule * (double)this.ToothCount * Math.Cos(this.TransverseProfileAngle) / Math.Cos(this.Amt) + this.m_dm;
+                        return this.TransverseModule * this.ToothCount * Math.Cos(this.TransverseProfileAngle) / Math.Cos(this.Amt) + this.m_dm;
                     }
-                    return this.TransverseModule * (double)this.ToothCount * Math.Cos(this.TransverseProfileAngle) / Math.Cos(this.Amt) * Math.Cos(3.1415926535897931 / (2.0 * this.ToothCount)) + this.m_dm;
+                    return this.TransverseModule * this.ToothCount * Math.Cos(this.TransverseProfileAngle) / Math.Cos(this.Amt) * Math.Cos(3.1415926535897931 / (2.0 * this.ToothCount)) + this.m_dm;
                 }
-                if (Math.IEEERemainder((double)this.ToothCount, 2.0) == 0.0)
+                if (Math.IEEERemainder(this.ToothCount, 2.0) == 0.0)
                 {
-                    return this.TransverseModule * (double)this.ToothCount * Math.Cos(this.TransverseProfileAngle) / Math.Cos(this.Amt) - this.m_dm;
+                    return this.TransverseModule * this.ToothCount * Math.Cos(this.TransverseProfileAngle) / Math.Cos(this.Amt) - this.m_dm;
                 }
-                return this.TransverseModule * (double)this.ToothCount * Math.Cos(this.TransverseProfileAngle) / Math.Cos(this.Amt) * Math.Cos(3.1415926535897931 / (2.0 * this.ToothCount)) - this.m_dm;
+                return this.TransverseModule * this.ToothCount * Math.Cos(this.TransverseProfileAngle) / Math.Cos(this.Amt) * Math.Cos(3.1415926535897931 / (2.0 * this.ToothCount)) - this.m_dm;
             }
         }
 
@@ -439,9 +439,9 @@ namespace Interop.Office.Core
                     // Pressure angle at the pin centre, found through Ainv applied to an involute
                     // sum. The signs of the pin and half-pitch terms are reversed for internal
                     // gears.
-                    return this.aDefine.Ainv(this.aDefine.Inv(this.TransverseProfileAngle) + this.m_dm / (this.ModuleValue * (double)this.ToothCount * Math.Cos(this.PressureAngle)) - 3.1415926535897931 / (2f * this.ToothCount) + 2.0 * this.ProfileShiftCoefficient * Math.Tan(this.PressureAngle) / this.ToothCount);
+                    return this.aDefine.Ainv(this.aDefine.Inv(this.TransverseProfileAngle) + this.m_dm / (this.ModuleValue * this.ToothCount * Math.Cos(this.PressureAngle)) - 3.1415926535897931 / (2f * this.ToothCount) + 2.0 * this.ProfileShiftCoefficient * Math.Tan(this.PressureAngle) / this.ToothCount);
                 }
-                return this.aDefine.Ainv(this.aDefine.Inv(this.TransverseProfileAngle) - this.m_dm / (this.ModuleValue * (double)this.ToothCount * Math.Cos(this.PressureAngle)) + 3.1415926535897931 / (2f * this.ToothCount) + 2.0 * this.ProfileShiftCoefficient * Math.Tan(this.PressureAngle) / this.ToothCount);
+                return this.aDefine.Ainv(this.aDefine.Inv(this.TransverseProfileAngle) - this.m_dm / (this.ModuleValue * this.ToothCount * Math.Cos(this.PressureAngle)) + 3.1415926535897931 / (2f * this.ToothCount) + 2.0 * this.ProfileShiftCoefficient * Math.Tan(this.PressureAngle) / this.ToothCount);
             }
         }
 
@@ -602,7 +602,7 @@ namespace Interop.Office.Core
             {
                 // With SpanToothCount 1, Fpk equals Fpt. With SpanToothCount 0, the root argument
                 // is negative and the result is NaN.
-                return (this.Fpt + 1.6 * Math.Sqrt((double)(this.SpanToothCount - 1) * this.Mtw));
+                return (this.Fpt + 1.6 * Math.Sqrt((this.SpanToothCount - 1) * this.Mtw));
             }
         }
 
@@ -679,9 +679,9 @@ namespace Interop.Office.Core
                 // set.
                 if (this.FaceWidthRatio >= 4)
                 {
-                    return (double)0.4;
+                    return 0.4;
                 }
-                return (double)0.2 * (this.FaceWidthRatio + 4.0) / this.FaceWidthRatio;
+                return 0.2 * (this.FaceWidthRatio + 4.0) / this.FaceWidthRatio;
             }
         }
 

@@ -140,7 +140,7 @@ namespace Interop.Office.Core.S
                 Part.Extension.SelectByID2(StringOperate.CEN("基准轴1"), "AXIS", 0, 0, 0, true, 1, null, 0);
                 // The angle is turned into radians measured as 360-angle around the axis, so that
                 // the keyway is placed at the given angle.
-                RefPlane _refPlane = (RefPlane)Part.CreatePlaneAtAngle3((double)((360-(double)angle)*Math.PI / 180f), false, true);
+                RefPlane _refPlane = (RefPlane)Part.CreatePlaneAtAngle3((360 - angle) * Math.PI / 180f, false, true);
                 Part.ClearSelection2(true);
                 Part.Extension.SelectByID2((_refPlane as Feature).Name, "PLANE", 0, 0, 0, false, 0, null, 0);
                 RefPlane Plane = (RefPlane)Part.CreatePlaneAtOffset3(this.R * 0.5 / 1000, false, true);
@@ -218,7 +218,7 @@ namespace Interop.Office.Core.S
                if (switchPlane > 1&&SketchFeat!=null)
                {
                    Part.ClearSelection2(true);
-                   Part.Extension.SelectByID2((SketchFeat as Feature).Name, "BODYFEATURE", 0, 0, 0, false, 4, null, 0);
+                   Part.Extension.SelectByID2(SketchFeat.Name, "BODYFEATURE", 0, 0, 0, false, 4, null, 0);
                    Part.Extension.SelectByID2(StringOperate.CEN("基准轴1"), "AXIS", 0, 0, 0, true, 1, null, 0);
                    Part.FeatureManager.FeatureCircularPattern2(switchPlane, (2 * Math.PI / switchPlane), false, "", false);
                }
@@ -363,7 +363,7 @@ namespace Interop.Office.Core.S
             if (angle > 0)
             {
                 Part.Extension.SelectByID2(StringOperate.CEN("基准轴1"), "AXIS", 0, 0, 0, true, 1, null, 0);
-                RefPlane _refPlane = (RefPlane)Part.CreatePlaneAtAngle3((double)((360 - (double)angle) * Math.PI / 180f), false, true);
+                RefPlane _refPlane = (RefPlane)Part.CreatePlaneAtAngle3((360 - angle) * Math.PI / 180f, false, true);
                 Part.ClearSelection2(true);
                 Part.Extension.SelectByID2((_refPlane as Feature).Name, "PLANE", 0, 0, 0, false, 0, null, 0);
                 // Sketches on angled planes between 135 (inclusive) and 315 (exclusive) are

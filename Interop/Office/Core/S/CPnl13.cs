@@ -138,7 +138,7 @@ namespace Interop.Office.Core.S
 
                     }
 
-                    Part.SketchFillet2((d3 / 1000), (short)2);
+                    Part.SketchFillet2((d3 / 1000), 2);
 
 
                 }

@@ -35,7 +35,7 @@ namespace Interop.Office.Core.S {
 			if (isSelect) pen.Color = Color.Blue;
 			// The outline is centred on i_startY, so its top is at i_startY minus half of the
 			// scaled R.
-			G.DrawRectangle(pen, i_startX, (int)Convert.ToInt16(i_startY - R * xCount * 0.5), (int)Convert.ToInt16(L * xCount), (int)Convert.ToInt16(R * xCount));
+			G.DrawRectangle(pen, i_startX, Convert.ToInt16(i_startY - R * xCount * 0.5), Convert.ToInt16(L * xCount), Convert.ToInt16(R * xCount));
 			HatchBrush brush = new HatchBrush(HatchStyle.Percent60, Color.Black, Color.White);
 			int iRecWidth = Convert.ToInt16(L * xCount) - 2;
 			// The band pitch is the scaled height divided by the count, and only every other band

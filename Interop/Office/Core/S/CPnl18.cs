@@ -41,8 +41,8 @@ namespace Interop.Office.Core.S
             int startYhigh = Convert.ToInt16(i_startY + R * xCount * 0.5);
 
             G.DrawRectangle(p, i_startX, startYlow,
-                (int)Convert.ToInt16(L * xCount),
-                (int)Convert.ToInt16(R * xCount));
+                Convert.ToInt16(L * xCount),
+                Convert.ToInt16(R * xCount));
 
             CMethod CM = new CMethod();
             CM.DrawCenterLine(G, p, i_startX, Convert.ToInt16(i_startX + L * xCount), Convert.ToInt16(startYlow + 5));

@@ -51,7 +51,7 @@ namespace Interop.Office.Core.S
             if (isSelect)
                 P.Color = Color.Blue;
             //画外圆
-            G.DrawRectangle(P, i_startX, (int)Convert.ToInt16(i_startY - R * xCount * 0.5), (int)Convert.ToInt16(L * xCount), (int)Convert.ToInt16(R * xCount));
+            G.DrawRectangle(P, i_startX, Convert.ToInt16(i_startY - R * xCount * 0.5), Convert.ToInt16(L * xCount), Convert.ToInt16(R * xCount));
 
             DrawAngel_Left(G, P);
             DrawAngel_Right(G, P);
