@@ -51,7 +51,7 @@ namespace Interop.Office.Core
 					double dAngle = Convert.ToDouble(this.txtAngle.Text);
 					// Results are rounded to 8 places. For example, 20 degrees gives 0.34906585
 					// radians.
-					this.txtRadian.Text = Convert.ToString(Math.Round(dAngle * 3.1415926535897931D / 180.0, 8));
+					this.txtRadian.Text = Convert.ToString(Math.Round(dAngle * Math.PI / 180.0, 8));
 					// The second argument is true when the value passed is in degrees and false
 					// when it is in radians, so the two branches must keep their flags.
 					dAngle = ADeFine.Inv(dAngle, true);
@@ -60,7 +60,7 @@ namespace Interop.Office.Core
 				else if (this.radioRadian.Checked)
 				{
 					double dAngle = Convert.ToDouble(this.txtRadian.Text);
-					this.txtAngle.Text = Convert.ToString(Math.Round(dAngle * 180.0 / 3.1415926535897931D, 8));
+					this.txtAngle.Text = Convert.ToString(Math.Round(dAngle * 180.0 / Math.PI, 8));
 					dAngle = ADeFine.Inv(dAngle, false);
 					this.txtInv.Text = Convert.ToString(Math.Round(dAngle, 8));
 				}
@@ -68,7 +68,7 @@ namespace Interop.Office.Core
 				{
 					double dAngle = ADeFine.Ainv(Convert.ToDouble(this.txtInv.Text));
 					this.txtRadian.Text = Convert.ToString(Math.Round(dAngle, 8));
-					this.txtAngle.Text = Convert.ToString(Math.Round(dAngle * 180.0 / 3.1415926535897931D, 8));
+					this.txtAngle.Text = Convert.ToString(Math.Round(dAngle * 180.0 / Math.PI, 8));
 				}
 			}
 			catch (Exception ex)

@@ -197,7 +197,7 @@ namespace Interop.Office.Core
         {
             get
             {
-                return (((3.1415926535897931 * this.ModuleValue) / 1000.0));
+                return (((Math.PI * this.ModuleValue) / 1000.0));
             }
         }
 
@@ -223,7 +223,7 @@ namespace Interop.Office.Core
             {
                 // Transverse pitch minus ArcToothThickness, in metres. With x = 0, gap and
                 // thickness are equal.
-                return (((((this.ModuleValue * 3.1415926535897931) / Math.Cos(this.beta)) - ((1.5707963267948966 + ((2.0 * this.ProfileShiftCoefficient) * Math.Tan(this.TransverseProfileAngle))) * (this.ModuleValue / Math.Cos(this.beta)))) / 1000.0));
+                return (((((this.ModuleValue * Math.PI) / Math.Cos(this.beta)) - ((1.5707963267948966 + ((2.0 * this.ProfileShiftCoefficient) * Math.Tan(this.TransverseProfileAngle))) * (this.ModuleValue / Math.Cos(this.beta)))) / 1000.0));
             }
         }
 
@@ -275,7 +275,7 @@ namespace Interop.Office.Core
         {
             get
             {
-                return (Math.Cos(this.PressureAngle) * ((3.1415926535897931 * (this.SpanToothCount - 0.5)) + (this.zw * this.aDefine.Inv(this.PressureAngle))));
+                return (Math.Cos(this.PressureAngle) * ((Math.PI * (this.SpanToothCount - 0.5)) + (this.zw * this.aDefine.Inv(this.PressureAngle))));
             }
         }
 
@@ -293,7 +293,7 @@ namespace Interop.Office.Core
             {
                 // Span tooth count k, rounded to the nearest whole number. For z = 17, x = 0, 20°,
                 // and Inv(20°) = 0.014904: 17·(0.36397 − 0.014904)/π + 0.5 = 2.39, so k = 2.
-                return (byte)Math.Round((((this.zw * ((Math.Sqrt(Math.Pow((1.0 + ((2.0 * this.ProfileShiftCoefficient) / this.zw)), 2.0) - Math.Pow(Math.Cos(this.PressureAngle), 2.0)) / Math.Cos(this.PressureAngle)) - (((2.0 * this.ProfileShiftCoefficient) * Math.Tan(this.PressureAngle)) / this.zw) - this.aDefine.Inv(this.PressureAngle))) / 3.1415926535897931) + 0.5));
+                return (byte)Math.Round((((this.zw * ((Math.Sqrt(Math.Pow((1.0 + ((2.0 * this.ProfileShiftCoefficient) / this.zw)), 2.0) - Math.Pow(Math.Cos(this.PressureAngle), 2.0)) / Math.Cos(this.PressureAngle)) - (((2.0 * this.ProfileShiftCoefficient) * Math.Tan(this.PressureAngle)) / this.zw) - this.aDefine.Inv(this.PressureAngle))) / Math.PI) + 0.5));
             }
         }
 
@@ -315,9 +315,9 @@ namespace Interop.Office.Core
                 // sign for internal ones.
                 if (this.bOutGear)
                 {
-                    return (((this.ModuleValue * this.VirtualToothCount) * Math.Sin((3.1415926535897931 / (2.0 * this.VirtualToothCount)) + (((2.0 * this.ProfileShiftCoefficient) * Math.Tan(this.PressureAngle)) / this.VirtualToothCount))) / 1000.0);
+                    return (((this.ModuleValue * this.VirtualToothCount) * Math.Sin((Math.PI / (2.0 * this.VirtualToothCount)) + (((2.0 * this.ProfileShiftCoefficient) * Math.Tan(this.PressureAngle)) / this.VirtualToothCount))) / 1000.0);
                 }
-                return (((this.ModuleValue * this.VirtualToothCount) * Math.Sin((3.1415926535897931 / (2.0 * this.VirtualToothCount)) - (((2.0 * this.ProfileShiftCoefficient) * Math.Tan(this.PressureAngle)) / this.VirtualToothCount))) / 1000.0);
+                return (((this.ModuleValue * this.VirtualToothCount) * Math.Sin((Math.PI / (2.0 * this.VirtualToothCount)) - (((2.0 * this.ProfileShiftCoefficient) * Math.Tan(this.PressureAngle)) / this.VirtualToothCount))) / 1000.0);
             }
         }
 
@@ -330,9 +330,9 @@ namespace Interop.Office.Core
                 double num = Math.Pow(Math.Cos(this.PressureAngle), 2.0);
                 if (this.bOutGear)
                 {
-                    return ((this.ModuleValue * (((3.1415926535897931 * num) / 2.0) + (this.ProfileShiftCoefficient * Math.Sin(2.0 * this.PressureAngle)))) / 1000.0);
+                    return ((this.ModuleValue * (((Math.PI * num) / 2.0) + (this.ProfileShiftCoefficient * Math.Sin(2.0 * this.PressureAngle)))) / 1000.0);
                 }
-                return ((this.ModuleValue * (((3.1415926535897931 * num) / 2.0) + (this.ProfileShiftCoefficient * Math.Sin(2.0 * this.PressureAngle)))) / 1000.0);
+                return ((this.ModuleValue * (((Math.PI * num) / 2.0) + (this.ProfileShiftCoefficient * Math.Sin(2.0 * this.PressureAngle)))) / 1000.0);
             }
         }
 
@@ -345,11 +345,11 @@ namespace Interop.Office.Core
                 {
                     // Result is in millimetres, and AddendumHeight is taken in metres. Reading
                     // this overwrites m_temp.
-                    return ((this.AddendumHeight * 1000.0) - (this.ModuleValue * ((3.1415926535897931 * Math.Sin(this.PressureAngle * 2.0)) / 8.0 + this.ProfileShiftCoefficient * num)));
+                    return ((this.AddendumHeight * 1000.0) - (this.ModuleValue * ((Math.PI * Math.Sin(this.PressureAngle * 2.0)) / 8.0 + this.ProfileShiftCoefficient * num)));
                 }
-                this.m_temp = 3.1415926535897931 / (2.0 * this.ToothCount) - this.aDefine.Inv(this.TransverseProfileAngle) + this.aDefine.Inv(this.TipPressureAngle) - (2.0 * this.ProfileShiftCoefficient) * Math.Tan(this.TransverseProfileAngle) / this.ToothCount;
+                this.m_temp = Math.PI / (2.0 * this.ToothCount) - this.aDefine.Inv(this.TransverseProfileAngle) + this.aDefine.Inv(this.TipPressureAngle) - (2.0 * this.ProfileShiftCoefficient) * Math.Tan(this.TransverseProfileAngle) / this.ToothCount;
                 this.m_temp = this.TipDiameter * 1000.0 / 2.0 * (1.0 - Math.Cos(this.m_temp));
-                return ((((this.AddendumHeight * 1000.0) - (this.ModuleValue * ((3.1415926535897931 * Math.Sin(this.PressureAngle * 2.0)) / 8.0 - this.ProfileShiftCoefficient * num))) + this.m_temp));
+                return ((((this.AddendumHeight * 1000.0) - (this.ModuleValue * ((Math.PI * Math.Sin(this.PressureAngle * 2.0)) / 8.0 - this.ProfileShiftCoefficient * num))) + this.m_temp));
             }
         }
 
@@ -400,7 +400,7 @@ namespace Interop.Office.Core
         {
             get
             {
-                return 3.1415926535897931 / this.ToothCount - this.Syt / this.Dy1;
+                return Math.PI / this.ToothCount - this.Syt / this.Dy1;
             }
         }
 
@@ -420,13 +420,13 @@ namespace Interop.Office.Core
                     {
                         return this.TransverseModule * this.ToothCount * Math.Cos(this.TransverseProfileAngle) / Math.Cos(this.Amt) + this.m_dm;
                     }
-                    return this.TransverseModule * this.ToothCount * Math.Cos(this.TransverseProfileAngle) / Math.Cos(this.Amt) * Math.Cos(3.1415926535897931 / (2.0 * this.ToothCount)) + this.m_dm;
+                    return this.TransverseModule * this.ToothCount * Math.Cos(this.TransverseProfileAngle) / Math.Cos(this.Amt) * Math.Cos(Math.PI / (2.0 * this.ToothCount)) + this.m_dm;
                 }
                 if (Math.IEEERemainder(this.ToothCount, 2.0) == 0.0)
                 {
                     return this.TransverseModule * this.ToothCount * Math.Cos(this.TransverseProfileAngle) / Math.Cos(this.Amt) - this.m_dm;
                 }
-                return this.TransverseModule * this.ToothCount * Math.Cos(this.TransverseProfileAngle) / Math.Cos(this.Amt) * Math.Cos(3.1415926535897931 / (2.0 * this.ToothCount)) - this.m_dm;
+                return this.TransverseModule * this.ToothCount * Math.Cos(this.TransverseProfileAngle) / Math.Cos(this.Amt) * Math.Cos(Math.PI / (2.0 * this.ToothCount)) - this.m_dm;
             }
         }
 
@@ -439,9 +439,9 @@ namespace Interop.Office.Core
                     // Pressure angle at the pin centre, found through Ainv applied to an involute
                     // sum. The signs of the pin and half-pitch terms are reversed for internal
                     // gears.
-                    return this.aDefine.Ainv(this.aDefine.Inv(this.TransverseProfileAngle) + this.m_dm / (this.ModuleValue * this.ToothCount * Math.Cos(this.PressureAngle)) - 3.1415926535897931 / (2f * this.ToothCount) + 2.0 * this.ProfileShiftCoefficient * Math.Tan(this.PressureAngle) / this.ToothCount);
+                    return this.aDefine.Ainv(this.aDefine.Inv(this.TransverseProfileAngle) + this.m_dm / (this.ModuleValue * this.ToothCount * Math.Cos(this.PressureAngle)) - Math.PI / (2f * this.ToothCount) + 2.0 * this.ProfileShiftCoefficient * Math.Tan(this.PressureAngle) / this.ToothCount);
                 }
-                return this.aDefine.Ainv(this.aDefine.Inv(this.TransverseProfileAngle) - this.m_dm / (this.ModuleValue * this.ToothCount * Math.Cos(this.PressureAngle)) + 3.1415926535897931 / (2f * this.ToothCount) + 2.0 * this.ProfileShiftCoefficient * Math.Tan(this.PressureAngle) / this.ToothCount);
+                return this.aDefine.Ainv(this.aDefine.Inv(this.TransverseProfileAngle) - this.m_dm / (this.ModuleValue * this.ToothCount * Math.Cos(this.PressureAngle)) + Math.PI / (2f * this.ToothCount) + 2.0 * this.ProfileShiftCoefficient * Math.Tan(this.PressureAngle) / this.ToothCount);
             }
         }
 
@@ -638,7 +638,7 @@ namespace Interop.Office.Core
         {
             get
             {
-                return (3.2000000000000002 * Math.Sqrt(this.Mtw) + 0.22 * Math.Sqrt(this.Dtw) + 0.69999999999999996);
+                return (3.2 * Math.Sqrt(this.Mtw) + 0.22 * Math.Sqrt(this.Dtw) + 0.7);
             }
         }
 
@@ -656,7 +656,7 @@ namespace Interop.Office.Core
         {
             get
             {
-                return (0.1 * Math.Sqrt(this.Dtw) + 0.63 * Math.Sqrt(this.Btw) + 4.2000000000000002);
+                return (0.1 * Math.Sqrt(this.Dtw) + 0.63 * Math.Sqrt(this.Btw) + 4.2);
             }
         }
 
@@ -689,7 +689,7 @@ namespace Interop.Office.Core
         {
             get
             {
-                return (this.Kt * (4.2999999999999998 + this.Fpt + this.Fa));
+                return (this.Kt * (4.3 + this.Fpt + this.Fa));
             }
         }
 
@@ -798,7 +798,7 @@ namespace Interop.Office.Core
         {
             get
             {
-                return (2.96 * this.Mtw + 0.01 * Math.Sqrt(this.Dtw) + 0.80000000000000004);
+                return (2.96 * this.Mtw + 0.01 * Math.Sqrt(this.Dtw) + 0.8);
             }
         }
 
@@ -816,7 +816,7 @@ namespace Interop.Office.Core
         {
             get
             {
-                return (3.2 * this.Mtw + 1.0099999999999999 * Math.Sqrt(this.Dtw) + 6.4000000000000004);
+                return (3.2 * this.Mtw + 1.01 * Math.Sqrt(this.Dtw) + 6.4);
             }
         }
 

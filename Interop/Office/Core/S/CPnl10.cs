@@ -119,7 +119,7 @@ namespace Interop.Office.Core.S
 
                 Part.Extension.SelectByID2(StringOperate.CEN("基准轴1"), "AXIS", 0, 0, 0, true, 1, null, 0);
 
-                RefPlane pPlane = (RefPlane)Part.CreatePlaneAtAngle3((360 - angle) * 3.141592653589793 / 180.0, false, true);
+                RefPlane pPlane = (RefPlane)Part.CreatePlaneAtAngle3((360 - angle) * Math.PI / 180.0, false, true);
 
 
                 Part.ClearSelection2(true);
@@ -148,7 +148,7 @@ namespace Interop.Office.Core.S
             // The face is picked at the hole rim, |dYx| plus the hole radius, so a mirrored
             // position still finds the edge.
             Part.Extension.SelectByID2("", "FACE", System.Math.Abs(dYx) + (d1 / 2) / 1000, 0, 0, false, 0, null, 0);
-            Part.FeatureManager.InsertFeatureChamfer(4, 1, d3 / 1000.0, 45.0 * 3.141592653589793 / 180.0, 0.0, 0.0, 0.0, 0.0);
+            Part.FeatureManager.InsertFeatureChamfer(4, 1, d3 / 1000.0, 45.0 * Math.PI / 180.0, 0.0, 0.0, 0.0, 0.0);
 
 
 

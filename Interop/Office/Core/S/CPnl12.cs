@@ -111,7 +111,7 @@ namespace Interop.Office.Core.S
 
                 Part.Extension.SelectByID2(StringOperate.CEN("基准轴1"), "AXIS", 0, 0, 0, true, 1, null, 0);
 
-                RefPlane pPlane = (RefPlane)Part.CreatePlaneAtAngle3((360 - angle) * 3.141592653589793 / 180.0, false, true);
+                RefPlane pPlane = (RefPlane)Part.CreatePlaneAtAngle3((360 - angle) * Math.PI / 180.0, false, true);
 
 
                 Part.ClearSelection2(true);

@@ -104,7 +104,7 @@ namespace Interop.Office.Core.S
 
             // This is the circumradius from the across-flats width, d2/2 divided by cos(180/n);
             // for d2 = 20 and n = 6 it is about 11.55.
-            double dDa = d2 * 0.5 / System.Math.Cos(180.0 / d1 * 3.141592653589793 / 180);
+            double dDa = d2 * 0.5 / System.Math.Cos(180.0 / d1 * Math.PI / 180);
 
 
             Part.SketchPolygon(0.0, 0.0, dDa / 1000, 0.0, d1, true);
