@@ -41,9 +41,7 @@ namespace AxisDesign
                 try
                 {
                     System.Resources.ResourceManager resourceManager = new System.Resources.ResourceManager("AxisDesign.Properties.Resources", System.Reflection.Assembly.GetExecutingAssembly());
-                    object bitmap = resourceManager.GetObject("app");
-                    System.Drawing.Bitmap bit_map = (System.Drawing.Bitmap)bitmap;
-                    icon = bit_map;
+                    icon = (System.Drawing.Bitmap)resourceManager.GetObject("app");
                 }
                 catch
                 {

@@ -432,8 +432,7 @@ namespace  Interop.Office.Core
             {
                 DataGridViewRow Dr = dgvMain.SelectedRows[j];
                 string strExc = "delete from [" + tbName + "] where [" + IDColName + "]=@" + IDColName;
-                int ret = db.Excute(strExc, new string[] { "@" + IDColName }, new object[] { Dr.Cells[IDColName].Value });
-                AllCount += ret;
+                AllCount += db.Excute(strExc, new string[] { "@" + IDColName }, new object[] { Dr.Cells[IDColName].Value });
             }
             if (AllCount > 0)
             {

@@ -69,8 +69,7 @@ namespace Interop.Office.Core
             SQLiteCommand cmd = new SQLiteCommand(Dialect(SqlString), conn);
             if (arrParamName != null)
             {
-                SQLiteParameter[] m_arrParam = PackageParam(arrParamName, arrParamValue);
-                cmd.Parameters.AddRange(m_arrParam);
+                cmd.Parameters.AddRange(PackageParam(arrParamName, arrParamValue));
             }
 
             SQLiteDataAdapter da = new SQLiteDataAdapter(cmd);
@@ -83,7 +82,6 @@ namespace Interop.Office.Core
             }
             catch (Exception ex)
             {
-                string strErr = "调用 public static DataTable GetDataTable(string sql)方法发生错误:" + ex.Message;
                 throw ex;
             }
             finally
@@ -112,8 +110,7 @@ namespace Interop.Office.Core
             SQLiteCommand cmd = new SQLiteCommand(Dialect(SqlString), conn);
             if (arrParamName != null)
             {
-                SQLiteParameter[] m_arrParam = PackageParam(arrParamName, arrParamValue);
-                cmd.Parameters.AddRange(m_arrParam);
+                cmd.Parameters.AddRange(PackageParam(arrParamName, arrParamValue));
             }
             try
             {
@@ -122,7 +119,6 @@ namespace Interop.Office.Core
             }
             catch (Exception ex)
             {
-                string strErr = "调用 public static object GetSingleResult(string sql)方法发生错误:" + ex.Message;
                 throw ex;
             }
             finally
@@ -146,8 +142,7 @@ namespace Interop.Office.Core
             SQLiteCommand cmd = new SQLiteCommand(Dialect(SqlString), conn);
             if (arrParamName != null)
             {
-                SQLiteParameter[] m_arrParam = PackageParam(arrParamName, arrParamValue);
-                cmd.Parameters.AddRange(m_arrParam);
+                cmd.Parameters.AddRange(PackageParam(arrParamName, arrParamValue));
             }
             try
             {
@@ -156,7 +151,6 @@ namespace Interop.Office.Core
             }
             catch (Exception ex)
             {
-                string strErr = "调用 public static object GetSingleResult(string sql)方法发生错误:" + ex.Message;
                 throw ex;
             }
             finally

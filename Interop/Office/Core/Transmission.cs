@@ -270,8 +270,7 @@ namespace Interop.Office.Core
             {
                 if (Type == true)
                 {
-                    double tmpEa = (Z1 * (Math.Tan(G1.Aat) - Math.Tan(at)) + Z2 * (Math.Tan(G2.Aat) - Math.Tan(at))) / (2 * Math.PI);
-                    return tmpEa;
+                    return (Z1 * (Math.Tan(G1.Aat) - Math.Tan(at)) + Z2 * (Math.Tan(G2.Aat) - Math.Tan(at))) / (2 * Math.PI);
                 }
                 else
                     return (Z1 * (Math.Tan(G1.Aat) - Math.Tan(at)) - Z2 * (Math.Tan(G2.Aat) - Math.Tan(at))) / (2 * Math.PI);
@@ -732,8 +731,7 @@ namespace Interop.Office.Core
             {
                 // The constant 752000 is applied to the transverse contact ratio Ea. G2.Dn is
                 // converted from metres to millimetres.
-                double tmpZH = 752000 * Math.Sqrt((1 + ia * ia) * (0.75 * Ea + 0.25)) / (Z1 * G2.Dn * 1000d);
-                return Math.Round(tmpZH, 3);
+                return Math.Round(752000 * Math.Sqrt((1 + ia * ia) * (0.75 * Ea + 0.25)) / (Z1 * G2.Dn * 1000d), 3);
             }
         }
         //<summary> 1级精度</summary>
@@ -1578,10 +1576,8 @@ namespace Interop.Office.Core
                 }
                 else//'理论上仅有这里有效 
                 {
-                    double Y = Ynt1; 
-                    double t = Ynt2;
-                    Sf1 = aDeFine.gMat1.Flimt * 2 * Yd1 * Yr1 * Yx1 * Y / (((Yf1 * Yb * Ys1 * Ft * KF) * Math.Pow(Khb, Y1) / (Bw * M)));
-                    Sf2 = aDeFine.gMat2.Flimt * 2 * Yd2 * Yr2 * Yx2 * t / (((Yf2 * Yb * Ys2 * Ft * KF) * Math.Pow(Khb, Y2) / (Bw * M)));
+                    Sf1 = aDeFine.gMat1.Flimt * 2 * Yd1 * Yr1 * Yx1 * Ynt1 / (((Yf1 * Yb * Ys1 * Ft * KF) * Math.Pow(Khb, Y1) / (Bw * M)));
+                    Sf2 = aDeFine.gMat2.Flimt * 2 * Yd2 * Yr2 * Yx2 * Ynt2 / (((Yf2 * Yb * Ys2 * Ft * KF) * Math.Pow(Khb, Y2) / (Bw * M)));
                 }
                 // Contact safety passes at 0.85 or more and bending safety at 1 or more. All four
                 // conditions must hold for Pass to be true.

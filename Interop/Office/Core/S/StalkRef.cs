@@ -15,8 +15,7 @@ namespace Interop.Office.Core.S
         {
             // Every field keeps its initializer or default, so callers get zeros, false and an
             // all-zero point table; the arguments are never read.
-            StalkOne stalkOne = new StalkOne();
-            return stalkOne;
+            return new StalkOne();
         }
 
         private string[] cmb15_btn_Click_ref(string[] strArr)
