@@ -867,7 +867,7 @@ namespace Interop.Office.Core
 
         internal void CalculateRootFilletRadiusCoefficient()
         {
-            this.RootFilletRadiusCoefficient = RootFilletRadiusCoefficient = Math.Round((this.TipClearanceCoefficient / (1.0 - Math.Sin(this.PressureAngle))), 2);
+            this.RootFilletRadiusCoefficient = Math.Round((this.TipClearanceCoefficient / (1.0 - Math.Sin(this.PressureAngle))), 2);
         }
     }
 }
