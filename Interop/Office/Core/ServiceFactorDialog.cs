@@ -29,8 +29,8 @@ namespace Interop.Office.Core
 		private RadioButton _Option1_2;
 		private RadioButton _Option1_1;
 		private RadioButton _Option1_0;
-		private Label Label2;
-		private Label Label1;
+		private Label lblHigh;
+		private Label lblLow;
 		private Label _Label1_0;
 		private ToolTip ToolTip1;
 		/// <summary>
@@ -152,7 +152,7 @@ namespace Interop.Office.Core
 		}
 
 		/// <summary>
-		/// Sets Label1 and Label2 to the low and high ends of the selected cell's range, and sets
+		/// Sets lblLow and lblHigh to the low and high ends of the selected cell's range, and sets
 		/// txtKA to the low end. An iFlag outside 0 to 8 matches no case and leaves all three
 		/// unchanged.
 		/// </summary>
@@ -161,48 +161,48 @@ namespace Interop.Office.Core
 			try {
 				switch (iFlag + 1) {
 					case 1:
-						Label1.Text = "1.00";
-						Label2.Text = "1.25";
+						lblLow.Text = "1.00";
+						lblHigh.Text = "1.25";
 						txtKA.Text = "1.00";
 						break;
 					case 2:
-						Label1.Text = "1.25";
-						Label2.Text = "1.50";
+						lblLow.Text = "1.25";
+						lblHigh.Text = "1.50";
 						txtKA.Text = "1.25";
 						break;
 					case 3:
-						Label1.Text = "1.50";
-						Label2.Text = "1.75";
+						lblLow.Text = "1.50";
+						lblHigh.Text = "1.75";
 						txtKA.Text = "1.50";
 						break;
 					case 4:
-						Label1.Text = "1.25";
-						Label2.Text = "1.50";
+						lblLow.Text = "1.25";
+						lblHigh.Text = "1.50";
 						txtKA.Text = "1.25";
 						break;
 					case 5:
-						Label1.Text = "1.50";
-						Label2.Text = "2.00";
+						lblLow.Text = "1.50";
+						lblHigh.Text = "2.00";
 						txtKA.Text = "1.50";
 						break;
 					case 6:
-						Label1.Text = "2.00";
-						Label2.Text = "2.50";
+						lblLow.Text = "2.00";
+						lblHigh.Text = "2.50";
 						txtKA.Text = "2.00";
 						break;
 					case 7:
-						Label1.Text = "1.50";
-						Label2.Text = "1.75";
+						lblLow.Text = "1.50";
+						lblHigh.Text = "1.75";
 						txtKA.Text = "1.50";
 						break;
 					case 8:
-						Label1.Text = "1.75";
-						Label2.Text = "2.25";
+						lblLow.Text = "1.75";
+						lblHigh.Text = "2.25";
 						txtKA.Text = "1.75";
 						break;
 					case 9:
-						Label1.Text = "2.25";
-						Label2.Text = "2.75";
+						lblLow.Text = "2.25";
+						lblHigh.Text = "2.75";
 						txtKA.Text = "2.25";
 						break;
 				}
@@ -214,7 +214,7 @@ namespace Interop.Office.Core
 
 		/// <summary>
 		/// txtKA = low end + position × step. The step is 0.0125 for cells whose range spans 0.25
-		/// and 0.025 for those spanning 0.5, so position 20 always lands on Label2. Example: iFlag
+		/// and 0.025 for those spanning 0.5, so position 20 always lands on lblHigh. Example: iFlag
 		/// 4 at position 8 gives 1.5 + 8 × 0.025 = 1.7. Convert.ToString uses the current culture,
 		/// so the decimal separator can differ from the fixed labels. After an option change this
 		/// method is also called directly with null arguments.
@@ -280,8 +280,8 @@ namespace Interop.Office.Core
 			_Option1_2 = new RadioButton();
 			_Option1_1 = new RadioButton();
 			_Option1_0 = new RadioButton();
-			Label2 = new Label();
-			Label1 = new Label();
+			lblHigh = new Label();
+			lblLow = new Label();
 			_Label1_0 = new Label();
 			ToolTip1 = new ToolTip(components);
 			((ISupportInitialize) TrackBar1).BeginInit();
@@ -469,29 +469,29 @@ namespace Interop.Office.Core
 			_Option1_0.UseVisualStyleBackColor = false;
 			_Option1_0.CheckedChanged += new EventHandler(_Option1_0_CheckedChanged);
 			//
-			// Label2
+			// lblHigh
 			//
-			Label2.BackColor = SystemColors.Control;
-			Label2.Cursor = Cursors.Default;
-			Label2.ForeColor = SystemColors.ControlText;
-			Label2.Location = new Point(270, 271);
-			Label2.Name = "Label2";
-			Label2.RightToLeft = RightToLeft.No;
-			Label2.Size = new Size(30, 18);
-			Label2.TabIndex = 25;
-			Label2.Text = "1.25";
+			lblHigh.BackColor = SystemColors.Control;
+			lblHigh.Cursor = Cursors.Default;
+			lblHigh.ForeColor = SystemColors.ControlText;
+			lblHigh.Location = new Point(270, 271);
+			lblHigh.Name = "lblHigh";
+			lblHigh.RightToLeft = RightToLeft.No;
+			lblHigh.Size = new Size(30, 18);
+			lblHigh.TabIndex = 25;
+			lblHigh.Text = "1.25";
 			//
-			// Label1
+			// lblLow
 			//
-			Label1.BackColor = SystemColors.Control;
-			Label1.Cursor = Cursors.Default;
-			Label1.ForeColor = SystemColors.ControlText;
-			Label1.Location = new Point(17, 271);
-			Label1.Name = "Label1";
-			Label1.RightToLeft = RightToLeft.No;
-			Label1.Size = new Size(30, 18);
-			Label1.TabIndex = 24;
-			Label1.Text = "1.00";
+			lblLow.BackColor = SystemColors.Control;
+			lblLow.Cursor = Cursors.Default;
+			lblLow.ForeColor = SystemColors.ControlText;
+			lblLow.Location = new Point(17, 271);
+			lblLow.Name = "lblLow";
+			lblLow.RightToLeft = RightToLeft.No;
+			lblLow.Size = new Size(30, 18);
+			lblLow.TabIndex = 24;
+			lblLow.Text = "1.00";
 			//
 			// _Label1_0
 			//
@@ -516,8 +516,8 @@ namespace Interop.Office.Core
 			this.Controls.Add(txtKA);
 			this.Controls.Add(_Frame1_1);
 			this.Controls.Add(_Frame1_0);
-			this.Controls.Add(Label2);
-			this.Controls.Add(Label1);
+			this.Controls.Add(lblHigh);
+			this.Controls.Add(lblLow);
 			this.Controls.Add(_Label1_0);
 			this.MaximizeBox = false;
 			this.MinimizeBox = false;
