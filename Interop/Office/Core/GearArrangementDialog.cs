@@ -12,7 +12,7 @@ namespace Interop.Office.Core
 	/// </summary>
 	internal class GearArrangementDialog : Form
 	{
-		private GroupBox GroupBox1;
+		private GroupBox grpGearType;
 		private CheckBox chkMade;
 		private RadioButton radioHard;
 		private RadioButton radioSoft;
@@ -110,7 +110,7 @@ namespace Interop.Office.Core
 
 		private void InitializeComponent ()
 		{
-			GroupBox1 = new GroupBox();
+			grpGearType = new GroupBox();
 			chkMade = new CheckBox();
 			radioHard = new RadioButton();
 			radioSoft = new RadioButton();
@@ -120,21 +120,21 @@ namespace Interop.Office.Core
 			radioCos3 = new RadioButton();
 			radioCos2 = new RadioButton();
 			radioCos1 = new RadioButton();
-			GroupBox1.SuspendLayout();
+			grpGearType.SuspendLayout();
 			grpStyle布置.SuspendLayout();
 			this.SuspendLayout();
 			//
-			// GroupBox1
+			// grpGearType
 			//
-			GroupBox1.Controls.Add(chkMade);
-			GroupBox1.Controls.Add(radioHard);
-			GroupBox1.Controls.Add(radioSoft);
-			GroupBox1.Location = new Point(11, 125);
-			GroupBox1.Name = "GroupBox1";
-			GroupBox1.Size = new Size(224, 111);
-			GroupBox1.TabIndex = 75;
-			GroupBox1.TabStop = false;
-			GroupBox1.Text = "齿轮类型";
+			grpGearType.Controls.Add(chkMade);
+			grpGearType.Controls.Add(radioHard);
+			grpGearType.Controls.Add(radioSoft);
+			grpGearType.Location = new Point(11, 125);
+			grpGearType.Name = "grpGearType";
+			grpGearType.Size = new Size(224, 111);
+			grpGearType.TabIndex = 75;
+			grpGearType.TabStop = false;
+			grpGearType.Text = "齿轮类型";
 			//
 			// chkMade
 			//
@@ -224,7 +224,7 @@ namespace Interop.Office.Core
 			this.AutoScaleDimensions = new SizeF(6f, 12f);
 			this.AutoScaleMode = AutoScaleMode.Font;
 			this.ClientSize = new Size(341, 248);
-			this.Controls.Add(GroupBox1);
+			this.Controls.Add(grpGearType);
 			this.Controls.Add(btnCancel);
 			this.Controls.Add(btnOK);
 			this.Controls.Add(grpStyle布置);
@@ -236,7 +236,7 @@ namespace Interop.Office.Core
 			this.Tag = "1";
 			this.Text = "结构形式";
 			this.Load += new EventHandler(GearArrangementDialog_Load);
-			GroupBox1.ResumeLayout(false);
+			grpGearType.ResumeLayout(false);
 			grpStyle布置.ResumeLayout(false);
 			this.ResumeLayout(false);
 		}
