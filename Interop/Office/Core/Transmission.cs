@@ -1468,7 +1468,7 @@ namespace Interop.Office.Core
                 double rf = (da - d) / 2;
                 double a = (da - bhf) / 2 - ((Math.PI / 4 - ((da - bhf) / 2 / M - rf / M) * Math.Tan(G2.alf)) * Math.Tan(G2.alf)) - (LaA / M) * (1 - Math.Sin(Math.PI / 6));
                 double S = 2 * (Math.PI / 4 + (rf - LaA) / M * Math.Tan(G2.alf) + (LaA - 0) / M * Math.Cos(G2.alf) - LaA / M * Math.Cos(Math.PI / 6));
-                double sFa = d + (G2.Da - G2.Dn) * 1000d;//'T38修改处
+                double sFa = d + (G2.Da - G2.Dn) * 1000d;
 
                 double hFa = (da - sFa) / 2 / M - ((Math.PI / 4 - ((da - sFa) / 2 / M - rf / M) * Math.Tan(G2.alf)) * Math.Tan(G2.alf)) - LaA / M * (1 - Math.Sin(Math.PI / 6));
                 Yfa2 = 6 * hFa / S;
