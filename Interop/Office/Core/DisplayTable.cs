@@ -24,7 +24,7 @@ namespace  Interop.Office.Core
         internal ToolStrip toolStripMgr;
         internal ToolStrip toolStripMD;
         private ToolStripButton toolbtnLoadTables;
-        private ToolStripComboBox toolcmb1;
+        private ToolStripComboBox toolcmbTables;
         private ToolStripTextBox tooltxtSql;
         private ToolStripButton toolExcuteSql;
         private ToolStripButton btnLoadTable;
@@ -32,8 +32,8 @@ namespace  Interop.Office.Core
         private ToolStripButton toolAddID20Col;
         private ContextMenuStrip contextMenu1;
         private ToolStripMenuItem 设此列为主键ToolStripMenuItem;
-        private ToolStripSeparator toolRefresh;
-        private ToolStripButton toolStripButton3;
+        private ToolStripSeparator toolStripSeparator5;
+        private ToolStripButton toolRefresh;
         private ToolStripButton toolExcuteTxtSql;
         private ToolStripMenuItem 新建行ToolStripMenuItem;
         private ToolStripSeparator toolStripSeparator4;
@@ -77,7 +77,7 @@ namespace  Interop.Office.Core
             {
                 toolAddCol.Enabled = toolDeleteCol.Enabled = false;
             }
-            Refresh2();
+            RefreshTable();
             if (Title.Length == 0)
             {
                 this.Text = tbName;
@@ -88,11 +88,11 @@ namespace  Interop.Office.Core
             }
         }
 
-        private void toolStripButton3_Click(object sender, EventArgs e)
+        private void toolRefresh_Click(object sender, EventArgs e)
         {
-            Refresh2();
+            RefreshTable();
         }
-        private void Refresh2()
+        private void RefreshTable()
         {
             if (tbName.Length == 0) return;
             // Mono's grid fails to leave a current cell whose column is cleared, and writes the
@@ -224,7 +224,7 @@ namespace  Interop.Office.Core
             this.Height = 100 + wfm.getDGVDataAreaHeight(dgvMain, 800, 200);
 
         }
-        private void toolStripButton1_Click(object sender, EventArgs e)
+        private void toolAddRow_Click(object sender, EventArgs e)
         {
             // A grid not bound to a DataTable only gets an empty unbound row; nothing is written
             // to the database.
@@ -403,7 +403,7 @@ namespace  Interop.Office.Core
             // old index is reselected, which is not necessarily the copy.
             if (ret==1)
             {
-                this.Refresh2();
+                this.RefreshTable();
                 if (CopyRowIndex >=0)
                 {
                     dgvMain.ClearSelection();
@@ -416,7 +416,7 @@ namespace  Interop.Office.Core
             }
         }
 
-        private void toolStripButton2_Click(object sender,EventArgs e)
+        private void toolDeleteRow_Click(object sender,EventArgs e)
         {
             if (dgvMain.SelectedRows.Count <= 0) return;
             if (IDColName == "")
@@ -432,12 +432,11 @@ namespace  Interop.Office.Core
             {
                 DataGridViewRow Dr = dgvMain.SelectedRows[j];
                 string strExc = "delete from [" + tbName + "] where [" + IDColName + "]=@" + IDColName;
-                int ret = db.Excute(strExc, new string[] { "@" + IDColName }, new object[] { Dr.Cells[IDColName].Value });
-                AllCount += ret;
+                AllCount += db.Excute(strExc, new string[] { "@" + IDColName }, new object[] { Dr.Cells[IDColName].Value });
             }
             if (AllCount > 0)
             {
-                Refresh2();
+                RefreshTable();
             }
             else
             {
@@ -543,7 +542,7 @@ namespace  Interop.Office.Core
             }
             string strExc = "ALTER TABLE [" + tbName + "] ADD [" + strCol + "]" + strExpr;
             int ret = db.Excute(strExc);
-            Refresh2();
+            RefreshTable();
         }
 
         /// <summary>
@@ -555,7 +554,7 @@ namespace  Interop.Office.Core
             if (dgvMain.Columns.Contains("ID20"))
             {
                 db.Excute("alter table [" + tbName + "] drop column [ID20]");
-                Refresh2();
+                RefreshTable();
             }
             toolTxtColName.Text = "ID20";
             toolcmbTypeList.Text = "自动增加";
@@ -581,7 +580,7 @@ namespace  Interop.Office.Core
             {
                 string strExc = "ALTER TABLE [" + tbName + "] DROP COLUMN [" + ColName + "]";
                 int ret = db.Excute(strExc);
-                Refresh2();
+                RefreshTable();
             }
         }
 
@@ -689,13 +688,13 @@ namespace  Interop.Office.Core
             }
         }
 
-        private void toolStripButton1_Click_1(object sender, EventArgs e)
+        private void toolbtnLoadTables_Click(object sender, EventArgs e)
         {
-            toolcmb1.Items.Clear();
+            toolcmbTables.Items.Clear();
             ArrayList al = db.GetAllTableNames();
             foreach (object o in al)
             {
-                toolcmb1.Items.Add(o.ToString());
+                toolcmbTables.Items.Add(o.ToString());
             }
             this.toolStripMgr .Enabled = true;
             // Loading the table list unlocks all row and column editing, whatever restrictions the
@@ -706,19 +705,19 @@ namespace  Interop.Office.Core
             this.toolAddCol.Enabled = this.toolDeleteCol.Enabled = true;
         }
 
-        private void toolStripComboBox1_SelectedIndexChanged(object sender, EventArgs e)
+        private void toolcmbTables_SelectedIndexChanged(object sender, EventArgs e)
         {
-            string str = toolcmb1.SelectedItem.ToString();
+            string str = toolcmbTables.SelectedItem.ToString();
             // The key column, query and header map of the previous table are cleared so they do
             // not carry over to the new one.
             tbName = str;
             this.IDColName = "";
             this.Sql = "";
             htColumnNames =null;
-            Refresh2();
+            RefreshTable();
         }
 
-        private void toolStripButton2_Click_1(object sender, EventArgs e)
+        private void toolExcuteSql_Click(object sender, EventArgs e)
         {
             // " tb " and " table " stand for the current table name; they are matched only with a
             // space on both sides. SELECT statements are shown in the grid, anything else is
@@ -728,7 +727,7 @@ namespace  Interop.Office.Core
             if (strSql.ToLower().TrimStart().StartsWith("select"))
             {
                 Sql = strSql;
-                Refresh2();
+                RefreshTable();
             }
             else
             {
@@ -862,7 +861,7 @@ namespace  Interop.Office.Core
             {
                 db.Excute("alter table [" + LengthTable + "] drop column [weight]");
             }
-            Refresh2();
+            RefreshTable();
         }
 
         protected override void Dispose(bool disposing)
@@ -895,12 +894,12 @@ namespace  Interop.Office.Core
             this.toolStripSeparator2 = new System.Windows.Forms.ToolStripSeparator();
             this.btnSaveTable = new System.Windows.Forms.ToolStripButton();
             this.btnLoadTable = new System.Windows.Forms.ToolStripButton();
-            this.toolRefresh = new System.Windows.Forms.ToolStripSeparator();
-            this.toolStripButton3 = new System.Windows.Forms.ToolStripButton();
+            this.toolStripSeparator5 = new System.Windows.Forms.ToolStripSeparator();
+            this.toolRefresh = new System.Windows.Forms.ToolStripButton();
             this.toolExcuteTxtSql = new System.Windows.Forms.ToolStripButton();
             this.toolStripMD = new System.Windows.Forms.ToolStrip();
             this.toolbtnLoadTables = new System.Windows.Forms.ToolStripButton();
-            this.toolcmb1 = new System.Windows.Forms.ToolStripComboBox();
+            this.toolcmbTables = new System.Windows.Forms.ToolStripComboBox();
             this.tooltxtSql = new System.Windows.Forms.ToolStripTextBox();
             this.toolExcuteSql = new System.Windows.Forms.ToolStripButton();
             this.toolCreateMinMax = new System.Windows.Forms.ToolStripButton();
@@ -944,7 +943,7 @@ namespace  Interop.Office.Core
             this.新建行ToolStripMenuItem.Name = "新建行ToolStripMenuItem";
             this.新建行ToolStripMenuItem.Size = new System.Drawing.Size(152, 22);
             this.新建行ToolStripMenuItem.Text = "新建行";
-            this.新建行ToolStripMenuItem.Click += new System.EventHandler(this.toolStripButton1_Click);
+            this.新建行ToolStripMenuItem.Click += new System.EventHandler(this.toolAddRow_Click);
             // 
             // toolStripSeparator4
             // 
@@ -957,7 +956,7 @@ namespace  Interop.Office.Core
             this.toolDeleteRow.Name = "toolDeleteRow";
             this.toolDeleteRow.Size = new System.Drawing.Size(152, 22);
             this.toolDeleteRow.Text = "删除行";
-            this.toolDeleteRow.Click += new System.EventHandler(this.toolStripButton2_Click);
+            this.toolDeleteRow.Click += new System.EventHandler(this.toolDeleteRow_Click);
             // 
             // toolDeleteCol
             // 
@@ -992,8 +991,8 @@ namespace  Interop.Office.Core
             this.toolStripSeparator2,
             this.btnSaveTable,
             this.btnLoadTable,
+            this.toolStripSeparator5,
             this.toolRefresh,
-            this.toolStripButton3,
             this.toolExcuteTxtSql});
             this.toolStripMgr.Location = new System.Drawing.Point(0, 25);
             this.toolStripMgr.Name = "toolStripMgr";
@@ -1008,7 +1007,7 @@ namespace  Interop.Office.Core
             this.toolAddRow.Name = "toolAddRow";
             this.toolAddRow.Size = new System.Drawing.Size(64, 22);
             this.toolAddRow.Text = "新建行";
-            this.toolAddRow.Click += new System.EventHandler(this.toolStripButton1_Click);
+            this.toolAddRow.Click += new System.EventHandler(this.toolAddRow_Click);
             // 
             // toolStripSeparator1
             // 
@@ -1079,19 +1078,19 @@ namespace  Interop.Office.Core
             this.btnLoadTable.Text = "还原表";
             this.btnLoadTable.Click += new System.EventHandler(this.btnLoadTable_Click);
             // 
+            // toolStripSeparator5
+            // 
+            this.toolStripSeparator5.Name = "toolStripSeparator5";
+            this.toolStripSeparator5.Size = new System.Drawing.Size(6, 25);
+            // 
             // toolRefresh
             // 
+            this.toolRefresh.Image = global::AxisDesign.Properties.Resources.refresh;
+            this.toolRefresh.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.toolRefresh.Name = "toolRefresh";
-            this.toolRefresh.Size = new System.Drawing.Size(6, 25);
-            // 
-            // toolStripButton3
-            // 
-            this.toolStripButton3.Image = global::AxisDesign.Properties.Resources.refresh;
-            this.toolStripButton3.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.toolStripButton3.Name = "toolStripButton3";
-            this.toolStripButton3.Size = new System.Drawing.Size(52, 22);
-            this.toolStripButton3.Text = "刷新";
-            this.toolStripButton3.Click += new System.EventHandler(this.toolStripButton3_Click);
+            this.toolRefresh.Size = new System.Drawing.Size(52, 22);
+            this.toolRefresh.Text = "刷新";
+            this.toolRefresh.Click += new System.EventHandler(this.toolRefresh_Click);
             // 
             // toolExcuteTxtSql
             // 
@@ -1106,7 +1105,7 @@ namespace  Interop.Office.Core
             // 
             this.toolStripMD.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.toolbtnLoadTables,
-            this.toolcmb1,
+            this.toolcmbTables,
             this.tooltxtSql,
             this.toolExcuteSql,
             this.toolCreateMinMax});
@@ -1123,16 +1122,16 @@ namespace  Interop.Office.Core
             this.toolbtnLoadTables.Name = "toolbtnLoadTables";
             this.toolbtnLoadTables.Size = new System.Drawing.Size(88, 22);
             this.toolbtnLoadTables.Text = "加载所有表";
-            this.toolbtnLoadTables.Click += new System.EventHandler(this.toolStripButton1_Click_1);
+            this.toolbtnLoadTables.Click += new System.EventHandler(this.toolbtnLoadTables_Click);
             // 
-            // toolcmb1
+            // toolcmbTables
             // 
-            this.toolcmb1.DropDownHeight = 240;
-            this.toolcmb1.DropDownWidth = 200;
-            this.toolcmb1.IntegralHeight = false;
-            this.toolcmb1.Name = "toolcmb1";
-            this.toolcmb1.Size = new System.Drawing.Size(121, 25);
-            this.toolcmb1.SelectedIndexChanged += new System.EventHandler(this.toolStripComboBox1_SelectedIndexChanged);
+            this.toolcmbTables.DropDownHeight = 240;
+            this.toolcmbTables.DropDownWidth = 200;
+            this.toolcmbTables.IntegralHeight = false;
+            this.toolcmbTables.Name = "toolcmbTables";
+            this.toolcmbTables.Size = new System.Drawing.Size(121, 25);
+            this.toolcmbTables.SelectedIndexChanged += new System.EventHandler(this.toolcmbTables_SelectedIndexChanged);
             // 
             // tooltxtSql
             // 
@@ -1147,7 +1146,7 @@ namespace  Interop.Office.Core
             this.toolExcuteSql.Name = "toolExcuteSql";
             this.toolExcuteSql.Size = new System.Drawing.Size(70, 22);
             this.toolExcuteSql.Text = "执行Sql";
-            this.toolExcuteSql.Click += new System.EventHandler(this.toolStripButton2_Click_1);
+            this.toolExcuteSql.Click += new System.EventHandler(this.toolExcuteSql_Click);
             // 
             // toolCreateMinMax
             // 

@@ -9,13 +9,13 @@ namespace Interop.Office.Core
         {
             get
             {
-                if (zzadefine == null)//<summary> zzadefine </summary>
-                    zzadefine = new aDeFine();
+                if (m_aDefine == null)//<summary> m_aDefine </summary>
+                    m_aDefine = new aDeFine();
                  
-                return zzadefine;
+                return m_aDefine;
             }
         }
-        private aDeFine zzadefine = null;//<summary> zzadefine </summary>
+        private aDeFine m_aDefine = null;//<summary> m_aDefine </summary>
         //'机构结构参数
 
         internal double i = 2f;//<summary> 传动比 </summary>
@@ -270,8 +270,7 @@ namespace Interop.Office.Core
             {
                 if (Type == true)
                 {
-                    double tmpEa = (Z1 * (Math.Tan(G1.Aat) - Math.Tan(at)) + Z2 * (Math.Tan(G2.Aat) - Math.Tan(at))) / (2 * Math.PI);
-                    return tmpEa;
+                    return (Z1 * (Math.Tan(G1.Aat) - Math.Tan(at)) + Z2 * (Math.Tan(G2.Aat) - Math.Tan(at))) / (2 * Math.PI);
                 }
                 else
                     return (Z1 * (Math.Tan(G1.Aat) - Math.Tan(at)) - Z2 * (Math.Tan(G2.Aat) - Math.Tan(at))) / (2 * Math.PI);
@@ -412,7 +411,7 @@ namespace Interop.Office.Core
             {
                 // This is the distance from the rack tip to the datum line, reduced by the fillet.
                 // It serves as the minimum-shift reference in Xa, Xb and Xc.
-                return (double)(Hc + C - Pfp * (1d - Math.Sin(G1.alf)));
+                return (Hc + C - Pfp * (1d - Math.Sin(G1.alf)));
             }
         }
         internal double Xa1//<summary> 变位系数 </summary>
@@ -438,7 +437,7 @@ namespace Interop.Office.Core
         internal double Xb2//<summary> 变位系数 </summary>
         {
             get{
-                return Convert.ToSingle(m_ha0 - G2.Zv * Math.Pow(Math.Sin(Convert.ToDouble(G1.alf)),2) / 2);                        
+                return Convert.ToSingle(m_ha0 - G2.Zv * Math.Pow(Math.Sin(G1.alf),2) / 2);                        
             }
         }
         internal double Xc1//<summary> 变位系数 </summary>
@@ -628,11 +627,11 @@ namespace Interop.Office.Core
                     break;
                 case 4:
                     //CB至GH  
-                    X1 = (double)(0.02 * (30 - Z1)) + X / 2;
+                    X1 = 0.02 * (30 - Z1) + X / 2;
                     X2 = X - X1;
                     break;
                 case 5://GH至CB
-                    X1 = (double)(0.02 * (30 - Z1)) + X / 2;
+                    X1 = 0.02 * (30 - Z1) + X / 2;
                     X2 = X - X1;
                     break;
             }
@@ -732,8 +731,7 @@ namespace Interop.Office.Core
             {
                 // The constant 752000 is applied to the transverse contact ratio Ea. G2.Dn is
                 // converted from metres to millimetres.
-                double tmpZH = 752000 * Math.Sqrt((1 + ia * ia) * (0.75 * Ea + 0.25)) / (Z1 * G2.Dn * 1000d);
-                return Math.Round(tmpZH, 3);
+                return Math.Round(752000 * Math.Sqrt((1 + ia * ia) * (0.75 * Ea + 0.25)) / (Z1 * G2.Dn * 1000d), 3);
             }
         }
         //<summary> 1级精度</summary>
@@ -1470,7 +1468,7 @@ namespace Interop.Office.Core
                 double rf = (da - d) / 2;
                 double a = (da - bhf) / 2 - ((Math.PI / 4 - ((da - bhf) / 2 / M - rf / M) * Math.Tan(G2.alf)) * Math.Tan(G2.alf)) - (LaA / M) * (1 - Math.Sin(Math.PI / 6));
                 double S = 2 * (Math.PI / 4 + (rf - LaA) / M * Math.Tan(G2.alf) + (LaA - 0) / M * Math.Cos(G2.alf) - LaA / M * Math.Cos(Math.PI / 6));
-                double sFa = d + (G2.Da - G2.Dn) * 1000d;//'T38修改处
+                double sFa = d + (G2.Da - G2.Dn) * 1000d;
 
                 double hFa = (da - sFa) / 2 / M - ((Math.PI / 4 - ((da - sFa) / 2 / M - rf / M) * Math.Tan(G2.alf)) * Math.Tan(G2.alf)) - LaA / M * (1 - Math.Sin(Math.PI / 6));
                 Yfa2 = 6 * hFa / S;
@@ -1507,9 +1505,9 @@ namespace Interop.Office.Core
                 // of this method, so no strength result is updated and Pass keeps its previous
                 // value.
                 Epf = Convert.ToSingle(G1.sFpt.Replace("±", "")) * 1000;
-                double A = -0.5048 * (Math.Log(Z1)) - 1.144 * (Math.Log(M)) + 2.852 * (Math.Log((double)Epf)) + 3.3199999332427979d;
+                double A = -0.5048 * (Math.Log(Z1)) - 1.144 * (Math.Log(M)) + 2.852 * (Math.Log(Epf)) + 3.3199999332427979d;
                 Epf = Convert.ToSingle(G2.sFpt.Replace("±", "")) * 1000;
-                double A2 = -0.5048 * (Math.Log(Z2)) - 1.144 * (Math.Log(M)) + 2.852 * (Math.Log((double)Epf)) + 3.3199999332427979d;
+                double A2 = -0.5048 * (Math.Log(Z2)) - 1.144 * (Math.Log(M)) + 2.852 * (Math.Log(Epf)) + 3.3199999332427979d;
                 A = Math.Max(A, A2);
                 // A is rounded to a whole number and the larger of the two gears' values is used,
                 // so the dynamic factor is driven by the worse gear. Below 5, A - 5 is negative
@@ -1578,10 +1576,8 @@ namespace Interop.Office.Core
                 }
                 else//'理论上仅有这里有效 
                 {
-                    double Y = Ynt1; 
-                    double t = Ynt2;
-                    Sf1 = aDeFine.gMat1.Flimt * 2 * Yd1 * Yr1 * Yx1 * Y / (((Yf1 * Yb * Ys1 * Ft * KF) * Math.Pow(Khb, Y1) / (Bw * M)));
-                    Sf2 = aDeFine.gMat2.Flimt * 2 * Yd2 * Yr2 * Yx2 * t / (((Yf2 * Yb * Ys2 * Ft * KF) * Math.Pow(Khb, Y2) / (Bw * M)));
+                    Sf1 = aDeFine.gMat1.Flimt * 2 * Yd1 * Yr1 * Yx1 * Ynt1 / (((Yf1 * Yb * Ys1 * Ft * KF) * Math.Pow(Khb, Y1) / (Bw * M)));
+                    Sf2 = aDeFine.gMat2.Flimt * 2 * Yd2 * Yr2 * Yx2 * Ynt2 / (((Yf2 * Yb * Ys2 * Ft * KF) * Math.Pow(Khb, Y2) / (Bw * M)));
                 }
                 // Contact safety passes at 0.85 or more and bending safety at 1 or more. All four
                 // conditions must hold for Pass to be true.
